@@ -1,0 +1,177 @@
+namespace TaltaVia
+{
+    /// <summary>
+    /// 16 is TypeLibTypeFlags.FHidden, and ComVisible(false) keeps this delegate out of any
+    /// exported type library. It exists only so managed code can subscribe to the event.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSClientEvents_OnAsyncLogInEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    /// <summary>
+    /// The _IRWSClientEvents delegates follow the same pattern as the _IRWSScriptClientEvents ones.
+    /// Only their interface prefix differs, so each must be bound to its own event source.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    public delegate void _IRWSClientEvents_OnAsyncLogOutEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    public delegate void _IRWSClientEvents_OnAsyncSendMessageEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    /// <summary>
+    /// The parameter must stay a BStr-marshalled string so the signature matches the COM event it
+    /// wraps.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSClientEvents_OnAsyncSetPropertyArrayEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSClientEvents_OnAsyncSetPropertyEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    /// <summary>
+    /// 4096 is TypeLibTypeFlags.FDispatchable and InterfaceType 2 is
+    /// ComInterfaceType.InterfaceIsIDispatch, so calls on this interface go through IDispatch and
+    /// are matched by DispId, not by vtable slot or member order. The GUID must stay exactly as it
+    /// is, or the runtime will not bind this interface to the COM event source.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.GuidAttribute("7E8D5D51-9842-406A-91C9-E6DA4F5D022B")]
+    public interface _IRWSScriptClientEvents
+    {
+        /// <summary>
+        /// Every DispId from 1 to 13 is the dispatch number the COM client raises for that
+        /// callback. Changing or swapping a number routes the event to the wrong method, and a sink
+        /// for one event then receives another. The numbers must stay unique.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsync([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        /// <summary>
+        /// Log-in completion arrives under DispId 2, separate from the generic OnAsync callback
+        /// under DispId 1.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncLogIn([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncLogOut([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncSendMessage([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncGetMessageStatus([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncGetCommand([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncGetProperty([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        /// <summary>
+        /// The part and size callbacks (DispIds 8, 9 and 12) are separate events from the
+        /// whole-property ones. A sink that handles only OnAsyncGetProperty never sees these
+        /// completions.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncGetPropertyPart([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncGetPropertySize([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncSetProperty([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        /// <summary>
+        /// Array reads use DispIds 11 and 12 and array writes use 13. These are distinct from the
+        /// single-property numbers 7 and 10.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncGetPropertyArray([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncGetPropertyPartArray([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void OnAsyncSetPropertyArray([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+    }
+
+    /// <summary>
+    /// This handler matches OnAsync (DispId 1). Its signature must stay identical to that interface
+    /// method, or subscribing fails when the event is bound.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    /// <summary>
+    /// Each _IRWSScriptClientEvents delegate pairs by name with one method of the interface above.
+    /// Renaming either side breaks that pairing.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncGetCommandEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncGetMessageStatusEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncGetPropertyArrayEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncGetPropertyEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncGetPropertyPartArrayEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncGetPropertyPartEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncGetPropertySizeEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncLogInEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncLogOutEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncSendMessageEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncSetPropertyArrayEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IRWSScriptClientEvents_OnAsyncSetPropertyEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+}
