@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Through the DTPicker example page on the running host (scripts/host.sh 002_DTPicker/example 8082).
+public class DTPickerTests
+{
+	const string Url = "http://127.0.0.1:8082/Default.aspx";
+
+	static string Field(string page, string name) => Regex.Match(page, "id=\"" + name + "\" value=\"([^\"]*)\"").Groups[1].Value;
+
+	static string TextBox(string page) => Regex.Match(page, "<input type=\"text\" value=\"([^\"]*)\" name=\"Picker\\$ctl00\"").Groups[1].Value;
+
+	static string Post(HttpClient client, string page, string target, string argument)
+	{
+		var form = new FormUrlEncodedContent(new Dictionary<string, string> {
+			{ "__VIEWSTATE", Field(page, "__VIEWSTATE") }, { "__EVENTVALIDATION", Field(page, "__EVENTVALIDATION") },
+			{ "__EVENTTARGET", target }, { "__EVENTARGUMENT", argument } });
+		return client.PostAsync(Url, form).Result.Content.ReadAsStringAsync().Result;
+	}
+
+	[Fact]
+	public void PickedDayShowsInTextBoxAndIsKept()
+	{
+		using (var client = new HttpClient())
+		{
+			string page = client.GetStringAsync(Url).Result;
+			Assert.Equal(DateTime.Today.ToString("M/d/yyyy"), TextBox(page));
+			// The last day link is in the next month, so never today; its argument counts days from 1/1/2000.
+			Match day = Regex.Matches(page, @"__doPostBack\('([^']+)','(\d+)'\)").Cast<Match>().Last();
+			string picked = new DateTime(2000, 1, 1).AddDays(int.Parse(day.Groups[2].Value)).ToString("M/d/yyyy");
+			page = Post(client, page, day.Groups[1].Value, day.Groups[2].Value);
+			Assert.Equal(picked, TextBox(page));
+			Assert.Equal(picked, TextBox(Post(client, page, "", "")));
+		}
+	}
+}
