@@ -10,6 +10,7 @@ using System.Data.OleDb;
 using Microsoft.Win32;
 using System.Security.Cryptography;
 using RWSSECLib;
+using UtilsObj = Pelnemex.Utils.Utils;
 
 namespace CydaRel
 {
@@ -94,7 +95,7 @@ namespace CydaRel
 
 				RWS rws						= new RWS(this);
 
-				res							= rws.GetPubKey(lang, out content);
+				res							= rws.GetPubKey(lang, ref content);
 			}
 			catch(Exception e)
 			{
@@ -134,7 +135,7 @@ namespace CydaRel
 
 				RWS rws						= new RWS(this);
 
-				res							= rws.GetPublish(irow.gname, lang, out content);
+				res							= rws.GetPublish(irow.gname, lang, ref content);
 			}
 			catch(Exception e)
 			{
@@ -169,7 +170,7 @@ namespace CydaRel
 			{
 				// The whole parameter package arrives RSA-encrypted. On a decrypt error, res
 				// carries that code and nothing is parsed.
-				res = rws.RSADecrypt(EncParameters, out sDec);
+				res = rws.RSADecrypt(EncParameters, ref sDec);
 				if(res.Code == 0)
 				{ // decrypt was OK
 					rws_env_v1 env			= new rws_env_v1();
@@ -185,7 +186,7 @@ namespace CydaRel
 
 					// Every field is trimmed on both ends before the login, while the log entries
 					// below trim only trailing blanks.
-					res = rws.LogIn(irow.gname.Trim(), irow.name.Trim(), irow.pass.Trim(), irow.newpass.Trim(), irow.spass.Trim(), irow.enc, irow.lang.Trim(), irow.anonymous, out sid);
+					res = rws.LogIn(irow.gname.Trim(), irow.name.Trim(), irow.pass.Trim(), irow.newpass.Trim(), irow.spass.Trim(), irow.enc, irow.lang.Trim(), irow.anonymous, ref sid);
 					// A failed log write replaces the login result, and the second entry is
 					// written only when the first succeeded. sid keeps whatever LogIn returned in
 					// either case.
@@ -228,7 +229,7 @@ namespace CydaRel
 
 					if (use_enc)
 					{ // encrypt the string
-						res = rws.EncryptString(sos.ToString(), key, out EncResult); 
+						res = rws.EncryptString(sos.ToString(), key, ref EncResult); 
 
 						if (res.Code == RWSErrors.NO)
 						{ // encryption OK
@@ -284,7 +285,7 @@ namespace CydaRel
 					if(usercache.UseEncryption)
 					{ // decrypt it
 						// DecryptString writes the plain text back into Parameters.
-						res = rws.DecryptString(Parameters, usercache.SessionPassword, out Parameters);
+						res = rws.DecryptString(Parameters, usercache.SessionPassword, ref Parameters);
 						if (res.Code == RWSErrors.NO)
 						{ // decyrption OK
 							// Cleared before parsing so that a throw from ReadXml or a missing
@@ -364,7 +365,7 @@ namespace CydaRel
 					if (usercache.UseEncryption)
 					{
 						string EncResult= "";
-						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, out EncResult); 
+						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, ref EncResult); 
 
 						if (logger_res.Code == RWSErrors.NO)
 						{ // encryption OK
@@ -374,7 +375,6 @@ namespace CydaRel
 						{ // but if encryption failed -> anonymous login with no enc
 							oenv.result[0].code = logger_res.Code;
 							oenv.result[0].info = logger_res.Info;
-							oenv.logina[0].sid = "";
 							StringWriter sos1		= new StringWriter();
 							oenv.WriteXml(new XmlTextWriter(sos1));
 							return sos1.ToString();
@@ -418,7 +418,7 @@ namespace CydaRel
 					{ // decrypt it
 						// Parameters now holds the decrypted package. irow set below marks the
 						// encrypted path as already parsed.
-						res = rws.DecryptString(Parameters, usercache.SessionPassword, out Parameters);
+						res = rws.DecryptString(Parameters, usercache.SessionPassword, ref Parameters);
 						if (res.Code == RWSErrors.NO)
 						{ // decyrption OK
 							pck_ok = false;
@@ -475,7 +475,7 @@ namespace CydaRel
 						{ // call real getprop
 							// name, from and to are passed on as given. PropArray stays empty
 							// unless the read returns data.
-							logger_res = rws.GetProperty(usercache, irow.name, irow.from, irow.to, out PropArray);
+							logger_res = rws.GetProperty(usercache, irow.name, irow.from, irow.to, ref PropArray);
 							RWSReturn logger2_res = rws.AddToLog(usercache.GroupName, usercache.UserName, logger_res.Code, 1, "GetProperty", "");
 							if (logger2_res.Code != RWSErrors.NO)
 								logger_res = logger2_res;
@@ -523,7 +523,7 @@ namespace CydaRel
 			if (PropArray.Length > 0)
 			{
 				string enc_s = "";
-				RWSReturn b64_res = rws.Base64EncodeArray(PropArray, out enc_s);
+				RWSReturn b64_res = rws.Base64EncodeArray(PropArray, ref enc_s);
 					
 				if (b64_res.Code == RWSErrors.NO)
 					content = enc_s;
@@ -549,7 +549,7 @@ namespace CydaRel
 					if (usercache.UseEncryption)
 					{
 						string EncResult= "";
-						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, out EncResult); 
+						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, ref EncResult); 
 
 						if (logger_res.Code == RWSErrors.NO)
 						{ // encryption OK
@@ -601,7 +601,7 @@ namespace CydaRel
 
 					if(usercache.UseEncryption)
 					{ // decrypt it
-						res = rws.DecryptString(Parameters, usercache.SessionPassword, out Parameters);
+						res = rws.DecryptString(Parameters, usercache.SessionPassword, ref Parameters);
 						if (res.Code == RWSErrors.NO)
 						{ // decyrption OK
 							pck_ok = false;
@@ -657,7 +657,7 @@ namespace CydaRel
 							if (content.Length > 0)
 							{
 								byte[] xx = new byte[0];
-								RWSReturn b64_res = rws.Base64DecodeArray(content, out xx);
+								RWSReturn b64_res = rws.Base64DecodeArray(content, ref xx);
 					
 								if (b64_res.Code == RWSErrors.NO)
 									PropArray = xx;
@@ -709,7 +709,7 @@ namespace CydaRel
 			if (content.Length > 0)
 			{
 				string enc_s = "";
-				RWSReturn b64_res = rws.Base64Encode(content, out enc_s);
+				RWSReturn b64_res = rws.Base64Encode(content, ref enc_s);
 					
 				if (b64_res.Code == RWSErrors.NO)
 					content = enc_s;
@@ -734,7 +734,7 @@ namespace CydaRel
 					if (usercache.UseEncryption)
 					{ // encrypt it
 						string EncResult= "";
-						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, out EncResult); 
+						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, ref EncResult); 
 
 						if (logger_res.Code == RWSErrors.NO)
 						{ // encryption OK
@@ -784,7 +784,7 @@ namespace CydaRel
 
 					if(usercache.UseEncryption)
 					{ // decrypt it
-						res = rws.DecryptString(Parameters, usercache.SessionPassword, out Parameters);
+						res = rws.DecryptString(Parameters, usercache.SessionPassword, ref Parameters);
 						if (res.Code == RWSErrors.NO)
 						{ // decyrption OK
 							pck_ok = false;
@@ -834,7 +834,7 @@ namespace CydaRel
 						if (irow != null)
 						{ // call real getpropsize
 							// Size stays 0 when the session, the package or the lookup fails.
-							logger_res = rws.GetPropertySize(usercache, irow.name.Trim(), out Size);
+							logger_res = rws.GetPropertySize(usercache, irow.name.Trim(), ref Size);
 
 							RWSReturn logger2_res = rws.AddToLog(usercache.GroupName, usercache.UserName, logger_res.Code, 1, "GetPropertySize", "");
 							if (logger2_res.Code != RWSErrors.NO)
@@ -893,7 +893,7 @@ namespace CydaRel
 					if (usercache.UseEncryption)
 					{ // encrypt it
 						string EncResult= "";
-						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, out EncResult); 
+						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, ref EncResult); 
 
 						if (logger_res.Code == RWSErrors.NO)
 						{ // encryption OK
@@ -943,7 +943,7 @@ namespace CydaRel
 
 					if(usercache.UseEncryption)
 					{ // decrypt it
-						res = rws.DecryptString(Parameters, usercache.SessionPassword, out Parameters);
+						res = rws.DecryptString(Parameters, usercache.SessionPassword, ref Parameters);
 						if (res.Code == RWSErrors.NO)
 						{ // decyrption OK
 							pck_ok = false;
@@ -1000,7 +1000,7 @@ namespace CydaRel
 								string enc_s = "";
 								// content is Base64-decoded in place. If decoding fails, the text
 								// as received is sent on unchanged.
-								RWSReturn b64_res = rws.Base64Decode(irow.content, out enc_s);
+								RWSReturn b64_res = rws.Base64Decode(irow.content, ref enc_s);
 					
 								if (b64_res.Code == RWSErrors.NO)
 									irow.content = enc_s;
@@ -1008,7 +1008,7 @@ namespace CydaRel
 
 							// id receives the message ID from the send. It stays empty on failure
 							// and is cleared in the plain-text fallback.
-							logger_res = rws.SendMessage(usercache, irow.name, irow.content, out id);
+							logger_res = rws.SendMessage(usercache, irow.name, irow.content, ref id);
 
 							RWSReturn logger2_res = rws.AddToLog(usercache.GroupName, usercache.UserName, logger_res.Code, 1, "SendMessage", "");
 							if (logger2_res.Code != RWSErrors.NO)
@@ -1067,7 +1067,7 @@ namespace CydaRel
 					if (usercache.UseEncryption)
 					{ // encrypt it
 						string EncResult= "";
-						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, out EncResult); 
+						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, ref EncResult); 
 
 						if (logger_res.Code == RWSErrors.NO)
 						{ // encryption OK
@@ -1117,7 +1117,7 @@ namespace CydaRel
 
 					if(usercache.UseEncryption)
 					{ // decrypt it
-						res = rws.DecryptString(Parameters, usercache.SessionPassword, out Parameters);
+						res = rws.DecryptString(Parameters, usercache.SessionPassword, ref Parameters);
 						if (res.Code == RWSErrors.NO)
 						{ // decyrption OK
 							pck_ok = false;
@@ -1170,7 +1170,7 @@ namespace CydaRel
 						{ // call real getstatus
 							// isread and answer keep false and empty unless the status lookup
 							// fills them.
-							logger_res = rws.GetMessageStatus(usercache, irow.name, irow.mid, out isread, out answer);
+							logger_res = rws.GetMessageStatus(usercache, irow.name, irow.mid, ref isread, ref answer);
 
 							RWSReturn logger2_res = rws.AddToLog(usercache.GroupName, usercache.UserName, logger_res.Code, 1, "GetMessageStatus", "");
 							if (logger2_res.Code != RWSErrors.NO)
@@ -1216,7 +1216,7 @@ namespace CydaRel
 			if (answer.Length > 0)
 			{
 				string enc_s = "";
-				RWSReturn b64_res = rws.Base64Encode(answer, out enc_s);
+				RWSReturn b64_res = rws.Base64Encode(answer, ref enc_s);
 					
 				if (b64_res.Code == RWSErrors.NO)
 					answer = enc_s;
@@ -1242,7 +1242,7 @@ namespace CydaRel
 					if (usercache.UseEncryption)
 					{ // encrypt it
 						string EncResult= "";
-						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, out EncResult); 
+						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, ref EncResult); 
 
 						if (logger_res.Code == RWSErrors.NO)
 						{ // encryption OK
@@ -1296,7 +1296,7 @@ namespace CydaRel
 
 					if(usercache.UseEncryption)
 					{ // decrypt it
-						res = rws.DecryptString(Parameters, usercache.SessionPassword, out Parameters);
+						res = rws.DecryptString(Parameters, usercache.SessionPassword, ref Parameters);
 						if (res.Code == RWSErrors.NO)
 						{ // decyrption OK
 							pck_ok = false;
@@ -1348,7 +1348,7 @@ namespace CydaRel
 						{ // call real getcmd
 							// cmd is returned as is. Only content is Base64-encoded for the reply
 							// below.
-							logger_res		= rws.GetCommand(usercache, irow.name, out cmd, out content);
+							logger_res		= rws.GetCommand(usercache, irow.name, ref cmd, ref content);
 							RWSReturn logger2_res = rws.AddToLog(usercache.GroupName, usercache.UserName, logger_res.Code, 1, "GetCommand", "");
 							if (logger2_res.Code != RWSErrors.NO)
 								logger_res = logger2_res;
@@ -1392,7 +1392,7 @@ namespace CydaRel
 			if (content.Length > 0)
 			{
 				string enc_s = "";
-				RWSReturn b64_res = rws.Base64Encode(content, out enc_s);
+				RWSReturn b64_res = rws.Base64Encode(content, ref enc_s);
 					
 				if (b64_res.Code == RWSErrors.NO)
 					content = enc_s;
@@ -1417,7 +1417,7 @@ namespace CydaRel
 					if (usercache.UseEncryption)
 					{
 						string EncResult= "";
-						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, out EncResult); 
+						logger_res = rws.EncryptString(sos.ToString(), usercache.SessionPassword, ref EncResult); 
 
 						if (logger_res.Code == RWSErrors.NO)
 						{ // encryption OK

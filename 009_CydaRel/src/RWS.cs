@@ -8,6 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Globalization;
 using RWSSECLib;
+using UtilsObj = Pelnemex.Utils.Utils;
 
 namespace CydaRel
 {
@@ -377,7 +378,7 @@ namespace CydaRel
 			_curLang = Lang;
 			try
 			{
-				if (_service.Context.Cache["publish"] == null)
+				if (_service.Context.Cache["publish_"+GroupName] == null)
 				{
 					RWSGroupsDataSet.GroupsRow[] rows = null;
 					RWSGroupsDataSet.GroupsDataTable table = this._GetCacheGroupsDataTable();
@@ -392,13 +393,13 @@ namespace CydaRel
 
 					PublishInfo = groupRow.PublishInfo;
 					CacheDependency cacheDepend = new CacheDependency( UtilsObj.CreateTempFile( this.GetDependPath()+@"\"+"publish" ) );
-					_service.Context.Cache.Insert("publish", PublishInfo, cacheDepend);
+					_service.Context.Cache.Insert("publish_"+GroupName, PublishInfo, cacheDepend);
 
 					return new RWSReturn( _service );
 				}
 				else
 				{
-					PublishInfo = (string)_service.Context.Cache["publish"];
+					PublishInfo = (string)_service.Context.Cache["publish_"+GroupName];
 					return new RWSReturn( _service );
 				}
 			}
@@ -1489,7 +1490,7 @@ namespace CydaRel
 					if (trgRow.Enabled == 1)
 					{
 						ScriptHost host = new ScriptHost();
-						host.Init("SendCommand", trgRow.Lang.TrimEnd(), trgRow.Code.TrimEnd() );
+						host.Init("GetCommand", trgRow.Lang.TrimEnd(), trgRow.Code.TrimEnd() );
 						object[] commArr = new object[]{groupRow.Name.TrimEnd(), UserSession.UserName, CommandName, CommandID, Content};
 						host.Run(commArr);
 						CommandID = (string)commArr[3];

@@ -678,6 +678,173 @@ namespace CydaRel {
             this.relationresult_getkeya = base.Relations["result_getkeya"];
             this.relationresult_publisha = base.Relations["result_publisha"];
         }
+
+        private void InitClass() {
+            this.DataSetName = "rws_env_v1";
+            this.Prefix = "";
+            this.Namespace = "http://schemas.example/FuncDataSet.xsd";
+            this.EnforceConstraints = true;
+            this.tablequery = new queryDataTable();
+            base.Tables.Add(this.tablequery);
+            this.tablegetprop = new getpropDataTable();
+            base.Tables.Add(this.tablegetprop);
+            this.tablesetprop = new setpropDataTable();
+            base.Tables.Add(this.tablesetprop);
+            this.tablesendmsg = new sendmsgDataTable();
+            base.Tables.Add(this.tablesendmsg);
+            this.tablegetmsgstatus = new getmsgstatusDataTable();
+            base.Tables.Add(this.tablegetmsgstatus);
+            this.tablegetcmd = new getcmdDataTable();
+            base.Tables.Add(this.tablegetcmd);
+            this.tablelogin = new loginDataTable();
+            base.Tables.Add(this.tablelogin);
+            this.tablelogout = new logoutDataTable();
+            base.Tables.Add(this.tablelogout);
+            this.tablegetpropsize = new getpropsizeDataTable();
+            base.Tables.Add(this.tablegetpropsize);
+            this.tablegetkey = new getkeyDataTable();
+            base.Tables.Add(this.tablegetkey);
+            this.tablepublish = new publishDataTable();
+            base.Tables.Add(this.tablepublish);
+            this.tableresult = new resultDataTable();
+            base.Tables.Add(this.tableresult);
+            this.tablegetpropa = new getpropaDataTable();
+            base.Tables.Add(this.tablegetpropa);
+            this.tablesetpropa = new setpropaDataTable();
+            base.Tables.Add(this.tablesetpropa);
+            this.tablesendmsga = new sendmsgaDataTable();
+            base.Tables.Add(this.tablesendmsga);
+            this.tablegetmsgstatusa = new getmsgstatusaDataTable();
+            base.Tables.Add(this.tablegetmsgstatusa);
+            this.tablegetcmda = new getcmdaDataTable();
+            base.Tables.Add(this.tablegetcmda);
+            this.tablelogina = new loginaDataTable();
+            base.Tables.Add(this.tablelogina);
+            this.tablelogouta = new logoutaDataTable();
+            base.Tables.Add(this.tablelogouta);
+            this.tablegetpropsizea = new getpropsizeaDataTable();
+            base.Tables.Add(this.tablegetpropsizea);
+            this.tablegetkeya = new getkeyaDataTable();
+            base.Tables.Add(this.tablegetkeya);
+            this.tablepublisha = new publishaDataTable();
+            base.Tables.Add(this.tablepublisha);
+            this.relationquery_getprop = new global::System.Data.DataRelation("query_getprop", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetprop.query_IdColumn}, false);
+            this.relationquery_getprop.Nested = true;
+            this.Relations.Add(this.relationquery_getprop);
+            this.relationquery_setprop = new global::System.Data.DataRelation("query_setprop", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablesetprop.query_IdColumn}, false);
+            this.relationquery_setprop.Nested = true;
+            this.Relations.Add(this.relationquery_setprop);
+            this.relationquery_sendmsg = new global::System.Data.DataRelation("query_sendmsg", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablesendmsg.query_IdColumn}, false);
+            this.relationquery_sendmsg.Nested = true;
+            this.Relations.Add(this.relationquery_sendmsg);
+            this.relationquery_getmsgstatus = new global::System.Data.DataRelation("query_getmsgstatus", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetmsgstatus.query_IdColumn}, false);
+            this.relationquery_getmsgstatus.Nested = true;
+            this.Relations.Add(this.relationquery_getmsgstatus);
+            this.relationquery_getcmd = new global::System.Data.DataRelation("query_getcmd", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetcmd.query_IdColumn}, false);
+            this.relationquery_getcmd.Nested = true;
+            this.Relations.Add(this.relationquery_getcmd);
+            this.relationquery_login = new global::System.Data.DataRelation("query_login", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablelogin.query_IdColumn}, false);
+            this.relationquery_login.Nested = true;
+            this.Relations.Add(this.relationquery_login);
+            this.relationquery_logout = new global::System.Data.DataRelation("query_logout", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablelogout.query_IdColumn}, false);
+            this.relationquery_logout.Nested = true;
+            this.Relations.Add(this.relationquery_logout);
+            this.relationquery_getpropsize = new global::System.Data.DataRelation("query_getpropsize", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetpropsize.query_IdColumn}, false);
+            this.relationquery_getpropsize.Nested = true;
+            this.Relations.Add(this.relationquery_getpropsize);
+            this.relationquery_getkey = new global::System.Data.DataRelation("query_getkey", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetkey.query_IdColumn}, false);
+            this.relationquery_getkey.Nested = true;
+            this.Relations.Add(this.relationquery_getkey);
+            this.relationquery_publish = new global::System.Data.DataRelation("query_publish", new global::System.Data.DataColumn[] {
+                        this.tablequery.query_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablepublish.query_IdColumn}, false);
+            this.relationquery_publish.Nested = true;
+            this.Relations.Add(this.relationquery_publish);
+            this.relationresult_getpropa = new global::System.Data.DataRelation("result_getpropa", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetpropa.result_IdColumn}, false);
+            this.relationresult_getpropa.Nested = true;
+            this.Relations.Add(this.relationresult_getpropa);
+            this.relationresult_setpropa = new global::System.Data.DataRelation("result_setpropa", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablesetpropa.result_IdColumn}, false);
+            this.relationresult_setpropa.Nested = true;
+            this.Relations.Add(this.relationresult_setpropa);
+            this.relationresult_sendmsga = new global::System.Data.DataRelation("result_sendmsga", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablesendmsga.result_IdColumn}, false);
+            this.relationresult_sendmsga.Nested = true;
+            this.Relations.Add(this.relationresult_sendmsga);
+            this.relationresult_getmsgstatusa = new global::System.Data.DataRelation("result_getmsgstatusa", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetmsgstatusa.result_IdColumn}, false);
+            this.relationresult_getmsgstatusa.Nested = true;
+            this.Relations.Add(this.relationresult_getmsgstatusa);
+            this.relationresult_getcmda = new global::System.Data.DataRelation("result_getcmda", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetcmda.result_IdColumn}, false);
+            this.relationresult_getcmda.Nested = true;
+            this.Relations.Add(this.relationresult_getcmda);
+            this.relationresult_logina = new global::System.Data.DataRelation("result_logina", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablelogina.result_IdColumn}, false);
+            this.relationresult_logina.Nested = true;
+            this.Relations.Add(this.relationresult_logina);
+            this.relationresult_logouta = new global::System.Data.DataRelation("result_logouta", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablelogouta.result_IdColumn}, false);
+            this.relationresult_logouta.Nested = true;
+            this.Relations.Add(this.relationresult_logouta);
+            this.relationresult_getpropsizea = new global::System.Data.DataRelation("result_getpropsizea", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetpropsizea.result_IdColumn}, false);
+            this.relationresult_getpropsizea.Nested = true;
+            this.Relations.Add(this.relationresult_getpropsizea);
+            this.relationresult_getkeya = new global::System.Data.DataRelation("result_getkeya", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegetkeya.result_IdColumn}, false);
+            this.relationresult_getkeya.Nested = true;
+            this.Relations.Add(this.relationresult_getkeya);
+            this.relationresult_publisha = new global::System.Data.DataRelation("result_publisha", new global::System.Data.DataColumn[] {
+                        this.tableresult.result_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tablepublisha.result_IdColumn}, false);
+            this.relationresult_publisha.Nested = true;
+            this.Relations.Add(this.relationresult_publisha);
+        }
+
+        /// <summary>
+        /// A table or relation removed from the set leaves its typed field stale, so the fields are
+        /// bound again.
+        /// </summary>
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
+
+        public delegate void getmsgstatusRowChangeEventHandler(object sender, getmsgstatusRowChangeEvent e);
+
+        public delegate void getcmdRowChangeEventHandler(object sender, getcmdRowChangeEvent e);
+
+        public delegate void loginRowChangeEventHandler(object sender, loginRowChangeEvent e);
     }
 }
 
