@@ -302,8 +302,8 @@ namespace ZenriLin
 									  CheckBoxOptionContains.Checked ? TextBoxOptionContains.Text : "",																				 				  
 									  CheckBoxOptionWrittenDate.Checked ? DateTime.Parse(TextBoxOptionWrittenDateFrom.Text) : d,
 									  CheckBoxOptionWrittenDate.Checked ? DateTime.Parse(TextBoxOptionWrittenDateTo.Text) : d,
-									  CheckBoxOptionIsSent.Checked,
 									  CheckBoxOptionIsExpired.Checked,
+									  CheckBoxOptionIsSent.Checked,
 									  "UserName");
 					Session["CurrentCommands"]	= cmds;
 				}

@@ -80,6 +80,9 @@ namespace ZenriLin
 		private void InitializeComponent()
 		{    
 			this.ButtonUpdate.Click += new System.EventHandler(this.ButtonUpdate_Click);
+			this.ButtonCancel.Click += new System.EventHandler(this.ButtonCancel_Click);
+			this.ButtonTestAdmin.Click += new System.EventHandler(this.ButtonTestAdmin_Click);
+			this.ButtonTestService.Click += new System.EventHandler(this.ButtonTestService_Click);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 

@@ -103,7 +103,7 @@ namespace ZenriLin
 					DataGridMessages.CurrentPageIndex = (int)Session["messages_pageindex"];
 				}
 
-				if(msgs != null && Session["OptionsMessagesSort"]!=null && Session["OptionsMessagesDirection"] != null)
+				if(msgs != null && Session["OptionsMessagesSort"]!=null && Session["OptionsMessagesSortDirection"] != null)
 				{
 					msgs.ApplySort((string)Session["OptionsMessagesSort"],(ListSortDirection)Session["OptionsMessagesSortDirection"]);
 				}

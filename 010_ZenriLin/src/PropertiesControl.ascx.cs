@@ -129,7 +129,7 @@ namespace ZenriLin
 					DataGridProperties.CurrentPageIndex = (int)Session["properties_pageindex"];
 				}
 
-				if(prps != null && Session["OptionsPropertiesSort"]!=null && Session["OptionsPropertiesDirection"] != null)
+				if(prps != null && Session["OptionsPropertiesSort"]!=null && Session["OptionsPropertiesSortDirection"] != null)
 				{
 					prps.ApplySort((string)Session["OptionsPropertiesSort"],(ListSortDirection)Session["OptionsPropertiesSortDirection"]);
 				}
@@ -267,6 +267,8 @@ namespace ZenriLin
 			this.DataGridProperties.ItemCommand += new System.Web.UI.WebControls.DataGridCommandEventHandler(this.DataGridProperties_ItemCommand);
 			this.DataGridProperties.PageIndexChanged += new System.Web.UI.WebControls.DataGridPageChangedEventHandler(this.DataGridProperties_PageIndexChanged);
 			this.ButtonRefresh.Click += new System.EventHandler(this.ButtonRefresh_Click);
+			this.ButtonSelect.Click += new System.EventHandler(this.ButtonSelect_Click);
+			this.DataGridProperties.SortCommand += new System.Web.UI.WebControls.DataGridSortCommandEventHandler(this.DataGridProperties_SortProperty);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 

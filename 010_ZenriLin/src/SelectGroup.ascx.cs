@@ -167,7 +167,7 @@ namespace ZenriLin {
         }
 
         /// <summary>
-        /// Same pattern for properties. It reselects the name held in GroupPropertiesCurrent.
+        /// Same pattern for properties. It reselects the name held in GroupPropertyCurrent.
         /// </summary>
         public void LoadProperties() {
             Group group = (Group)Session["GroupObj"];
@@ -179,7 +179,7 @@ namespace ZenriLin {
                 ((DropDownList)DropDownListGroupProperties).DataTextField = "Name";
                 ((DropDownList)DropDownListGroupProperties).DataValueField = "Name";
                 ((DropDownList)DropDownListGroupProperties).DataBind();
-                string sel = (string)Session["GroupPropertiesCurrent"];
+                string sel = (string)Session["GroupPropertyCurrent"];
                 if ( sel != null )
                     SelectItem( DropDownListGroupProperties, sel );
             }

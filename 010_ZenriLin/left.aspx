@@ -1,0 +1,9 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="ZenriLin.left" %>
+<html>
+<body>
+<form id="Form1" method="post" runat="server">
+<asp:Label id="Label1" runat="server" Text="Group" />
+<asp:DropDownList id="DropDownListGroups" runat="server" />
+</form>
+</body>
+</html>
