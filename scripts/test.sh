@@ -6,6 +6,7 @@ need=""
 for p in mono-complete mariadb-server nginx-light mono-fastcgi-server4 xvfb; do dpkg -s $p >/dev/null 2>&1 || need="$need $p"; done
 if [ -n "$need" ]; then
   apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $need </dev/null || exit 1
+  service mariadb stop >/dev/null 2>&1   # Debian's own server would hold port 3306
 fi
 dotnet build Backend.sln || exit 1
 for s in scripts/start-*.sh; do "$s" || exit 1; done
