@@ -9,7 +9,6 @@ namespace TaltaVia {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("A52337F8-8A11-4F3D-B4FA-4AB1ADBDBA2D")]
     [System.Runtime.InteropServices.CoClassAttribute(typeof(DALDAVELClientClass))]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("TaltaVia._IRWSClientEvents\0")]
     public interface DALDAVELClient : IRWSClient, _IRWSClientEvents_Event {
     }
     
@@ -35,7 +34,7 @@ namespace TaltaVia {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.GuidAttribute("A52337F8-8A11-4F3D-B4FA-4AB1ADBDBA2D")]
-    public class DALDAVELClientClass : IRWSClient, DALDAVELClient, _IRWSClientEvents_Event {
+    public class DALDAVELClientClass {
         
         /// <summary>
         /// Every member is an extern InternalCall whose DispId must match the type library, because
@@ -378,7 +377,7 @@ namespace TaltaVia {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("3F9B0D05-87D4-43B2-A39E-0B5EB93DCABD")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class DALDAVELReturnClass : IRWSReturn, DALDAVELReturn {
+    public class DALDAVELReturnClass {
         
         /// <summary>
         /// This declaration is not marked override, so it hides object.ToString. A call through an
