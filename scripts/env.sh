@@ -4,11 +4,11 @@
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=$ROOT/.run
 export MONO_IOMAP=all
-mkdir -p "$RUN/temp" /etc/mono/registry/LocalMachine/software/rws
+mkdir -p "$RUN" /etc/mono/registry/LocalMachine/software/rws
 cat > /etc/mono/registry/LocalMachine/software/rws/values.xml <<XML
 <values>
 <value name="ServicePath" type="string">$ROOT/009_CydaRel</value>
 <value name="AdminRwsSQLConnString" type="string">Provider=SQLOLEDB;Data Source=127.0.0.1;User ID=rws;Password=rws</value>
-<value name="TempServicePath" type="string">$RUN/temp</value>
+<value name="TempServicePath" type="string">$ROOT/009_CydaRel</value>
 </values>
 XML
