@@ -11,4 +11,4 @@ fi
 dotnet build Backend.sln || exit 1
 for s in scripts/start-*.sh; do "$s" || exit 1; done
 RUNNER=$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
-xvfb-run -a env MONO_IOMAP=all mono "$RUNNER" tests/bin/Tests.dll "$@"
+xvfb-run -a env MONO_IOMAP=all mono "$RUNNER" tests/bin/Tests.dll -parallel none "$@"
