@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QualaNix;
+using Message = QualaNix.Message;
 
 namespace Server
 {

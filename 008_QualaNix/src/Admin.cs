@@ -4,6 +4,7 @@ using System.Data;
 using System.Security.Principal;
 using Microsoft.Win32;
 using CydaRel;
+using Pelnemex.Utils;
 
 namespace QualaNix
 {

@@ -18,7 +18,7 @@ namespace QualaNix
 	public class Envelope : IEnumerator, IList
 	{
 		/// <summary>
-		/// The string constructor matches the "&lt;doc&gt;" and "&lt;e&gt;" tags case-sensitively
+		/// The string constructor matches the "&lt;doc&gt;" and "&lt;e " tags case-sensitively
 		/// and does no other XML checking at the envelope level. Each entry's element is parsed by
 		/// EnvelopeObj.
 		/// </summary>
@@ -30,11 +30,11 @@ namespace QualaNix
 			
 			stTemp = stTemp.Replace("</doc>","");
 
-			// Split drops the "<e>" separator, so each piece is put back together with "<e>"
+			// Split drops the "<e " separator, so each piece is put back together with "<e "
 			// before it is parsed.
-			String [] arrTemp = Regex.Split(stTemp,"<e>"); // remember regex is case sensitive
+			String [] arrTemp = Regex.Split(stTemp,"<e "); // remember regex is case sensitive
 
-			// Text before the first "<e>", and whitespace-only pieces, give blank chunks that are
+			// Text before the first "<e ", and whitespace-only pieces, give blank chunks that are
 			// skipped. The untrimmed chunk is the one that gets parsed.
 			foreach(String st in arrTemp)
 			{
@@ -42,7 +42,7 @@ namespace QualaNix
 
 				if(stCur != "")
 				{
-					m_list.Add(new EnvelopeObj("<e>" + st));
+					m_list.Add(new EnvelopeObj("<e " + st));
 				}
 			}
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Xml;
+using Pelnemex.Utils;
 
 namespace QualaNix
 {
@@ -202,7 +203,7 @@ namespace QualaNix
 		{
 			// Strings and byte arrays are written as Base64. Dates are written as ticks, and
 			// booleans as "1" or "0".
-			String xmlElement = String.Format("<e name=\"{0}\" type=\"{1}\"",m_name.Trim(),m_type.Trim());
+			String xmlElement = String.Format("<e name=\"{0}\" type=\"{1}\">",m_name.Trim(),m_type.Trim());
 
 			String data = "";
 
@@ -371,8 +372,8 @@ namespace QualaNix
 		}
 
 		/// <summary>
-		/// A float value is widened to double on read. A double that is assigned is stored as-is
-		/// under the Float type.
+		/// A float value is widened to double on read. A double that is assigned is stored as a
+		/// float under the Float type.
 		/// </summary>
 		public double AsFloat
 		{
@@ -387,7 +388,7 @@ namespace QualaNix
 			}
 			set
 			{
-				m_data = value;
+				m_data = (float)value;
 				m_type = EnvelopeType.FLOAT;
 			}
 		}

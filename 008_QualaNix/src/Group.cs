@@ -5,6 +5,7 @@ using System.Xml;
 using System.IO;
 using System.Collections.Specialized;
 using CydaRel;
+using Pelnemex.Utils;
 
 namespace QualaNix
 {
@@ -71,7 +72,7 @@ namespace QualaNix
 		public string Info
 		{
 			// The Info column can be DBNull, which reads as an empty string.
-			get{ if ((object)m_GroupRow.Info == System.Convert.DBNull) return ""; else return m_GroupRow.Info.TrimEnd(null); }
+			get{ if (m_GroupRow.IsInfoNull()) return ""; else return m_GroupRow.Info.TrimEnd(null); }
 			set{ 
 				if(m_GroupRow.Info.TrimEnd(null) != value)
 				{
@@ -636,7 +637,7 @@ namespace QualaNix
 				{
 					XTW.WriteStartElement("trigger");
 					XTW.WriteAttributeString("object", Gt.Object);
-                    XTW.WriteAttributeString("type", GetLogType(Gt.Type));
+                    XTW.WriteAttributeString("type", Gt.Type == 0 ? "Pre" : Gt.Type == 1 ? "Post" : Gt.Type == 2 ? "Subst" : Gt.Type.ToString());
                     XTW.WriteAttributeString("method", Gt.Method);
 					XTW.WriteAttributeString("id", Gt.ID);
 					XTW.WriteEndElement();

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using CydaRel;
+using Pelnemex.Utils;
 
 namespace QualaNix
 {
@@ -52,6 +53,15 @@ namespace QualaNix
 					return false;
 				else 
 					return true;
+			}
+			set 
+			{
+				int i = value ? 1 : 0;
+				if(m_CommandsRow.Enabled != i)
+				{
+					m_CommandsRow.Enabled = i; 
+					m_IsDirty = true;
+				}
 			}
 		}
 
@@ -113,6 +123,15 @@ namespace QualaNix
 					return false;
 				else
 					return true;
+			}
+			set 
+			{
+				int i = value ? 1 : 0;
+				if(m_CommandsRow.Publish != i)
+				{
+					m_CommandsRow.Publish = i; 
+					m_IsDirty = true;
+				}
 			}
 		}
         
@@ -228,8 +247,7 @@ namespace QualaNix
 			string stUserWhere = "";
 			bool bContains = false;
 			string stContainsWhere = "";
-			// This overload never filters by Written date, whatever dtWrittenFrom and dtWrittenTo
-			// hold. Its two flags go to the short Commands constructor.
+			// Its two flags go to the short Commands constructor.
 			bool bIsWritten = false;
 			DateTime dtWrittenFromWhere = dtNull;
 			DateTime dtWrittenToWhere = dtNull;
@@ -245,6 +263,12 @@ namespace QualaNix
 			{
 				bContains = true;
 				stContainsWhere = stContains;
+			}
+			if(dtWrittenFrom < dtWrittenTo)
+			{
+				bIsWritten = true;
+				dtWrittenFromWhere = dtWrittenFrom;
+				dtWrittenToWhere = dtWrittenTo;
 			}
 			if (bIsExpired)
 				bIsExpiredFrom = true;
