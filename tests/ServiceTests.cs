@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using RWSSECLib;
 using Xunit;
 using static ServiceClient;
@@ -85,9 +88,16 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 		Call("GetCommand", "SessionID", sid, "Parameters", Package("<getcmd><name>" + name + "</name></getcmd>"));
 
 	[Fact]
-	public void HelloWorldFromThisMachineAnswersTheLicenceStatus()
+	public void HelloWorldAnswersTheLicenceStatusOnlyTo127001()
 	{
 		Assert.Equal("Trial period expired.", Call("HelloWorld"));
+		using (var tcp = new TcpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0)))
+		{
+			tcp.Connect("127.0.0.1", 8080);
+			byte[] get = Encoding.ASCII.GetBytes("GET /CydaRel.asmx/HelloWorld HTTP/1.0\r\nHost: 127.0.0.1\r\n\r\n");
+			tcp.GetStream().Write(get, 0, get.Length);
+			Assert.Contains(">Hello World</string>", new StreamReader(tcp.GetStream()).ReadToEnd());
+		}
 	}
 
 	[Fact]
