@@ -68,6 +68,8 @@ End Class
 }
 
 // The service's jobs through the running service (SOAP), behind the licence check: the session calls use a Sessions row.
+// Tests that rewrite the service's Web.config (which restarts it) belong in the same collection.
+[Collection("CydaRel service")]
 public class ServiceTests : IClassFixture<ServiceGroup>
 {
 	const string G = ServiceGroup.G;
