@@ -2,7 +2,7 @@
 <table>
 <tr><td>Name</td><td><asp:TextBox id="TextBoxName" runat="server" /></td></tr>
 <tr><td>Info</td><td><asp:TextBox id="TextBoxInfo" runat="server" /></td></tr>
-<tr><td>Default value</td><td><asp:TextBox id="TextBoxDefault" runat="server" TextMode="MultiLine" Columns="60" Rows="4" /></td></tr>
+<tr><td>Default value</td><td><asp:TextBox id="TextBoxDefault" runat="server" Columns="60" /></td></tr>
 <tr><td>or from file</td><td><input type="file" id="filMyFile" runat="server" /></td></tr>
 <tr><td colspan="2"><asp:CheckBox id="CheckBoxEnabled" runat="server" Text="Enabled" /></td></tr>
 <tr><td colspan="2"><asp:CheckBox id="CheckBoxRead" runat="server" Text="Read" />

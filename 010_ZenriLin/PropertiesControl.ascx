@@ -25,10 +25,10 @@ and <asp:TextBox id="TextBoxOptionReadDateTo" runat="server" /><asp:Literal id="
 <ItemTemplate><%# Server.HtmlEncode(ViewShort((string)DataBinder.Eval(Container.DataItem, "Content"), 40)) %></ItemTemplate>
 </asp:TemplateColumn>
 <asp:TemplateColumn HeaderText="Written" SortExpression="LastWrite">
-<ItemTemplate><%# ViewDate((DateTime)DataBinder.Eval(Container.DataItem, "LastWrite")) %></ItemTemplate>
+<ItemTemplate><%# ((QualaNix.Property)Container.DataItem).IsLastWriteNull() ? "-" : ViewDate(((QualaNix.Property)Container.DataItem).LastWrite) %></ItemTemplate>
 </asp:TemplateColumn>
 <asp:TemplateColumn HeaderText="Read" SortExpression="LastRead">
-<ItemTemplate><%# ViewDate((DateTime)DataBinder.Eval(Container.DataItem, "LastRead")) %></ItemTemplate>
+<ItemTemplate><%# ((QualaNix.Property)Container.DataItem).IsLastReadNull() ? "-" : ViewDate(((QualaNix.Property)Container.DataItem).LastRead) %></ItemTemplate>
 </asp:TemplateColumn>
 <asp:ButtonColumn Text="View" CommandName="View" />
 <asp:ButtonColumn Text="Delete" CommandName="Delete" />
