@@ -128,30 +128,22 @@ namespace QualaNix
 			Command c = this[stID];
 			if (c == null)
 				return;
-			c.m_CommandRow.Delete();
-			m_List.Remove(c);
-			Save();
-		}
-
-		public void RemoveAll()
-		{
-			foreach (Command c in m_List)
-				c.m_CommandRow.Delete();
-			m_List.Clear();
-			Save();
-		}
-
-		private void Save()
-		{
 			m_Error = new Error();
 			try
 			{
-				Save(m_DataSet, "Command", m_Group.Name, "cmd_" + m_GroupCommand.Name);
+				Delete(c.m_CommandRow, m_Group.Name, "cmd_" + m_GroupCommand.Name);
+				m_List.Remove(c);
 			}
 			catch (Exception e)
 			{
 				Fail(m_Group.GetAdmin(), e);
 			}
+		}
+
+		public void RemoveAll()
+		{
+			foreach (Command c in m_List.ToArray())
+				Remove(c.ID);
 		}
 	}
 }

@@ -100,7 +100,7 @@ namespace QualaNix
 			{
 				string stTable = "cmd_" + c.Name;
 				SetLog(c.Name, false);
-				c.m_CommandsRow.Delete();
+				Delete(c.m_CommandsRow, m_Group.Name, "Commands");
 				m_List.Remove(c);
 				Update();
 				Execute(m_Group.Name, "DROP TABLE " + stTable);

@@ -95,8 +95,15 @@ namespace QualaNix
 			GroupLog l = this[stID];
 			if (l == null)
 				return;
-			l.m_LogsRow.Delete();
-			m_List.Remove(l);
+			try
+			{
+				Delete(l.m_LogsRow, m_Group.Name, "Logs");
+				m_List.Remove(l);
+			}
+			catch (Exception e)
+			{
+				Fail(m_Group.GetAdmin(), e);
+			}
 			Update();
 		}
 

@@ -139,7 +139,7 @@ namespace QualaNix
 
 		public Messages GetMessages()
 		{
-			return GetMessages("", DateTime.Now, DateTime.Now, "", "");
+			return GetMessagesOfUser("");
 		}
 
 		public Messages GetMessagesUnRead()
@@ -153,7 +153,8 @@ namespace QualaNix
 		/// </summary>
 		public Messages GetMessagesOfUser(string stUser)
 		{
-			return GetMessages(stUser, DateTime.Now, DateTime.Now, "", "");
+			DateTime dtNull = DateTime.Now;
+			return GetMessages(stUser, dtNull, dtNull, "", "");
 		}
 
 		/// <summary>

@@ -100,7 +100,7 @@ namespace QualaNix
 			{
 				string stTable = "msg_" + m.Name;
 				SetLog(m.Name, false);
-				m.m_MessagesRow.Delete();
+				Delete(m.m_MessagesRow, m_Group.Name, "Messages");
 				m_List.Remove(m);
 				Update();
 				Execute(m_Group.Name, "DROP TABLE " + stTable);

@@ -113,7 +113,7 @@ namespace QualaNix
 			{
 				string stTable = "prp_" + p.Name;
 				SetLog(p.Name, false);
-				p.m_PropertiesRow.Delete();
+				Delete(p.m_PropertiesRow, m_Group.Name, "Properties");
 				m_List.Remove(p);
 				Update();
 				Execute(m_Group.Name, "DROP TABLE " + stTable);

@@ -92,8 +92,15 @@ namespace QualaNix
 			GroupTrigger t = this[stID];
 			if (t == null)
 				return;
-			t.m_TriggersRow.Delete();
-			m_List.Remove(t);
+			try
+			{
+				Delete(t.m_TriggersRow, m_Group.Name, "Triggers");
+				m_List.Remove(t);
+			}
+			catch (Exception e)
+			{
+				Fail(m_Group.GetAdmin(), e);
+			}
 			Update();
 		}
 

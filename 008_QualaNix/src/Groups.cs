@@ -112,10 +112,9 @@ namespace QualaNix
 			try
 			{
 				string stDatabase = g.Name;
-				g.m_GroupRow.Delete();
+				Delete(g.m_GroupRow, "rws", "Groups");
 				m_List.Remove(g);
-				GroupChanged(g);
-				Update();
+				Utils.RemoveTempFile("groups");
 				Execute("rws", "DROP DATABASE " + stDatabase);
 			}
 			catch (Exception e)

@@ -96,21 +96,26 @@ namespace QualaNix
 			Log l = this[stID];
 			if (l == null)
 				return;
-			l.m_LogRow.Delete();
-			m_List.Remove(l);
-			Update();
+			m_Error = new Error();
+			try
+			{
+				Delete(l.m_LogRow, m_Group.Name, "Log");
+				m_List.Remove(l);
+			}
+			catch (Exception e)
+			{
+				Fail(m_Group.GetAdmin(), e);
+			}
 		}
 
 		public void RemoveAll()
 		{
-			foreach (Log l in m_List)
-				l.m_LogRow.Delete();
-			m_List.Clear();
-			Update();
+			foreach (Log l in m_List.ToArray())
+				Remove(l.ID);
 		}
 
 		/// <summary>
-		/// Saves the removals.
+		/// Saves what was changed in the entries (the removals are saved at once).
 		/// </summary>
 		public void Update()
 		{

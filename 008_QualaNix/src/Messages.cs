@@ -84,21 +84,26 @@ namespace QualaNix
 			Message m = this[stID];
 			if (m == null)
 				return;
-			m.m_MessageRow.Delete();
-			m_List.Remove(m);
-			Update();
+			m_Error = new Error();
+			try
+			{
+				Delete(m.m_MessageRow, GetGroup().Name, "msg_" + m_GroupMessage.Name);
+				m_List.Remove(m);
+			}
+			catch (Exception e)
+			{
+				Fail(GetGroup().GetAdmin(), e);
+			}
 		}
 
 		public void RemoveAll()
 		{
-			foreach (Message m in m_List)
-				m.m_MessageRow.Delete();
-			m_List.Clear();
-			Update();
+			foreach (Message m in m_List.ToArray())
+				Remove(m.ID);
 		}
 
 		/// <summary>
-		/// Saves the read marks and answers set on the messages, and the removals.
+		/// Saves the read marks and answers set on the messages.
 		/// </summary>
 		public void Update()
 		{

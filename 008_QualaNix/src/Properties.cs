@@ -83,9 +83,8 @@ namespace QualaNix
 				return;
 			try
 			{
-				p.m_PropertyRow.Delete();
+				Delete(p.m_PropertyRow, GetGroup().Name, "prp_" + m_GroupProperty.Name);
 				m_List.Remove(p);
-				Save(m_DataSet, "Property", GetGroup().Name, "prp_" + m_GroupProperty.Name);
 			}
 			catch (Exception e)
 			{

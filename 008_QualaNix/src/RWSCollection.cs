@@ -171,6 +171,17 @@ namespace QualaNix
 			cn.Close();
 		}
 
+		/// <summary>
+		/// Deletes the row's record by its ID, whatever else was changed there since it was read,
+		/// and drops the row from its table.
+		/// </summary>
+		internal static void Delete(DataRow row, string stDatabase, string stDbTable)
+		{
+			Execute(stDatabase, "DELETE FROM " + stDbTable + " WHERE ID = ?", row["ID"]);
+			row.Delete();
+			row.AcceptChanges();
+		}
+
 		internal static void Execute(string stDatabase, string stSql, params object[] values)
 		{
 			OleDbConnection cn = Open(stDatabase);

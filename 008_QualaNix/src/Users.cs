@@ -122,10 +122,8 @@ namespace QualaNix
 				return;
 			try
 			{
-				u.m_UserRow.Delete();
+				Delete(u.m_UserRow, m_Group.Name, "Users");
 				m_List.Remove(u);
-				UserChanged(u);
-				Update();
 			}
 			catch (Exception e)
 			{
