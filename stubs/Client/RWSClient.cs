@@ -402,12 +402,18 @@ namespace RWSClientLib
             return Done(DoLogIn());
         }
 
-        /// <summary>Asks group, user and password in a dialog (unless IsShowLoginWindow is off), then logs in.</summary>
+        /// <summary>
+        /// Asks group, user and password in a dialog (unless IsShowLoginWindow is off), logs in and
+        /// shows a refusal to the one who typed them.
+        /// </summary>
         public int LogInDlg(int hWnd)
         {
             if (!AskLogIn(hWnd))
                 return Done(Ret(RWSReturn.ERR_CALL_METHOD, "Log in cancelled"));
-            return LogIn();
+            RWSReturn r = DoLogIn();
+            if (IsShowLoginWindow && r.Code != 0)
+                MessageBox.Show(r.ToString(), "Log in");
+            return Done(r);
         }
 
         bool AskLogIn(int hWnd)
