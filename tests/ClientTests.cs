@@ -1,0 +1,191 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using AxTaltaVia;
+using Xunit;
+using static ServiceClient;
+
+// The client component (004, 001 over the client stand-in) through its ActiveX wrappers and the running
+// service, behind the licence check: a Sessions row stands for a successful LogIn.
+public class ClientTests : IClassFixture<ServiceGroup>
+{
+	const string G = ServiceGroup.G;
+
+	internal static T Ax<T>() where T : AxTaltaVia.AxHost, new()
+	{
+		var c = new T();
+		c.BeginInit();
+		c.EndInit();
+		return c;
+	}
+
+	// A session row as a successful LogIn writes it; answers its ID.
+	internal static string Session(string group, string user, string password = "", int encrypt = 0)
+	{
+		string id = Guid.NewGuid().ToString();
+		Sql("rws", "INSERT Sessions (ID, GroupName, UserName, Expiry, Password, Encrypt, Lang, Anonymous) VALUES (?, ?, ?, ?, ?, ?, 'en', 0)",
+			id, group, user, DateTime.Now.AddHours(1), password, encrypt);
+		return id;
+	}
+
+	// A client of group svctest without login dialog; with a user, in a session of that user (encrypted when safe).
+	internal static AxRWSClient Client(string user, bool safe = false)
+	{
+		var c = Ax<AxRWSClient>();
+		c.IsShowLoginWindow = false;
+		c.Group = G;
+		c.User = user ?? "nobody";
+		c.IsSafe = safe;
+		if (user != null)
+		{
+			c.SessionPass = safe ? "pw-" + user : "";
+			c.SessionID = Session(G, user, c.SessionPass, safe ? 1 : 0);
+			c.IsLogin = true;
+		}
+		return c;
+	}
+
+	[Fact]
+	public void CallBeforeTheControlExists_Throws()
+	{
+		var c = new AxRWSClient();
+		Assert.Throws<AxTaltaVia.AxHost.InvalidActiveXStateException>(() => c.GetProperty("P1", out string text));
+	}
+
+	[Fact]
+	public void LogIn_IsRefusedByTheLicenceCheck()
+	{
+		var c = Client(null);
+		c.Pass = "secret";
+		Assert.Equal(70, c.LogInDlg(0));
+		Assert.Equal(70, c.ErrCode);
+		Assert.Equal(70, c.Err.Code);
+		Assert.False(c.IsLogin);
+		c.IsUseExceptions = true;
+		Assert.Equal(70, Assert.Throws<COMException>(() => c.LogIn()).ErrorCode);
+	}
+
+	[Fact]
+	public void CallWithoutSession_GetsTheServiceCode()
+	{
+		var c = Client(null);
+		c.SessionID = Guid.NewGuid().ToString();
+		Assert.Equal(300, c.GetProperty("P1", out string text));
+		Assert.Equal(300, c.ErrCode);
+	}
+
+	[Fact]
+	public void Properties_AsTextAndBytes_WholeAndPart_InAnEncryptedSession()
+	{
+		var c = Client("clt-prop", safe: true);
+		Assert.Equal(0, c.SetProperty("P1", "abcdéf"));
+		Assert.Equal(0, c.GetProperty("P1", out string text));
+		Assert.Equal("abcdéf", text);
+		Assert.Equal(0, c.GetPropertyPart("P1", 1, 3, out text));
+		Assert.Equal("bcd", text);
+		Assert.Equal(0, c.GetPropertySize("P1", out int size));
+		Assert.Equal(7, size);
+		Assert.Equal(0, c.SetPropertyArray("P1", new byte[] { 1, 2, 3, 4 }));
+		Assert.Equal(0, c.GetPropertyArray("P1", out object bytes));
+		Assert.Equal(new byte[] { 1, 2, 3, 4 }, bytes);
+		Assert.Equal(0, c.GetPropertyPartArray("P1", 2, 3, out bytes));
+		Assert.Equal(new byte[] { 3, 4 }, bytes);
+		Assert.Equal(602, c.SetProperty("PRO", "x"));
+	}
+
+	[Fact]
+	public void SendMessage_ThenItsStatus()
+	{
+		var c = Client("clt-msg");
+		Assert.Equal(0, c.SendMessage("M1", "hello", out string id));
+		Assert.Equal("hello", Sql(G, "SELECT Content FROM msg_M1 WHERE ID = ?", id));
+		Assert.Equal(0, c.GetMessageStatus("M1", id, out bool read, out string answer));
+		Assert.False(read);
+		Sql(G, "UPDATE msg_M1 SET DtRead = ?, Answer = 'done' WHERE ID = ?", DateTime.Now, id);
+		Assert.Equal(0, c.GetMessageStatus("M1", id, out read, out answer));
+		Assert.True(read);
+		Assert.Equal("done", answer);
+	}
+
+	[Fact]
+	public void GetCommand_HandsTheUsersCommand()
+	{
+		var c = Client("clt-cmd");
+		Sql(G, "INSERT cmd_C1 (ID, UserName, Content, Written) VALUES ('clt-c', 'clt-cmd', 'do it', ?)", DateTime.Now);
+		Assert.Equal(0, c.GetCommand("C1", out string id, out string content));
+		Assert.Equal("clt-c", id);
+		Assert.Equal("do it", content);
+	}
+
+	[Fact]
+	public void LogOut_EndsTheSession()
+	{
+		var c = Client("clt-out");
+		string sid = c.SessionID;
+		Assert.Equal(0, c.LogOut());
+		Assert.False(c.IsLogin);
+		Assert.Equal(0, Count("rws", "SELECT Count(*) FROM Sessions WHERE ID = ?", sid));
+	}
+
+	[Fact]
+	public void Profiles_AreKeptInTheRegistry()
+	{
+		var c = Client(null);
+		c.User = "profiled";
+		c.Pass = "kept";
+		c.IsStorePass = true;
+		c.IsDefaultProfile = true;
+		try
+		{
+			Assert.Equal(0, c.ProfileAdd("clienttest"));
+			var d = Ax<AxRWSClient>();
+			Assert.Equal("clienttest", d.ProfileName);
+			Assert.Equal("profiled", d.User);
+			Assert.Equal("kept", d.Pass);
+			c.User = "changed";
+			c.IsStorePass = false;
+			Assert.Equal(0, c.ProfileSave());
+			Assert.Equal(0, d.ProfileLoad("clienttest"));
+			Assert.Equal("changed", d.User);
+			Assert.Equal("", d.Pass);
+		}
+		finally
+		{
+			Assert.Equal(0, c.ProfileRemove("clienttest"));
+		}
+		Assert.Equal(7, c.ProfileLoad("clienttest"));
+		Assert.Equal("", Ax<AxRWSClient>().ProfileName);
+	}
+
+	[Fact]
+	public void GetSetProperty_RefusedLoginReachesTheForm_ClosingLoggedInWritesBackAndLogsOut()
+	{
+		var p = Client(null);
+		p.Group = "rwstest";
+		p.User = "clt-form";
+		p.IsDefaultProfile = true;
+		p.ProfileAdd("clienttest-form");
+		try
+		{
+			using (var f = new GetSetProperty.Form1())
+			{
+				f.Show();
+				var ax = (AxRWSClient)f.Controls["AxRWSClient"];
+				var box = (TextBox)f.Controls["TextBox1"];
+				Assert.Equal(70, ax.ErrCode);
+				Assert.Equal("", box.Text);
+				ax.SessionID = Session("rwstest", "clt-form");
+				ax.IsLogin = true;
+				box.Text = "from the form";
+				f.Close();
+				Assert.False(ax.IsLogin);
+			}
+			Assert.Equal(System.Text.Encoding.UTF8.GetBytes("from the form"), Sql("rwstest", "SELECT Content FROM prp_PropertyTest WHERE UserName = 'clt-form'"));
+		}
+		finally
+		{
+			p.ProfileRemove("clienttest-form");
+			Sql("rwstest", "DELETE FROM prp_PropertyTest WHERE UserName = 'clt-form'");
+		}
+	}
+}
