@@ -193,6 +193,22 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 	}
 
 	[Fact]
+	public void MenuLeadsToEveryScreen()
+	{
+		var b = Open();
+		foreach (var link in new[] { "Groups=groups", "Users=usersproperty", "Messages=groupmessages", "Commands=groupcommands",
+			"Properties=groupproperties", "Logs=grouplogs", "Triggers=grouptriggers" })
+		{
+			b.Click(link.Split('=')[0]);
+			Assert.Contains("page=" + link.Split('=')[1], b.Url);
+			Assert.Equal(HttpStatusCode.OK, b.Status);
+		}
+		b.Press("ButtonView");
+		Assert.Contains("page=logs", b.Url);
+		Assert.Contains("DataGridLogs", b.Page);
+	}
+
+	[Fact]
 	public void GroupIsCreatedEditedAndDeletedAndItsDatabaseWithIt()
 	{
 		string name = G + "b";
