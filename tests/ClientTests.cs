@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Concurrent;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AxTaltaVia;
@@ -187,5 +190,113 @@ public class ClientTests : IClassFixture<ServiceGroup>
 			p.ProfileRemove("clienttest-form");
 			Sql("rwstest", "DELETE FROM prp_PropertyTest WHERE UserName = 'clt-form'");
 		}
+	}
+
+	[Fact]
+	public void BeginEnd_RunInTheBackground_AndRaiseTheEvents()
+	{
+		var c = Client("clt-async");
+		var ended = new BlockingCollection<string>();
+		int general = 0;
+		c.OnAsync += (s, e) => System.Threading.Interlocked.Increment(ref general);
+		c.OnAsyncSetProperty += (s, e) => ended.Add("set " + e.asyncID);
+		c.OnAsyncGetProperty += (s, e) => ended.Add("get " + e.asyncID);
+		c.OnAsyncLogIn += (s, e) => ended.Add("login " + e.asyncID);
+		Assert.Equal(0, c.BeginSetProperty("P1", "later", out string id));
+		Assert.True(ended.TryTake(out string ev, 20000));
+		Assert.Equal("set " + id, ev);
+		Assert.Equal(0, c.EndSetProperty(id, out string property).Code);
+		Assert.Equal("P1", property);
+		Assert.Equal(0, c.BeginGetProperty("P1", out id));
+		Assert.True(ended.TryTake(out ev, 20000));
+		Assert.Equal("get " + id, ev);
+		Assert.Equal(0, c.EndGetProperty(id, out string text).Code);
+		Assert.Equal("later", text);
+		Assert.Equal(2, general);
+		Assert.Equal(0, c.LogInAsyncDlg(0, out id));
+		Assert.True(ended.TryTake(out ev, 20000));
+		Assert.Equal("login " + id, ev);
+		Assert.Equal(70, c.EndLogIn(id).Code);
+	}
+
+	[Fact]
+	public void AsyncQueries_UnknownOrNotEnded_AreRefused()
+	{
+		var silent = new TcpListener(IPAddress.Loopback, 0);
+		silent.Start();
+		try
+		{
+			var c = Client("clt-pending");
+			c.Url = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/CydaRel.asmx";
+			c.MaxAsyncCount = 1;
+			Assert.Equal(0, c.BeginGetPropertySize("P1", out string id));
+			Assert.Equal(3, c.EndGetPropertySize(id, out int size).Code);
+			Assert.Equal(3, c.GetAsyncStatus(id).Code);
+			Assert.Equal(6, c.BeginLogOut(out string second));
+			Assert.Equal(0, c.RemoveAsyncQuery(id));
+			Assert.Equal(7, c.EndGetPropertySize(id, out size).Code);
+			Assert.Equal(7, c.RemoveAsyncQuery(id));
+			Assert.Equal(0, c.BeginLogOut(out second));
+			Assert.Equal(0, c.RemoveAllAsyncQuery());
+			Assert.Equal(7, c.GetAsyncStatus(second).Code);
+		}
+		finally
+		{
+			silent.Stop();
+		}
+	}
+
+	[Fact]
+	public void ScriptClient_HandsObjects_AndRaisesItsEvents()
+	{
+		var c = Ax<AxRWSScriptClient>();
+		c.IsShowLoginWindow = false;
+		c.SessionID = Session(G, "clt-script");
+		c.IsLogin = true;
+		Assert.Equal(0, c.SetProperty("P1", "scripted"));
+		Assert.Equal(0, c.GetProperty("P1", out object content));
+		Assert.Equal("scripted", content);
+		var ended = new BlockingCollection<string>();
+		c.OnAsyncGetPropertySize += (s, e) => ended.Add(e.asyncID);
+		Assert.Equal(0, c.BeginGetPropertySize("P1", out object id));
+		Assert.True(ended.TryTake(out string ev, 20000));
+		Assert.Equal(id, ev);
+		Assert.Equal(0, c.EndGetPropertySize(ev, out object size).Code);
+		Assert.Equal(8, size);
+	}
+
+	[Fact]
+	public void ReturnControl_KeepsCodeAndTexts()
+	{
+		var r = Ax<AxRWSReturn>();
+		r._Code = 600;
+		r._Info = "Unknown property";
+		r._InfoExt = "P9";
+		Assert.Equal(600, r.Code);
+		Assert.Equal("Unknown property", r.Info);
+		Assert.Equal("P9", r.InfoExt);
+		Assert.Equal("600: Unknown property (P9)", r.CtlToString());
+	}
+
+	[Fact]
+	public void DialogHelper_ShowsThePropertiesOfTheObject()
+	{
+		var c = Client(null);
+		object shown = null;
+		var timer = new Timer { Interval = 200 };
+		timer.Tick += (s, e) =>
+		{
+			foreach (Form f in Application.OpenForms)
+				if (f.Text == "Client settings")
+				{
+					timer.Stop();
+					shown = ((PropertyGrid)f.Controls[0]).SelectedObject;
+					f.Close();
+					return;
+				}
+		};
+		timer.Start();
+		Ax<AxDialogHelper>().ShowSpecifiedPages("Client settings", c);
+		Assert.Same(c, shown);
 	}
 }
