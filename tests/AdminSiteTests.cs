@@ -18,8 +18,9 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 
 	public AdminSiteTests(TestGroup g) { G = g.Name; }
 
-	// A browser: session cookie, the last page and its address. Post sends the page's form back as a browser
-	// would, every field with its shown value, overridden by the (control ID, value) pairs given (null unchecks).
+	// A browser: session cookie, the last page and its address. Press, Click and Change send the page's form back as
+	// a browser would, every field with its shown value, overridden by the (control ID, value) pairs given (null
+	// unchecks a check box; a drop-down takes the option's text).
 	public class Browser
 	{
 		readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
@@ -42,11 +43,11 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		public string Press(string button, params string[] values) => Send(values, "", Name(button), Attr(Regex.Match(Page, "<input [^>]*name=\"" + Regex.Escape(Name(button)) + "\"[^>]*>").Value, "value"));
 
 		// Follows a postback link by its text, in the grid row with a cell of rowText when given.
-		public string Click(string text, string rowText = null, params string[] values)
+		public string Click(string text, string rowText = null)
 		{
 			string scope = rowText == null ? Page : Regex.Matches(Page, "<tr[^>]*>(?:(?!<tr).)*?</tr>", RegexOptions.Singleline)
 				.Cast<Match>().First(m => m.Value.Contains("<td>" + rowText + "</td>")).Value;
-			return Send(values, Regex.Match(scope, "__doPostBack\\((?:&#39;|')([^&']+)(?:&#39;|'),(?:&#39;|')(?:&#39;|')\\)\">" + Regex.Escape(text) + "</a>").Groups[1].Value);
+			return Send(new string[0], Regex.Match(scope, "__doPostBack\\((?:&#39;|')([^&']+)(?:&#39;|'),(?:&#39;|')(?:&#39;|')\\)\">" + Regex.Escape(text) + "</a>").Groups[1].Value);
 		}
 
 		// Changes an AutoPostBack drop-down (by option text) or check box ("on" / null).
