@@ -99,7 +99,7 @@ public class AdminTests : IClassFixture<AdminGroup>
 		Assert.Equal((int)"pw-alice".GetHashCode(), Convert.ToInt32(Sql(G, "SELECT PassHash FROM Users WHERE Name = 'alice'")));
 		Assert.Equal(4, g.GetUsers("*").Count);
 		Assert.Equal(new[] { "albert", "alice" }, g.GetUsers("a*").Cast<User>().Select(u => u.Name).ToArray());
-		Assert.Equal("7up", g.GetUsers("[0-9]*")[0].Name);
+		Assert.Equal("7up", g.GetUsers("[0-9]*").Cast<User>().Single().Name);
 		Assert.Equal(1, g.GetUsers("B?B").Count);
 		Assert.True(g.GetUser("bob").IsLog);
 

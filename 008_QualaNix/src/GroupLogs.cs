@@ -46,11 +46,6 @@ namespace QualaNix
 			return m_Group;
 		}
 
-		public GroupLog this[int index]
-		{
-			get { return (GroupLog)m_List[index]; }
-		}
-
 		public GroupLog this[string stID]
 		{
 			get

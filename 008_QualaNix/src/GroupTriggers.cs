@@ -41,11 +41,6 @@ namespace QualaNix
 			}
 		}
 
-		public GroupTrigger this[int index]
-		{
-			get { return (GroupTrigger)m_List[index]; }
-		}
-
 		public GroupTrigger this[string stID]
 		{
 			get

@@ -68,11 +68,6 @@ namespace QualaNix
 			return sb.ToString();
 		}
 
-		public User this[int index]
-		{
-			get { return (User)m_List[index]; }
-		}
-
 		public User this[string stName]
 		{
 			get
