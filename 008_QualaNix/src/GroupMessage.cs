@@ -22,11 +22,6 @@ namespace QualaNix
 			m_MessagesRow = messagesRow;
 		}
 
-		public bool IsDirty
-		{
-			get { return m_IsDirty; }
-		}
-
 		public int DelayRemovalSeconds
 		{
 			get { return m_MessagesRow.DelayRemovalSeconds; }
@@ -130,7 +125,7 @@ namespace QualaNix
 
 		public void Update()
 		{
-			if (m_GroupMessages != null && this.IsDirty)
+			if (m_GroupMessages != null && m_IsDirty)
 			{
 				m_GroupMessages.Update();
 				m_IsDirty = false;

@@ -25,11 +25,6 @@ namespace QualaNix
 			m_PropertiesRow = propertiesRow;
 		}
 
-		public bool IsDirty
-		{
-			get { return m_IsDirty; }
-		}
-
 		public string Name
 		{
 			get { return m_PropertiesRow.Name.TrimEnd(); }
@@ -156,7 +151,7 @@ namespace QualaNix
 
 		public void Update()
 		{
-			if (m_GroupProperties != null && this.IsDirty)
+			if (m_GroupProperties != null && m_IsDirty)
 			{
 				m_GroupProperties.Update();
 				m_IsDirty = false;
