@@ -299,4 +299,66 @@ public class ClientTests : IClassFixture<ServiceGroup>
 		Ax<AxDialogHelper>().ShowSpecifiedPages("Client settings", c);
 		Assert.Same(c, shown);
 	}
+
+	const string TriggerCode = "SELECT Code FROM Triggers WHERE Method = 'GetMessageStatus' AND Type = 2 AND Object = 'TriggerTest'";
+
+	[Fact]
+	public void TriggerTest_UpdateSavesTheScriptThatTheServiceRuns()
+	{
+		string original = (string)Sql("rwstest", TriggerCode);
+		try
+		{
+			using (var f = new TriggerTest.TestTriggerForm())
+			{
+				f.Show();
+				var script = (TextBox)f.Controls["TextBoxScript"];
+				Assert.Contains("\" is read.\"", script.Text);
+				script.Text = script.Text.Replace("\" is read.\"", "\" is read again.\"");
+				((Button)f.Controls["ButtonUpdate"]).PerformClick();
+			}
+			Assert.Contains("\" is read again.\"", (string)Sql("rwstest", TriggerCode));
+			var c = Client(null);
+			c.SessionID = Session("rwstest", "clt-trigger");
+			Assert.Equal(0, c.GetMessageStatus("TriggerTest", "abc", out bool read, out string answer));
+			Assert.Equal("Trigger: message abc is read again.", answer);
+		}
+		finally
+		{
+			Sql("rwstest", "UPDATE Triggers SET Code = ? WHERE Method = 'GetMessageStatus' AND Type = 2 AND Object = 'TriggerTest'", original);
+			ForgetCached("rwstest_triggers");
+		}
+	}
+
+	[Fact]
+	public void TriggerTest_TestAsksTheStatusAfterTheRefusedLogin_AndShowsTheAnswer()
+	{
+		using (var f = new TriggerTest.TestTriggerForm())
+		{
+			f.Show();
+			var ax = (AxRWSClient)f.Controls["AxRWSClient"];
+			ax.IsShowLoginWindow = false;
+			int boxes = 0;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms)
+					if (open != f)
+					{
+						boxes++;
+						open.Close();
+						return;
+					}
+			};
+			timer.Start();
+			var test = (Button)f.Controls["ButtonTest"];
+			test.PerformClick();
+			Assert.Equal(300, ax.ErrCode);
+			ax.SessionID = Session("rwstest", "clt-trigger");
+			ax.IsLogin = true;
+			test.PerformClick();
+			timer.Stop();
+			Assert.Equal(0, ax.ErrCode);
+			Assert.Equal(2, boxes);
+		}
+	}
 }
