@@ -68,6 +68,17 @@ public class AdminTests : IClassFixture<AdminGroup>
 	}
 
 	[Fact]
+	public void ChangesOfOneGroupFromTwoAdminObjectsAreBothSavedTheLastWins()
+	{
+		Group first = fx.Group, second = fx.Group;
+		first.Info = "from the first";
+		first.Update();
+		second.Info = "from the second";
+		second.Update();
+		Assert.Equal("from the second", new Groups(fx.Admin)[G].Info);
+	}
+
+	[Fact]
 	public void ItemsAddMakeTheirTablesAndLogSettingsAndRemoveDropsThem()
 	{
 		Group g = fx.Group;

@@ -159,16 +159,39 @@ namespace QualaNix
 		}
 
 		/// <summary>
-		/// Writes the added, changed and deleted rows of one table of a data set to the database
-		/// table stDbTable.
+		/// Writes the added and changed rows of one table of a data set to the database table
+		/// stDbTable, every column of a changed row by its ID: the last one saved wins, even when
+		/// another admin object changed the record since this one read it.
 		/// </summary>
 		internal static void Save(DataSet ds, string stTable, string stDatabase, string stDbTable)
 		{
+			DataTable table = ds.Tables[stTable];
 			OleDbConnection cn = Open(stDatabase);
-			OleDbDataAdapter da = new OleDbDataAdapter("Select * from " + stDbTable, cn);
-			OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
-			da.Update(ds, stTable);
+			foreach (DataRow row in table.Rows)
+			{
+				if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
+					continue;
+				OleDbCommand cm = new OleDbCommand();
+				cm.Connection = cn;
+				string stColumns = "", stValues = "", stSet = "";
+				foreach (DataColumn c in table.Columns)
+				{
+					stColumns += (stColumns.Length == 0 ? "" : ", ") + c.ColumnName;
+					stValues += (stValues.Length == 0 ? "?" : ", ?");
+					stSet += (stSet.Length == 0 ? "" : ", ") + c.ColumnName + " = ?";
+					cm.Parameters.AddWithValue(c.ColumnName, row[c]);
+				}
+				if (row.RowState == DataRowState.Added)
+					cm.CommandText = "INSERT INTO " + stDbTable + " (" + stColumns + ") VALUES (" + stValues + ")";
+				else
+				{
+					cm.CommandText = "UPDATE " + stDbTable + " SET " + stSet + " WHERE ID = ?";
+					cm.Parameters.AddWithValue("ID", row["ID", DataRowVersion.Original]);
+				}
+				cm.ExecuteNonQuery();
+			}
 			cn.Close();
+			table.AcceptChanges();
 		}
 
 		/// <summary>
