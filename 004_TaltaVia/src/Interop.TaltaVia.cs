@@ -98,7 +98,7 @@ namespace TaltaVia
         
         /// <summary>
         /// The DispIds must match the type library, because late-bound callers use them. Gaps in
-        /// the numbering, such as 24 to 29 and 48 to 53, are allowed and must not be closed up. The
+        /// the numbering, such as 25 and 67 to 78, are allowed and must not be closed up. The
         /// int is the method's retval. A failing HRESULT never shows up here; it is thrown as a
         /// COMException instead.
         /// </summary>

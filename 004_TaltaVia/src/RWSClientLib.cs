@@ -245,8 +245,8 @@ namespace TaltaVia
     }
 
     /// <summary>
-    /// Managed subscription to the events of _IRWSClientEvents: an add and a remove method per event, as its
-    /// event provider implements them.
+    /// Managed subscription to the events of _IRWSClientEvents: an add and a remove method per
+    /// event, as its event provider implements them.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_IRWSClientEvents), typeof(_IRWSClientEvents_EventProvider))]
@@ -281,8 +281,8 @@ namespace TaltaVia
     }
 
     /// <summary>
-    /// Managed subscription to the events of _IRWSScriptClientEvents: an add and a remove method per event, as its
-    /// event provider implements them.
+    /// Managed subscription to the events of _IRWSScriptClientEvents: an add and a remove method per
+    /// event, as its event provider implements them.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_IRWSScriptClientEvents), typeof(_IRWSScriptClientEvents_EventProvider))]
