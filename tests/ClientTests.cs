@@ -10,9 +10,11 @@ using static ServiceClient;
 
 // The client component (004, 001 over the client stand-in) through its ActiveX wrappers and the running
 // service, behind the licence check: a Sessions row stands for a successful LogIn.
-public class ClientTests : IClassFixture<ServiceGroup>
+public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 {
 	const string G = ServiceGroup.G;
+
+	public void Dispose() => Sql("rws", "DELETE FROM Sessions WHERE UserName LIKE 'clt-%'");
 
 	internal static T Ax<T>() where T : AxTaltaVia.AxHost, new()
 	{
