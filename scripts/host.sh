@@ -4,7 +4,8 @@
 . "$(dirname "$0")/env.sh"
 DIR=$(cd "$1" && pwd); PORT=$2; FCGI=$((PORT + 1000))
 if ! pgrep -f "socket=tcp:127.0.0.1:$FCGI" >/dev/null; then
-  nohup fastcgi-mono-server4 /applications=/:"$DIR" /socket=tcp:127.0.0.1:$FCGI /printlog=true >"$RUN/fastcgi-$PORT.log" 2>&1 &
+  # fastcgi-mono-server4 ends when the application's Web.config changes (the admin writes it): start it again
+  nohup sh -c "while :; do fastcgi-mono-server4 /applications=/:'$DIR' /socket=tcp:127.0.0.1:$FCGI /printlog=true; sleep 1; done" >"$RUN/fastcgi-$PORT.log" 2>&1 &
 fi
 mkdir -p "$RUN/nginx-$PORT"
 cat > "$RUN/nginx-$PORT/nginx.conf" <<CONF

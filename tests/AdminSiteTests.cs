@@ -295,7 +295,15 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		{
 			b.Press("ButtonSetAdminSql", "TextBoxAdminSqlConnString", conn);
 			File.WriteAllText(ServiceConfig, config);
+			// the service's host starts again after its Web.config changed: wait until it answers
+			for (int i = 0; i < 60 && !ServiceAnswers(); i++) System.Threading.Thread.Sleep(500);
 		}
+	}
+
+	static bool ServiceAnswers()
+	{
+		try { return new HttpClient().GetAsync("http://127.0.0.1:8080/CydaRel.asmx/HelloWorld").Result.IsSuccessStatusCode; }
+		catch (Exception) { return false; }
 	}
 
 	[Fact]
