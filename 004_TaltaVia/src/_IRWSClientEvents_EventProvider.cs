@@ -833,9 +833,6 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
 
     public void Dispose()
     {
-        Finalize();
-        // Runs only after Finalize returns. If Finalize throws, the object stays registered for
-        // finalization.
         System.GC.SuppressFinalize(this);
     }
 }

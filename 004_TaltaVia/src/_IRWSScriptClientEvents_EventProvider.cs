@@ -948,9 +948,6 @@ namespace TaltaVia
 
 		public void Dispose()
 		{
-			this.Finalize();
-			// The finalizer body has already run in the line above, so finalization is suppressed
-			// to keep it from running a second time.
 			GC.SuppressFinalize(this);
 		}
 	}
