@@ -474,7 +474,7 @@ namespace AxTaltaVia
         [Browsable(false)]
         [DispId(15)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public virtual TaltaVia.DALDAVELReturn Err
+        public virtual TaltaVia.RWSReturn Err
         {
             get
             {
@@ -857,7 +857,7 @@ namespace AxTaltaVia
         /// Reports the state of a pending asynchronous call by the id a Begin... method returned,
         /// so the caller can poll instead of waiting for an event.
         /// </summary>
-        public virtual TaltaVia.DALDAVELReturn GetAsyncStatus(string asyncID)
+        public virtual TaltaVia.RWSReturn GetAsyncStatus(string asyncID)
         {
             if (ocx == null)
             {
@@ -870,7 +870,7 @@ namespace AxTaltaVia
         /// End... methods collect the result of the Begin... call with the same asyncID. The
         /// returned object carries the status, and the out values hold the data.
         /// </summary>
-        public virtual TaltaVia.DALDAVELReturn EndSetPropertyArray(string asyncID, out object propertyID)
+        public virtual TaltaVia.RWSReturn EndSetPropertyArray(string asyncID, out object propertyID)
         {
             if (ocx == null)
             {
@@ -905,7 +905,7 @@ namespace AxTaltaVia
             return ocx.SetPropertyArray(propertyName, content);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndGetPropertyPartArray(string asyncID, out object content)
+        public virtual TaltaVia.RWSReturn EndGetPropertyPartArray(string asyncID, out object content)
         {
             if (ocx == null)
             {
@@ -936,7 +936,7 @@ namespace AxTaltaVia
             return ocx.GetPropertyPartArray(propertyName, fromPosition, toPosition, out content);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndGetPropertyArray(string asyncID, out object content)
+        public virtual TaltaVia.RWSReturn EndGetPropertyArray(string asyncID, out object content)
         {
             if (ocx == null)
             {
@@ -966,7 +966,7 @@ namespace AxTaltaVia
         /// <summary>
         /// Pairs with BeginLogOut. Only a status is returned, because logging out yields no data.
         /// </summary>
-        public virtual TaltaVia.DALDAVELReturn EndLogOut(string asyncID)
+        public virtual TaltaVia.RWSReturn EndLogOut(string asyncID)
         {
             if (ocx == null)
             {
@@ -1018,7 +1018,7 @@ namespace AxTaltaVia
             return ocx.LogInDlg(hWnd);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndSetProperty(string asyncID, out object propertyID)
+        public virtual TaltaVia.RWSReturn EndSetProperty(string asyncID, out object propertyID)
         {
             if (ocx == null)
             {
@@ -1045,7 +1045,7 @@ namespace AxTaltaVia
             return ocx.SetProperty(propertyName, content);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndGetPropertySize(string asyncID, out object size)
+        public virtual TaltaVia.RWSReturn EndGetPropertySize(string asyncID, out object size)
         {
             if (ocx == null)
             {
@@ -1072,7 +1072,7 @@ namespace AxTaltaVia
             return ocx.GetPropertySize(propertyName, out size);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndGetPropertyPart(string asyncID, out object content)
+        public virtual TaltaVia.RWSReturn EndGetPropertyPart(string asyncID, out object content)
         {
             if (ocx == null)
             {
@@ -1099,7 +1099,7 @@ namespace AxTaltaVia
             return ocx.GetPropertyPart(propertyName, fromPosition, toPosition, out content);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndGetProperty(string asyncID, out object content)
+        public virtual TaltaVia.RWSReturn EndGetProperty(string asyncID, out object content)
         {
             if (ocx == null)
             {
@@ -1130,7 +1130,7 @@ namespace AxTaltaVia
         /// A command result has two parts: commandID identifies the command that was read, and
         /// content holds its body. Both come back as objects from the component.
         /// </summary>
-        public virtual TaltaVia.DALDAVELReturn EndGetCommand(string asyncID, out object commandID, out object content)
+        public virtual TaltaVia.RWSReturn EndGetCommand(string asyncID, out object commandID, out object content)
         {
             if (ocx == null)
             {
@@ -1161,7 +1161,7 @@ namespace AxTaltaVia
         /// isRead and answer come back as objects, so callers must convert them to the types the
         /// component returns.
         /// </summary>
-        public virtual TaltaVia.DALDAVELReturn EndGetMessageStatus(string asyncID, out object isRead, out object answer)
+        public virtual TaltaVia.RWSReturn EndGetMessageStatus(string asyncID, out object isRead, out object answer)
         {
             if (ocx == null)
             {
@@ -1213,7 +1213,7 @@ namespace AxTaltaVia
             return ocx.RemoveAsyncQuery(asyncID);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndSendMessage(string asyncID, out object messageID)
+        public virtual TaltaVia.RWSReturn EndSendMessage(string asyncID, out object messageID)
         {
             if (ocx == null)
             {
@@ -1222,7 +1222,7 @@ namespace AxTaltaVia
             return ocx.EndSendMessage(asyncID, out messageID);
         }
 
-        public virtual TaltaVia.DALDAVELReturn EndLogIn(string asyncID)
+        public virtual TaltaVia.RWSReturn EndLogIn(string asyncID)
         {
             if (ocx == null)
             {

@@ -289,7 +289,7 @@ namespace AxTaltaVia
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[DispId(15)]
-		public virtual TaltaVia.DALDAVELReturn Err
+		public virtual TaltaVia.RWSReturn Err
 		{
 			get
 			{
@@ -633,7 +633,7 @@ namespace AxTaltaVia
 		/// <summary>
 		/// Looks up the state of an asynchronous request by the id a Begin method returned.
 		/// </summary>
-		public virtual TaltaVia.DALDAVELReturn GetAsyncStatus(string asyncID)
+		public virtual TaltaVia.RWSReturn GetAsyncStatus(string asyncID)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("GetAsyncStatus", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -734,7 +734,7 @@ namespace AxTaltaVia
 		/// End takes that id and returns the result with its outputs, and the plain form does the
 		/// same work synchronously.
 		/// </summary>
-		public virtual TaltaVia.DALDAVELReturn EndSetPropertyArray(string asyncID, out string propertyID)
+		public virtual TaltaVia.RWSReturn EndSetPropertyArray(string asyncID, out string propertyID)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndSetPropertyArray", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -759,7 +759,7 @@ namespace AxTaltaVia
 			return ocx.SetPropertyArray(propertyName, content);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndGetPropertyPartArray(string asyncID, out object content)
+		public virtual TaltaVia.RWSReturn EndGetPropertyPartArray(string asyncID, out object content)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndGetPropertyPartArray", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -784,7 +784,7 @@ namespace AxTaltaVia
 			return ocx.GetPropertyPartArray(propertyName, fromPosition, toPosition, out content);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndGetPropertyArray(string asyncID, out object content)
+		public virtual TaltaVia.RWSReturn EndGetPropertyArray(string asyncID, out object content)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndGetPropertyArray", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -805,7 +805,7 @@ namespace AxTaltaVia
 			return ocx.GetPropertyArray(propertyName, out content);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndLogOut(string asyncID)
+		public virtual TaltaVia.RWSReturn EndLogOut(string asyncID)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndLogOut", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -840,7 +840,7 @@ namespace AxTaltaVia
 			return ocx.LogInDlg(hWnd);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndSetProperty(string asyncID, out string propertyID)
+		public virtual TaltaVia.RWSReturn EndSetProperty(string asyncID, out string propertyID)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndSetProperty", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -865,7 +865,7 @@ namespace AxTaltaVia
 		/// Pairs with BeginGetPropertySize; the size arrives only through the out parameter, and
 		/// the return value carries the request's status.
 		/// </summary>
-		public virtual TaltaVia.DALDAVELReturn EndGetPropertySize(string asyncID, out int size)
+		public virtual TaltaVia.RWSReturn EndGetPropertySize(string asyncID, out int size)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndGetPropertySize", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -886,7 +886,7 @@ namespace AxTaltaVia
 			return ocx.GetPropertySize(propertyName, out size);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndGetPropertyPart(string asyncID, out string content)
+		public virtual TaltaVia.RWSReturn EndGetPropertyPart(string asyncID, out string content)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndGetPropertyPart", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -907,7 +907,7 @@ namespace AxTaltaVia
 			return ocx.GetPropertyPart(propertyName, fromPosition, toPosition, out  content);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndGetProperty(string asyncID, out string content)
+		public virtual TaltaVia.RWSReturn EndGetProperty(string asyncID, out string content)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndGetProperty", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -931,7 +931,7 @@ namespace AxTaltaVia
 		/// <summary>
 		/// Gives both the command id and its content from one completed request.
 		/// </summary>
-		public virtual TaltaVia.DALDAVELReturn EndGetCommand(string asyncID, out string commandID, out string content)
+		public virtual TaltaVia.RWSReturn EndGetCommand(string asyncID, out string commandID, out string content)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndGetCommand", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -956,7 +956,7 @@ namespace AxTaltaVia
 		/// Gives whether the message was read and any answer, for a request started by
 		/// BeginGetMessageStatus.
 		/// </summary>
-		public virtual TaltaVia.DALDAVELReturn EndGetMessageStatus(string asyncID, out bool isRead, out string answer)
+		public virtual TaltaVia.RWSReturn EndGetMessageStatus(string asyncID, out bool isRead, out string answer)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndGetMessageStatus", AxHost.ActiveXInvokeKind.MethodInvoke);
 
@@ -1009,14 +1009,14 @@ namespace AxTaltaVia
 			ocx._OnAsync(asyncID);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndSendMessage(string asyncID, out string messageID)
+		public virtual TaltaVia.RWSReturn EndSendMessage(string asyncID, out string messageID)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndSendMessage", AxHost.ActiveXInvokeKind.MethodInvoke);
 
 			return ocx.EndSendMessage(asyncID, out messageID);
 		}
 
-		public virtual TaltaVia.DALDAVELReturn EndLogIn(string asyncID)
+		public virtual TaltaVia.RWSReturn EndLogIn(string asyncID)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("EndLogIn", AxHost.ActiveXInvokeKind.MethodInvoke);
 

@@ -20,7 +20,14 @@ namespace TaltaVia {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("3F9B0D05-87D4-43B2-A39E-0B5EB93DCABD")]
     [System.Runtime.InteropServices.CoClassAttribute(typeof(DALDAVELReturnClass))]
-    public interface DALDAVELReturn : IRWSReturn {
+    public interface DALDAVELReturn : RWSReturn {
+    }
+    
+    /// <summary>
+    /// RWSReturn, the name IRWSScriptClient and the wrappers give the result object, is
+    /// DALDAVELReturn under another name: DALDAVELReturn implements it.
+    /// </summary>
+    public interface RWSReturn : IRWSReturn {
     }
     
     /// <summary>

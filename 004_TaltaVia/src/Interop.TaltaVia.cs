@@ -146,12 +146,12 @@ namespace TaltaVia
         
         /// <summary>
         /// The End methods take the string form of an ID that a Begin call produced. Their result
-        /// type is declared as DALDAVELReturn, which extends this file's IRWSReturn interface.
+        /// type is declared as RWSReturn, which is not this file's IRWSReturn interface.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(23)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndLogIn([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+        RWSReturn EndLogIn([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
         
         /// <summary>
         /// MessageID here carries the same value the synchronous SendMessage would have returned
@@ -160,7 +160,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(24)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndSendMessage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object MessageID);
+        RWSReturn EndSendMessage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object MessageID);
         
         [System.Runtime.InteropServices.DispIdAttribute(26)]
         string SessionID { get; set; }
@@ -198,7 +198,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(33)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndGetMessageStatus([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object IsRead, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Answer);
+        RWSReturn EndGetMessageStatus([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object IsRead, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Answer);
         
         /// <summary>
         /// CommandID and Content are filled in together from one call. Both are VARIANTs and need
@@ -215,7 +215,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(36)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndGetCommand([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object CommandID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
+        RWSReturn EndGetCommand([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object CommandID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
         
         /// <summary>
         /// GetProperty returns Content as a VARIANT. SetProperty, by contrast, takes Content as a
@@ -232,7 +232,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(39)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndGetProperty([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
+        RWSReturn EndGetProperty([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
         
         /// <summary>
         /// FromPosition and ToPosition are passed through as plain 32-bit ints. Their base and
@@ -250,7 +250,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(42)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndGetPropertyPart([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
+        RWSReturn EndGetPropertyPart([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
         
         /// <summary>
         /// Size is a VARIANT, not an int. Convert it before using it as a bound for
@@ -267,7 +267,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(45)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndGetPropertySize([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Size);
+        RWSReturn EndGetPropertySize([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Size);
         
         /// <summary>
         /// Content is marshalled as a BSTR, so a null string reaches the server as a null BSTR.
@@ -287,7 +287,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(48)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndSetProperty([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object PropertyID);
+        RWSReturn EndSetProperty([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object PropertyID);
         
         [System.Runtime.InteropServices.DispIdAttribute(49)]
         bool IsAnonymous { get; set; }
@@ -328,7 +328,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(57)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndLogOut([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+        RWSReturn EndLogOut([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
         
         /// <summary>
         /// The Array variants exchange Content as a VARIANT, which may wrap a SAFEARRAY. Inspect
@@ -345,7 +345,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(60)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndGetPropertyArray([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
+        RWSReturn EndGetPropertyArray([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
         
         [System.Runtime.InteropServices.DispIdAttribute(61)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -358,7 +358,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(63)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndGetPropertyPartArray([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
+        RWSReturn EndGetPropertyPartArray([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object Content);
         
         /// <summary>
         /// Content is passed as a VARIANT. A managed array is marshalled as a SAFEARRAY, and null
@@ -375,7 +375,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(66)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn EndSetPropertyArray([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object PropertyID);
+        RWSReturn EndSetPropertyArray([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object PropertyID);
         
         /// <summary>
         /// GetAsyncStatus queries a pending operation by its string AsyncID.
@@ -383,7 +383,7 @@ namespace TaltaVia
         [System.Runtime.InteropServices.DispIdAttribute(79)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        DALDAVELReturn GetAsyncStatus([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
+        RWSReturn GetAsyncStatus([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
         
         [System.Runtime.InteropServices.DispIdAttribute(80)]
         string ProfileName { get; set; }

@@ -13,6 +13,12 @@ namespace RWSClientLib
         {
         }
 
+        TaltaVia.RWSReturn IRWSScriptClient.EndLogIn(string AsyncID) { return EndLogIn(AsyncID); }
+        TaltaVia.RWSReturn IRWSScriptClient.EndLogOut(string AsyncID) { return EndLogOut(AsyncID); }
+        TaltaVia.RWSReturn IRWSScriptClient.GetAsyncStatus(string AsyncID) { return GetAsyncStatus(AsyncID); }
+        TaltaVia.RWSReturn IRWSScriptClient.EndGetPropertyArray(string AsyncID, out object Content) { return EndGetPropertyArray(AsyncID, out Content); }
+        TaltaVia.RWSReturn IRWSScriptClient.EndGetPropertyPartArray(string AsyncID, out object Content) { return EndGetPropertyPartArray(AsyncID, out Content); }
+
         int IRWSScriptClient.SendMessage(string Name, string Content, out object MessageID)
         {
             string messageid;
@@ -37,7 +43,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndSendMessage(string AsyncID, out object MessageID)
+        TaltaVia.RWSReturn IRWSScriptClient.EndSendMessage(string AsyncID, out object MessageID)
         {
             string messageid;
             DALDAVELReturn r = EndSendMessage(AsyncID, out messageid);
@@ -63,7 +69,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndGetMessageStatus(string AsyncID, out object IsRead, out object Answer)
+        TaltaVia.RWSReturn IRWSScriptClient.EndGetMessageStatus(string AsyncID, out object IsRead, out object Answer)
         {
             bool isread;
             string answer;
@@ -91,7 +97,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndGetCommand(string AsyncID, out object CommandID, out object Content)
+        TaltaVia.RWSReturn IRWSScriptClient.EndGetCommand(string AsyncID, out object CommandID, out object Content)
         {
             string commandid;
             string content;
@@ -117,7 +123,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndGetProperty(string AsyncID, out object Content)
+        TaltaVia.RWSReturn IRWSScriptClient.EndGetProperty(string AsyncID, out object Content)
         {
             string content;
             DALDAVELReturn r = EndGetProperty(AsyncID, out content);
@@ -141,7 +147,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndGetPropertyPart(string AsyncID, out object Content)
+        TaltaVia.RWSReturn IRWSScriptClient.EndGetPropertyPart(string AsyncID, out object Content)
         {
             string content;
             DALDAVELReturn r = EndGetPropertyPart(AsyncID, out content);
@@ -165,7 +171,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndGetPropertySize(string AsyncID, out object Size)
+        TaltaVia.RWSReturn IRWSScriptClient.EndGetPropertySize(string AsyncID, out object Size)
         {
             int size;
             DALDAVELReturn r = EndGetPropertySize(AsyncID, out size);
@@ -181,7 +187,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndSetProperty(string AsyncID, out object PropertyID)
+        TaltaVia.RWSReturn IRWSScriptClient.EndSetProperty(string AsyncID, out object PropertyID)
         {
             string propertyid;
             DALDAVELReturn r = EndSetProperty(AsyncID, out propertyid);
@@ -221,7 +227,7 @@ namespace RWSClientLib
             return r;
         }
 
-        DALDAVELReturn IRWSScriptClient.EndSetPropertyArray(string AsyncID, out object PropertyID)
+        TaltaVia.RWSReturn IRWSScriptClient.EndSetPropertyArray(string AsyncID, out object PropertyID)
         {
             string propertyid;
             DALDAVELReturn r = EndSetPropertyArray(AsyncID, out propertyid);
