@@ -7,7 +7,6 @@ namespace CydaRel
 	{
 		public string GroupName;
 		public string UserName;
-		public string UserID;
 		public string SessionPassword;
 		public string Lang;
 		public bool UseEncryption;
@@ -17,7 +16,6 @@ namespace CydaRel
 		{
 			this.GroupName = GroupName;
 			this.UserName = UserName;
-			this.UserID = UserID;
 			this.SessionPassword = SessionPassword;
 			this.Lang = Lang;
 			this.UseEncryption = UseEncryption;
