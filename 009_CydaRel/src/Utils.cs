@@ -34,14 +34,11 @@ namespace Pelnemex.Utils
 		}
 
 		/// <summary>
-		/// Makes sure the cache-dependency file (and its folder) exists and returns its path.
+		/// Makes sure the cache-dependency file exists and returns its path.
 		/// </summary>
 		public static string CreateTempFile(string path)
 		{
 			path = path.Replace('\\', Path.DirectorySeparatorChar);
-			string dir = Path.GetDirectoryName(path);
-			if (dir != null && dir.Length != 0)
-				Directory.CreateDirectory(dir);
 			if (!File.Exists(path))
 				File.WriteAllText(path, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 			return path;
