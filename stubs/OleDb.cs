@@ -13,12 +13,12 @@ namespace System.Data.OleDb
 	{
 		internal MySqlConnection Inner;
 
-		// Provider=SQLOLEDB;Data Source=...;User ID=...;Password=...[;Initial Catalog=...]
+		// Provider=SQLOLEDB;Data Source=...;User ID=...;Password=...
 		public OleDbConnection(string connectionString)
 		{
 			DbConnectionStringBuilder ole = new DbConnectionStringBuilder { ConnectionString = connectionString };
 			MySqlConnectionStringBuilder my = new MySqlConnectionStringBuilder { GuidFormat = MySqlGuidFormat.None };
-			foreach (string key in new[] { "Data Source", "User ID", "Password", "Initial Catalog" })
+			foreach (string key in new[] { "Data Source", "User ID", "Password" })
 				if (ole.ContainsKey(key)) my[key] = ole[key];
 			Inner = new MySqlConnection(my.ConnectionString);
 		}
@@ -30,9 +30,8 @@ namespace System.Data.OleDb
 
 	public class OleDbParameter
 	{
-		public string ParameterName { get; set; }
 		public object Value { get; set; }
-		public OleDbParameter(string name, object value) { ParameterName = name; Value = value; }
+		public OleDbParameter(string name, object value) { Value = value; }
 	}
 
 	public class OleDbParameterCollection : List<OleDbParameter>
