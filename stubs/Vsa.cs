@@ -16,17 +16,13 @@ using Microsoft.CodeAnalysis.VisualBasic.Syntax;
 
 namespace Microsoft.Vsa
 {
-    public enum VsaItemType { Reference, AppGlobal, Code }
+    public enum VsaItemType { Reference, Code }
 
-    public enum VsaItemFlag { None, Module, Class }
-
-    public enum VsaError { CodeDOMNotAvailable, EngineNotCompiled, InternalCompilerError }
+    public enum VsaItemFlag { None }
 
     public class VsaException : ExternalException
     {
-        public VsaException(VsaError error, string message) : base(message) { ErrorCode = error; }
-
-        public new VsaError ErrorCode { get; private set; }
+        public VsaException(string message) : base(message) { }
     }
 
     public interface IVsaError
@@ -71,7 +67,6 @@ namespace Microsoft.Vsa
     {
         protected byte[] image;
         private Assembly assembly;
-        private readonly Hashtable options = new Hashtable();
 
         public IVsaSite Site { get; set; }
         public string Name { get; set; }
@@ -86,7 +81,8 @@ namespace Microsoft.Vsa
         /// <summary>Nothing is cached between engines here.</summary>
         public void RevokeCache() { }
 
-        public void SetOption(string name, object value) { options[name] = value; }
+        /// <summary>No option changes what these engines do.</summary>
+        public void SetOption(string name, object value) { }
 
         public abstract bool Compile();
 
@@ -95,7 +91,7 @@ namespace Microsoft.Vsa
         public void Run()
         {
             if (image == null)
-                throw new VsaException(VsaError.EngineNotCompiled, "The script engine " + Name + " has no compiled script to run.");
+                throw new VsaException("The script engine " + Name + " has no compiled script to run.");
             assembly = Assembly.Load(image);
         }
 
@@ -247,12 +243,12 @@ namespace Microsoft.JScript.Vsa
     {
         public override bool Compile()
         {
-            throw new VsaException(VsaError.InternalCompilerError, "JScript.NET has no compiler here: JScript scripts cannot be compiled.");
+            throw new VsaException("JScript.NET has no compiler here: JScript scripts cannot be compiled.");
         }
 
         internal override CodeObject GetCodeDOM(string source)
         {
-            throw new VsaException(VsaError.CodeDOMNotAvailable, "JScript.NET has no compiler here: JScript scripts cannot be parsed.");
+            throw new VsaException("JScript.NET has no compiler here: JScript scripts cannot be parsed.");
         }
     }
 }
