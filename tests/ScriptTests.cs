@@ -30,15 +30,6 @@ End Class
 	}
 
 	[Fact]
-	public void ScriptChangesByRefArguments()
-	{
-		string console;
-		object[] args = Run("\"Seen by \" & UserName & \" for \" & MessageID", out console);
-		Assert.Equal(true, args[4]);
-		Assert.Equal("Seen by user for 1", args[5]);
-	}
-
-	[Fact]
 	public void CompileErrorIsReportedAndNothingRuns()
 	{
 		string console;

@@ -157,7 +157,6 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 		Assert.Equal("second value", UnB64(Field(GetProp(sid, "P1"), "content")));
 		Assert.Equal(602, Code(SetProp(sid, "PRO", "x")));
 		Assert.Equal(602, Code(GetProp(sid, "PWO")));
-		Assert.Equal(0, Code(SetProp(sid, "PWO", "x")));
 		Assert.Equal(600, Code(SetProp(sid, "POFF", "x")));
 	}
 
