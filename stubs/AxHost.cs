@@ -69,9 +69,6 @@ namespace AxTaltaVia
             if (disposing && ocx != null)
             {
                 DetachSink();
-                IDisposable d = ocx as IDisposable;
-                if (d != null)
-                    d.Dispose();
                 ocx = null;
             }
             base.Dispose(disposing);
@@ -80,16 +77,8 @@ namespace AxTaltaVia
         [AttributeUsage(AttributeTargets.Class, Inherited = false)]
         public sealed class ClsidAttribute : Attribute
         {
-            private readonly string val;
-
             public ClsidAttribute(string clsid)
             {
-                val = clsid;
-            }
-
-            public string Value
-            {
-                get { return val; }
             }
         }
 
@@ -102,14 +91,9 @@ namespace AxTaltaVia
 
         public class InvalidActiveXStateException : Exception
         {
-            private readonly string name;
-            private readonly ActiveXInvokeKind kind;
-
             public InvalidActiveXStateException(string name, ActiveXInvokeKind kind)
                 : base(kind + " of '" + name + "' failed: the ActiveX control is not created")
             {
-                this.name = name;
-                this.kind = kind;
             }
         }
 

@@ -799,8 +799,6 @@ namespace RWSClientLib
 
             public void Advise(object pUnkSink, out int pdwCookie)
             {
-                if (!Type.IsInstanceOfType(pUnkSink))
-                    throw new InvalidCastException("The sink does not implement " + Type.Name);
                 lock (sinks)
                 {
                     pdwCookie = ++last;
