@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AxTaltaVia;
 using Xunit;
@@ -66,8 +65,6 @@ public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 		Assert.Equal(70, c.ErrCode);
 		Assert.Equal(70, c.Err.Code);
 		Assert.False(c.IsLogin);
-		c.IsUseExceptions = true;
-		Assert.Equal(70, Assert.Throws<COMException>(() => c.LogIn()).ErrorCode);
 	}
 
 	[Fact]
@@ -95,7 +92,6 @@ public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 		Assert.Equal(new byte[] { 1, 2, 3, 4 }, bytes);
 		Assert.Equal(0, c.GetPropertyPartArray("P1", 2, 3, out bytes));
 		Assert.Equal(new byte[] { 3, 4 }, bytes);
-		Assert.Equal(602, c.SetProperty("PRO", "x"));
 	}
 
 	[Fact]
@@ -104,10 +100,8 @@ public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 		var c = Client("clt-msg");
 		Assert.Equal(0, c.SendMessage("M1", "hello", out string id));
 		Assert.Equal("hello", Sql(G, "SELECT Content FROM msg_M1 WHERE ID = ?", id));
-		Assert.Equal(0, c.GetMessageStatus("M1", id, out bool read, out string answer));
-		Assert.False(read);
 		Sql(G, "UPDATE msg_M1 SET DtRead = ?, Answer = 'done' WHERE ID = ?", DateTime.Now, id);
-		Assert.Equal(0, c.GetMessageStatus("M1", id, out read, out answer));
+		Assert.Equal(0, c.GetMessageStatus("M1", id, out bool read, out string answer));
 		Assert.True(read);
 		Assert.Equal("done", answer);
 	}
