@@ -1,6 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.CommandsControl" %>
 <p>Command: <asp:Literal id="LiteralCommandName" runat="server" /></p>
-<asp:Panel id="Panel1" runat="server">
 <table>
 <tr><td><asp:CheckBox id="CheckBoxOptionUser" runat="server" Text="User" /></td>
 <td><asp:DropDownList id="DropDownListUsersPattern" runat="server" /> <asp:DropDownList id="DropDownListUser" runat="server" /></td></tr>
@@ -13,7 +12,6 @@ to <asp:TextBox id="TextBoxOptionWrittenDateTo" runat="server" /><asp:Literal id
 <asp:CheckBox id="CheckBoxOptionIsExpired" runat="server" Text="Expired" /></td></tr>
 </table>
 <asp:Button id="ButtonSelect" runat="server" Text="Select" />
-</asp:Panel>
 <asp:DataGrid id="DataGridCommands" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:ButtonColumn Text="View" CommandName="View" />

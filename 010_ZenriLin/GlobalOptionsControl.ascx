@@ -1,5 +1,4 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.GlobalOptionsControl" %>
-<asp:Panel id="Panel1" runat="server">
 <p>RSA keys, last generated: <asp:Label id="LabelLastModified" runat="server" /><br />
 Key length: <asp:TextBox id="TextBoxKeyLength" runat="server" Text="1024" />
 <asp:RangeValidator id="RangeValidator1" runat="server" ControlToValidate="TextBoxKeyLength" Type="Integer" MinimumValue="384" MaximumValue="16384" ErrorMessage="384 to 16384 expected" />
@@ -13,5 +12,4 @@ Key length: <asp:TextBox id="TextBoxKeyLength" runat="server" Text="1024" />
 <asp:Button id="ButtonTestService" runat="server" Text="Test" CausesValidation="False" />
 <asp:Label id="LabelTestServiceInfo" runat="server" /></p>
 <p><asp:CheckBox id="CheckBoxExtError" runat="server" Text="Extended errors" AutoPostBack="True" /></p>
-</asp:Panel>
 <asp:LinkButton id="LinkButtonBack" runat="server" CausesValidation="False">Back</asp:LinkButton>

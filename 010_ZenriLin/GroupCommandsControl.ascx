@@ -1,7 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.GroupCommandsControl" %>
-<asp:Panel id="Panel1" runat="server">
 <asp:LinkButton id="LinkButtonAddNew" runat="server">Add new command</asp:LinkButton>
-</asp:Panel>
 <asp:DataGrid id="DataGridCommands" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:ButtonColumn Text="Edit" CommandName="Edit" />

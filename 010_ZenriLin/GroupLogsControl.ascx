@@ -1,9 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.GroupLogsControl" %>
-<asp:Panel id="Panel1" runat="server">
 Type: <asp:DropDownList id="DropDownListLogsType" runat="server" />
 <asp:Button id="ButtonSelect" runat="server" Text="Select" />
 <asp:LinkButton id="LinkButtonAddNewLogObject" runat="server">Add new</asp:LinkButton>
-</asp:Panel>
 <asp:DataGrid id="DataGridLogs" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:ButtonColumn Text="Edit" CommandName="Edit" />

@@ -1,9 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.GroupTriggersControl" %>
-<asp:Panel id="Panel1" runat="server">
 Method: <asp:DropDownList id="DropDownListMethods" runat="server" />
 <asp:Button id="ButtonSelect" runat="server" Text="Select" />
 <asp:LinkButton id="LinkButtonAddTrigger" runat="server">Add new trigger</asp:LinkButton>
-</asp:Panel>
 <asp:DataGrid id="DataGridTriggers" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:BoundColumn DataField="ID" HeaderText="ID" SortExpression="ID" />

@@ -1,8 +1,6 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.GroupsControl" %>
-<asp:Panel id="Panel1" runat="server">
 <asp:LinkButton id="LinkButtonAddNew" runat="server">Add new group</asp:LinkButton> |
 <asp:LinkButton id="LinkButtonGlobalOptions" runat="server">Global options</asp:LinkButton>
-</asp:Panel>
 <asp:DataGrid id="DataGridGroups" runat="server" AutoGenerateColumns="False" AllowSorting="True">
 <Columns>
 <asp:ButtonColumn Text="Edit" CommandName="Edit" />

@@ -1,5 +1,4 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.LogControl" %>
-<asp:Panel id="Panel1" runat="server">
 <table>
 <tr><td><asp:CheckBox id="CheckBoxOptionUser" runat="server" Text="User" /></td>
 <td><asp:DropDownList id="DropDownListUsersPattern" runat="server" /> <asp:DropDownList id="DropDownListUser" runat="server" /></td></tr>
@@ -17,7 +16,6 @@ to <asp:TextBox id="TextBoxOptionDateTo" runat="server" /><asp:Literal id="Liter
 </table>
 <asp:Button id="ButtonSelect" runat="server" Text="Select" />
 <asp:LinkButton id="LinkButtonEdit" runat="server">Log settings</asp:LinkButton>
-</asp:Panel>
 <asp:DataGrid id="DataGridLogs" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:BoundColumn DataField="ID" HeaderText="ID" SortExpression="ID" />

@@ -1,5 +1,4 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.MessagesControl" %>
-<asp:Panel id="Panel1" runat="server">
 <table>
 <tr><td><asp:CheckBox id="CheckBoxOptionUser" runat="server" Text="User" /></td>
 <td><asp:DropDownList id="DropDownListUsersPattern" runat="server" AutoPostBack="True" /> <asp:DropDownList id="DropDownListUser" runat="server" /></td></tr>
@@ -10,7 +9,6 @@ to <asp:TextBox id="TextBoxOptionDateTo" runat="server" /><asp:Literal id="Liter
 <td><asp:TextBox id="TextBoxOptionContains" runat="server" /></td></tr>
 </table>
 <asp:Button id="ButtonSelect" runat="server" Text="Select" />
-</asp:Panel>
 <asp:DataGrid id="DataGridMessages" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:ButtonColumn Text="View" CommandName="View" />

@@ -1,5 +1,4 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.PropertiesControl" %>
-<asp:Panel id="Panel1" runat="server">
 <table>
 <tr><td><asp:CheckBox id="CheckBoxOptionUser" runat="server" Text="User" /></td>
 <td><asp:DropDownList id="DropDownListUsersPattern" runat="server" /> <asp:DropDownList id="DropDownListUser" runat="server" /></td></tr>
@@ -16,7 +15,6 @@ and <asp:TextBox id="TextBoxOptionReadDateTo" runat="server" /><asp:Literal id="
 </table>
 <asp:Button id="ButtonSelect" runat="server" Text="Select" />
 <asp:Button id="ButtonRefresh" runat="server" Text="Refresh" />
-</asp:Panel>
 <asp:DataGrid id="DataGridProperties" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:BoundColumn DataField="ID" HeaderText="ID" SortExpression="ID" />

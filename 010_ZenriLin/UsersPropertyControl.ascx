@@ -1,9 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ZenriLin.UsersPropertyControl" %>
-<asp:Panel id="Panel1" runat="server">
 Users: <asp:DropDownList id="DropDownListUsersPattern" runat="server" />
 <asp:Button id="ButtonSelect" runat="server" Text="Select" />
 <asp:LinkButton id="LinkButtonAddNew" runat="server">Add new user</asp:LinkButton>
-</asp:Panel>
 <asp:DataGrid id="DataGridUsers" runat="server" AutoGenerateColumns="False" AllowSorting="True" AllowPaging="True" PageSize="10">
 <Columns>
 <asp:ButtonColumn Text="Edit" CommandName="Edit" />

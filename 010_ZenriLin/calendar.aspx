@@ -13,7 +13,6 @@ function pick() {
 </script>
 </head>
 <body>
-<asp:Literal id="Literal1" runat="server" />
 <input type="date" id="d" /> <input type="button" value="OK" onclick="pick()" />
 </body>
 </html>

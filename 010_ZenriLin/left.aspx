@@ -2,7 +2,7 @@
 <html>
 <body>
 <form id="Form1" method="post" runat="server">
-<asp:Label id="Label1" runat="server" Text="Group" />
+Group
 <asp:DropDownList id="DropDownListGroups" runat="server" />
 </form>
 </body>
