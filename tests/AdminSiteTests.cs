@@ -158,10 +158,10 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 	public void FirstVisitWarnsOfUnsafeConnectionAndYesReturnsToThePageAsked()
 	{
 		var b = new Browser();
-		b.Get("default.aspx?page=groups");
+		b.Get("default.aspx?page=groups&x=a%0Ab");
 		Assert.Contains("securewarning.aspx", b.Url);
 		b.Press("ButtonYes");
-		Assert.EndsWith("default.aspx?page=groups", b.Url);
+		Assert.EndsWith("default.aspx?page=groups&x=a%0Ab", b.Url);
 		Assert.Contains(Cell(G), b.Page);
 		b.Get("default.aspx?page=groups");
 		Assert.DoesNotContain("securewarning", b.Url);

@@ -49,7 +49,7 @@ namespace ZenriLin
 		private void ButtonYes_Click(object sender, System.EventArgs e)
 		{
 			Session["IgnoreUnsecureConnection"] = true;
-			string topage = Server.UrlDecode( Request.QueryString["topage"] );
+			string topage = Request.QueryString["topage"];
 			if ( IsLocalUrl( topage ) )
 				Response.Redirect( topage, true );
 		}
