@@ -66,11 +66,6 @@ namespace QualaNix
 			}
 		}
 
-		public override Error GetLastError()
-		{
-			return m_GroupLogs.GetLastError();
-		}
-
 		public void Update()
 		{
 			if (m_GroupLogs != null && m_IsDirty)

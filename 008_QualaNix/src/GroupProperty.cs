@@ -30,11 +30,6 @@ namespace QualaNix
 			get { return m_PropertiesRow.Name.TrimEnd(); }
 		}
 
-		public string ID
-		{
-			get { return m_PropertiesRow.ID.TrimEnd(); }
-		}
-
 		public string Info
 		{
 			get
@@ -142,11 +137,6 @@ namespace QualaNix
 		{
 			get { return m_GroupProperties.IsLog(m_PropertiesRow.Name.TrimEnd()); }
 			set { m_GroupProperties.SetLog(m_PropertiesRow.Name.TrimEnd(), value); }
-		}
-
-		public override Error GetLastError()
-		{
-			return m_GroupProperties.GetLastError();
 		}
 
 		public void Update()

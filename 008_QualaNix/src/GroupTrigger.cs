@@ -80,11 +80,6 @@ namespace QualaNix
 			set { Set("Info", value); }
 		}
 
-		public override Error GetLastError()
-		{
-			return m_GroupTriggers.GetLastError();
-		}
-
 		public void Update()
 		{
 			if (m_GroupTriggers != null && m_IsDirty)
