@@ -1,6 +1,5 @@
 using System;
 using CydaRel;
-using Pelnemex.Utils;
 
 namespace QualaNix
 {
@@ -10,24 +9,12 @@ namespace QualaNix
 	/// </summary>
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
 	[System.Runtime.InteropServices.ComVisible(true)]
-	public class GroupMessages : RWSCollection
+	public class GroupMessages : GroupItems
 	{
-		internal Group m_Group = null;
-		internal RWSDataSet m_DataSet = new RWSDataSet();
-
-		public GroupMessages(Group group)
+		public GroupMessages(Group group) : base(group, "Messages", "msg_", 2, "_messages")
 		{
-			m_Group = group;
-			try
-			{
-				Fill(m_DataSet, "Messages", group.Name, "Select * from Messages order by Name");
-				foreach (RWSDataSet.MessagesRow row in m_DataSet.Messages.Rows)
-					m_List.Add(new GroupMessage(this, row));
-			}
-			catch (Exception e)
-			{
-				Fail(group.GetAdmin(), e);
-			}
+			foreach (RWSDataSet.MessagesRow row in m_DataSet.Messages.Rows)
+				m_List.Add(new GroupMessage(this, row));
 		}
 
 		public GroupMessage this[int index]
@@ -46,11 +33,6 @@ namespace QualaNix
 			}
 		}
 
-		internal Group GetGroup()
-		{
-			return m_Group;
-		}
-
 		/// <summary>
 		/// Makes the table msg_&lt;name&gt; and the type's row. Returns the new type, or null on
 		/// failure.
@@ -58,33 +40,15 @@ namespace QualaNix
 		public GroupMessage Add(string stName, string stInfo, bool bEnabled, int iDelayRemovalSeconds,
 			int iMaxCountOfUser, bool bPublish, bool bLog)
 		{
-			m_Error = new Error();
-			try
-			{
-				stName = stName.Trim();
-				Execute(m_Group.Name, "CREATE TABLE msg_" + stName + " (ID char(36) NOT NULL PRIMARY KEY, "
-					+ "UserName char(50) NOT NULL, Received datetime NOT NULL, Content longtext NOT NULL, "
-					+ "DtRead datetime NULL, Answer longtext NULL)");
-				RWSDataSet.MessagesRow row = (RWSDataSet.MessagesRow)m_DataSet.Messages.NewRow();
-				row.ID = Utils.GetNewGuid();
-				row.Name = stName;
-				row.Info = stInfo;
-				row.Enabled = bEnabled ? 1 : 0;
-				row.DelayRemovalSeconds = iDelayRemovalSeconds;
-				row.MaxCountOfUser = iMaxCountOfUser;
-				row.Publish = bPublish ? 1 : 0;
-				m_DataSet.Messages.Rows.Add(row);
-				GroupMessage m = new GroupMessage(this, row);
-				m_List.Add(m);
-				Update();
-				SetLog(stName, bLog);
-				return m;
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-				return null;
-			}
+			RWSDataSet.MessagesRow row = (RWSDataSet.MessagesRow)m_DataSet.Messages.NewRow();
+			row.Info = stInfo;
+			row.Enabled = bEnabled ? 1 : 0;
+			row.DelayRemovalSeconds = iDelayRemovalSeconds;
+			row.MaxCountOfUser = iMaxCountOfUser;
+			row.Publish = bPublish ? 1 : 0;
+			GroupMessage m = new GroupMessage(this, row);
+			return AddItem(stName.Trim(), "Received datetime NOT NULL, Content longtext NOT NULL, "
+				+ "DtRead datetime NULL, Answer longtext NULL", row, m, bLog) ? m : null;
 		}
 
 		/// <summary>
@@ -92,53 +56,8 @@ namespace QualaNix
 		/// </summary>
 		public void Remove(string stName)
 		{
-			m_Error = new Error();
 			GroupMessage m = this[stName];
-			if (m == null)
-				return;
-			try
-			{
-				string stTable = "msg_" + m.Name;
-				SetLog(m.Name, false);
-				Delete(m.m_MessagesRow, m_Group.Name, "Messages");
-				m_List.Remove(m);
-				Update();
-				Execute(m_Group.Name, "DROP TABLE " + stTable);
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
-		}
-
-		internal bool IsLog(string stName)
-		{
-			return m_Group.IsLog(2, stName);
-		}
-
-		internal void SetLog(string stName, bool bLog)
-		{
-			if (bLog && !IsLog(stName))
-				m_Group.AddToLog(2, stName, 0, false);
-			else if (!bLog)
-				m_Group.RemoveFromLog(2, stName);
-		}
-
-		/// <summary>
-		/// Saves the types, has the service read them again and renews the group's publish XML.
-		/// </summary>
-		internal void Update()
-		{
-			try
-			{
-				Save(m_DataSet, "Messages", m_Group.Name, "Messages");
-				Utils.RemoveTempFile(m_Group.Name + "_messages");
-				m_Group.MakePublishInfo();
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
+			RemoveItem(m, m == null ? "" : m.Name, m == null ? null : m.m_MessagesRow);
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using CydaRel;
-using Pelnemex.Utils;
 
 namespace QualaNix
 {
@@ -11,24 +10,12 @@ namespace QualaNix
 	/// </summary>
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
 	[System.Runtime.InteropServices.ComVisible(true)]
-	public class GroupProperties : RWSCollection
+	public class GroupProperties : GroupItems
 	{
-		internal Group m_Group = null;
-		internal RWSDataSet m_DataSet = new RWSDataSet();
-
-		public GroupProperties(Group group)
+		public GroupProperties(Group group) : base(group, "Properties", "prp_", 4, "_properties")
 		{
-			m_Group = group;
-			try
-			{
-				Fill(m_DataSet, "Properties", group.Name, "Select * from Properties order by Name");
-				foreach (RWSDataSet.PropertiesRow row in m_DataSet.Properties.Rows)
-					m_List.Add(new GroupProperty(this, row));
-			}
-			catch (Exception e)
-			{
-				Fail(group.GetAdmin(), e);
-			}
+			foreach (RWSDataSet.PropertiesRow row in m_DataSet.Properties.Rows)
+				m_List.Add(new GroupProperty(this, row));
 		}
 
 		public GroupProperty this[int index]
@@ -45,11 +32,6 @@ namespace QualaNix
 						return p;
 				return null;
 			}
-		}
-
-		internal Group GetGroup()
-		{
-			return m_Group;
 		}
 
 		/// <summary>
@@ -69,35 +51,17 @@ namespace QualaNix
 		public GroupProperty Add(string stName, bool bEnabled, bool bIsRead, bool bIsWrite, bool bDefaultForAll,
 			byte[] arrDefaultValue, string stInfo, bool bPublish, bool bLog, bool bAnonymous)
 		{
-			m_Error = new Error();
-			try
-			{
-				stName = stName.Trim();
-				Execute(m_Group.Name, "CREATE TABLE prp_" + stName + " (ID char(36) NOT NULL PRIMARY KEY, "
-					+ "UserName char(50) NOT NULL, LastRead datetime NULL, LastWrite datetime NULL, "
-					+ "Content longblob NOT NULL)");
-				RWSDataSet.PropertiesRow row = (RWSDataSet.PropertiesRow)m_DataSet.Properties.NewRow();
-				row.ID = Utils.GetNewGuid();
-				row.Name = stName;
-				row.Info = stInfo;
-				row.Enabled = bEnabled ? 1 : 0;
-				row.Access = (bIsRead ? "R" : "") + (bIsWrite ? "W" : "");
-				row.Anonymous = bAnonymous ? 1 : 0;
-				row.DefaultForAll = bDefaultForAll ? 1 : 0;
-				row.DefaultValue = arrDefaultValue == null ? new byte[0] : arrDefaultValue;
-				row.Publish = bPublish ? 1 : 0;
-				m_DataSet.Properties.Rows.Add(row);
-				GroupProperty p = new GroupProperty(this, row);
-				m_List.Add(p);
-				Update();
-				SetLog(stName, bLog);
-				return p;
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-				return null;
-			}
+			RWSDataSet.PropertiesRow row = (RWSDataSet.PropertiesRow)m_DataSet.Properties.NewRow();
+			row.Info = stInfo;
+			row.Enabled = bEnabled ? 1 : 0;
+			row.Access = (bIsRead ? "R" : "") + (bIsWrite ? "W" : "");
+			row.Anonymous = bAnonymous ? 1 : 0;
+			row.DefaultForAll = bDefaultForAll ? 1 : 0;
+			row.DefaultValue = arrDefaultValue == null ? new byte[0] : arrDefaultValue;
+			row.Publish = bPublish ? 1 : 0;
+			GroupProperty p = new GroupProperty(this, row);
+			return AddItem(stName.Trim(), "LastRead datetime NULL, LastWrite datetime NULL, Content longblob NOT NULL",
+				row, p, bLog) ? p : null;
 		}
 
 		/// <summary>
@@ -105,54 +69,8 @@ namespace QualaNix
 		/// </summary>
 		public void Remove(string stName)
 		{
-			m_Error = new Error();
 			GroupProperty p = this[stName];
-			if (p == null)
-				return;
-			try
-			{
-				string stTable = "prp_" + p.Name;
-				SetLog(p.Name, false);
-				Delete(p.m_PropertiesRow, m_Group.Name, "Properties");
-				m_List.Remove(p);
-				Update();
-				Execute(m_Group.Name, "DROP TABLE " + stTable);
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
-		}
-
-		internal bool IsLog(string stName)
-		{
-			return m_Group.IsLog(4, stName);
-		}
-
-		internal void SetLog(string stName, bool bLog)
-		{
-			if (bLog && !IsLog(stName))
-				m_Group.AddToLog(4, stName, 0, false);
-			else if (!bLog)
-				m_Group.RemoveFromLog(4, stName);
-		}
-
-		/// <summary>
-		/// Saves the definitions, has the service read them again and renews the group's publish
-		/// XML.
-		/// </summary>
-		internal void Update()
-		{
-			try
-			{
-				Save(m_DataSet, "Properties", m_Group.Name, "Properties");
-				Utils.RemoveTempFile(m_Group.Name + "_properties");
-				m_Group.MakePublishInfo();
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
+			RemoveItem(p, p == null ? "" : p.Name, p == null ? null : p.m_PropertiesRow);
 		}
 	}
 }
