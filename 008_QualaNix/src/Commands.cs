@@ -126,18 +126,7 @@ namespace QualaNix
 		public void Remove(string stID)
 		{
 			Command c = this[stID];
-			if (c == null)
-				return;
-			m_Error = new Error();
-			try
-			{
-				Delete(c.m_CommandRow, m_Group.Name, "cmd_" + m_GroupCommand.Name);
-				m_List.Remove(c);
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
+			RemoveRow(c, c == null ? null : c.m_CommandRow, m_Group, "cmd_" + m_GroupCommand.Name);
 		}
 
 		public void RemoveAll()

@@ -86,19 +86,8 @@ namespace QualaNix
 
 		public void Remove(string stID)
 		{
-			m_Error = new Error();
 			GroupLog l = this[stID];
-			if (l == null)
-				return;
-			try
-			{
-				Delete(l.m_LogsRow, m_Group.Name, "Logs");
-				m_List.Remove(l);
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
+			RemoveRow(l, l == null ? null : l.m_LogsRow, m_Group, "Logs");
 			Update();
 		}
 

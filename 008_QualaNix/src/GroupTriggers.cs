@@ -83,19 +83,8 @@ namespace QualaNix
 
 		public void Remove(string stID)
 		{
-			m_Error = new Error();
 			GroupTrigger t = this[stID];
-			if (t == null)
-				return;
-			try
-			{
-				Delete(t.m_TriggersRow, m_Group.Name, "Triggers");
-				m_List.Remove(t);
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
+			RemoveRow(t, t == null ? null : t.m_TriggersRow, m_Group, "Triggers");
 			Update();
 		}
 

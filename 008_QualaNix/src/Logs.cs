@@ -94,18 +94,7 @@ namespace QualaNix
 		public void Remove(string stID)
 		{
 			Log l = this[stID];
-			if (l == null)
-				return;
-			m_Error = new Error();
-			try
-			{
-				Delete(l.m_LogRow, m_Group.Name, "Log");
-				m_List.Remove(l);
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
+			RemoveRow(l, l == null ? null : l.m_LogRow, m_Group, "Log");
 		}
 
 		public void RemoveAll()

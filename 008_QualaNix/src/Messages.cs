@@ -82,18 +82,7 @@ namespace QualaNix
 		public void Remove(string stID)
 		{
 			Message m = this[stID];
-			if (m == null)
-				return;
-			m_Error = new Error();
-			try
-			{
-				Delete(m.m_MessageRow, GetGroup().Name, "msg_" + m_GroupMessage.Name);
-				m_List.Remove(m);
-			}
-			catch (Exception e)
-			{
-				Fail(GetGroup().GetAdmin(), e);
-			}
+			RemoveRow(m, m == null ? null : m.m_MessageRow, GetGroup(), "msg_" + m_GroupMessage.Name);
 		}
 
 		public void RemoveAll()

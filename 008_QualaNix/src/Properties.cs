@@ -77,19 +77,8 @@ namespace QualaNix
 		/// </summary>
 		public void Remove(string stKey)
 		{
-			m_Error = new Error();
 			Property p = this[stKey];
-			if (p == null)
-				return;
-			try
-			{
-				Delete(p.m_PropertyRow, GetGroup().Name, "prp_" + m_GroupProperty.Name);
-				m_List.Remove(p);
-			}
-			catch (Exception e)
-			{
-				Fail(GetGroup().GetAdmin(), e);
-			}
+			RemoveRow(p, p == null ? null : p.m_PropertyRow, GetGroup(), "prp_" + m_GroupProperty.Name);
 		}
 	}
 }

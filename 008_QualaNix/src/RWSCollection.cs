@@ -205,6 +205,26 @@ namespace QualaNix
 			row.AcceptChanges();
 		}
 
+		/// <summary>
+		/// Removes the item and its record (Delete); nothing when item is null. The collection's
+		/// last error is this call's.
+		/// </summary>
+		internal void RemoveRow(object item, DataRow row, Group group, string stDbTable)
+		{
+			m_Error = new Error();
+			if (item == null)
+				return;
+			try
+			{
+				Delete(row, group.Name, stDbTable);
+				m_List.Remove(item);
+			}
+			catch (Exception e)
+			{
+				Fail(group.GetAdmin(), e);
+			}
+		}
+
 		internal static void Execute(string stDatabase, string stSql, params object[] values)
 		{
 			OleDbConnection cn = Open(stDatabase);

@@ -111,19 +111,8 @@ namespace QualaNix
 
 		public void Remove(string stName)
 		{
-			m_Error = new Error();
 			User u = this[stName];
-			if (u == null)
-				return;
-			try
-			{
-				Delete(u.m_UserRow, m_Group.Name, "Users");
-				m_List.Remove(u);
-			}
-			catch (Exception e)
-			{
-				Fail(m_Group.GetAdmin(), e);
-			}
+			RemoveRow(u, u == null ? null : u.m_UserRow, m_Group, "Users");
 		}
 
 		internal void UserChanged(User u)
