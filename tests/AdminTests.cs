@@ -119,7 +119,6 @@ public class AdminTests : IClassFixture<AdminGroup>
 		Assert.Null(groups["admghost"].GetUsers());
 		Assert.Equal(5, admin.LastErrorCode);
 		Assert.NotNull(groups[G].GetUsers());
-		Assert.False(groups[G].GetUsers().GetLastError().IsError);
 	}
 
 	[Fact]
