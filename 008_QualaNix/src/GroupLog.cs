@@ -66,6 +66,11 @@ namespace QualaNix
 			}
 		}
 
+		public override Error GetLastError()
+		{
+			return m_GroupLogs.GetLastError();
+		}
+
 		public void Update()
 		{
 			if (m_GroupLogs != null && m_IsDirty)

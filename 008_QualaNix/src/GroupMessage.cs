@@ -49,6 +49,11 @@ namespace QualaNix
 			}
 		}
 
+		public string ID
+		{
+			get { return m_MessagesRow.ID.TrimEnd(); }
+		}
+
 		public string Info
 		{
 			get
@@ -111,6 +116,11 @@ namespace QualaNix
 		{
 			get { return m_GroupMessages.IsLog(m_MessagesRow.Name.TrimEnd()); }
 			set { m_GroupMessages.SetLog(m_MessagesRow.Name.TrimEnd(), value); }
+		}
+
+		public override Error GetLastError()
+		{
+			return m_GroupMessages.GetLastError();
 		}
 
 		public void Update()

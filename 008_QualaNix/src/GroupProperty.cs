@@ -30,6 +30,11 @@ namespace QualaNix
 			get { return m_PropertiesRow.Name.TrimEnd(); }
 		}
 
+		public string ID
+		{
+			get { return m_PropertiesRow.ID.TrimEnd(); }
+		}
+
 		public string Info
 		{
 			get
@@ -137,6 +142,11 @@ namespace QualaNix
 		{
 			get { return m_GroupProperties.IsLog(m_PropertiesRow.Name.TrimEnd()); }
 			set { m_GroupProperties.SetLog(m_PropertiesRow.Name.TrimEnd(), value); }
+		}
+
+		public override Error GetLastError()
+		{
+			return m_GroupProperties.GetLastError();
 		}
 
 		public void Update()

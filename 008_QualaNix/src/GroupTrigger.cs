@@ -80,6 +80,11 @@ namespace QualaNix
 			set { Set("Info", value); }
 		}
 
+		public override Error GetLastError()
+		{
+			return m_GroupTriggers.GetLastError();
+		}
+
 		public void Update()
 		{
 			if (m_GroupTriggers != null && m_IsDirty)
