@@ -180,7 +180,10 @@ public class AdminTests : IClassFixture<AdminGroup>
 		GroupTrigger t = g.GetGroupTriggers("GetMessageStatus")[id];
 		t.Code = script.Replace("first", "second");
 		t.Update();
-		Assert.Equal("second m7", UnB64(Field(Status(), "answer")));
+		// the service drops its compiled trigger when Mono's file watcher sees the dependency file change
+		string answer = "";
+		for (int i = 0; i < 40 && (answer = UnB64(Field(Status(), "answer"))) != "second m7"; i++) System.Threading.Thread.Sleep(250);
+		Assert.Equal("second m7", answer);
 		g.GroupTriggers.Remove(id);
 		g.GroupMessages.Remove("MsgTrg1");
 	}
