@@ -160,7 +160,7 @@ public class AdminTests : IClassFixture<AdminGroup>
 		p.DefaultValue = "second default";
 		p.IsDefaultForAll = true;
 		p.Update();
-		Assert.Equal("second default", Get());
+		Assert.Equal("second default", Eventually("second default", Get));
 		g.GroupProperties.Remove("PrpSvc");
 	}
 
@@ -180,10 +180,7 @@ public class AdminTests : IClassFixture<AdminGroup>
 		GroupTrigger t = g.GetGroupTriggers("GetMessageStatus")[id];
 		t.Code = script.Replace("first", "second");
 		t.Update();
-		// the service drops its compiled trigger when Mono's file watcher sees the dependency file change
-		string answer = "";
-		for (int i = 0; i < 40 && (answer = UnB64(Field(Status(), "answer"))) != "second m7"; i++) System.Threading.Thread.Sleep(250);
-		Assert.Equal("second m7", answer);
+		Assert.Equal("second m7", Eventually("second m7", () => UnB64(Field(Status(), "answer"))));
 		g.GroupTriggers.Remove(id);
 		g.GroupMessages.Remove("MsgTrg1");
 	}

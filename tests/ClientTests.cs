@@ -315,8 +315,8 @@ public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 			Assert.Contains("\" is read again.\"", (string)Sql("rwstest", TriggerCode));
 			var c = Client(null);
 			c.SessionID = Session("rwstest", "clt-trigger");
-			Assert.Equal(0, c.GetMessageStatus("TriggerTest", "abc", out bool read, out string answer));
-			Assert.Equal("Trigger: message abc is read again.", answer);
+			Assert.Equal("0 Trigger: message abc is read again.", Eventually("0 Trigger: message abc is read again.",
+				() => c.GetMessageStatus("TriggerTest", "abc", out bool read, out string answer) + " " + answer));
 		}
 		finally
 		{

@@ -65,6 +65,19 @@ static class ServiceClient
 
 	public static long Count(string database, string sql, params object[] values) => Convert.ToInt64(Sql(database, sql, values));
 
+	// The service drops a cached item when Mono's file watcher sees its dependency file go, a moment after
+	// the admin deletes it: asks again until the expected answer comes or ten seconds pass.
+	public static string Eventually(string expected, Func<string> ask)
+	{
+		string answer = ask();
+		for (int i = 0; i < 40 && answer != expected; i++)
+		{
+			System.Threading.Thread.Sleep(250);
+			answer = ask();
+		}
+		return answer;
+	}
+
 	// Drops the service's cache-dependency file of that name (in the service folder), as the admin does
 	// after changing what the service caches.
 	public static void ForgetCached(string name)
