@@ -30,3 +30,5 @@ http {
 }
 CONF
 [ -f "$RUN/nginx-$PORT/nginx.pid" ] && kill -0 "$(cat "$RUN/nginx-$PORT/nginx.pid")" 2>/dev/null || nginx -c "$RUN/nginx-$PORT/nginx.conf"
+# wait until fastcgi-mono-server4 answers behind nginx (502 until then)
+for i in $(seq 60); do [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$PORT/")" != 502 ] && break; sleep 0.5; done
