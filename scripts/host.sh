@@ -3,9 +3,11 @@
 # usage: scripts/host.sh FOLDER PORT
 . "$(dirname "$0")/env.sh"
 DIR=$(cd "$1" && pwd); PORT=$2; FCGI=$((PORT + 1000))
-if ! pgrep -f "socket=tcp:127.0.0.1:$FCGI" >/dev/null; then
-  # fastcgi-mono-server4 ends when the application's Web.config changes (the admin writes it): start it again
-  nohup sh -c "while :; do fastcgi-mono-server4 /applications=/:'$DIR' /socket=tcp:127.0.0.1:$FCGI /printlog=true; sleep 1; done" >"$RUN/fastcgi-$PORT.log" 2>&1 &
+if ! { [ -f "$RUN/fastcgi-$PORT.pid" ] && kill -0 "$(cat "$RUN/fastcgi-$PORT.pid")" 2>/dev/null; }; then
+  # fastcgi-mono-server4 ends when the application's Web.config changes (the admin writes it): start it again,
+  # in a process group of its own that stop.sh ends by the recorded PID
+  nohup setsid sh -c "while :; do fastcgi-mono-server4 /applications=/:'$DIR' /socket=tcp:127.0.0.1:$FCGI /printlog=true; sleep 1; done" >"$RUN/fastcgi-$PORT.log" 2>&1 &
+  echo $! >"$RUN/fastcgi-$PORT.pid"
 fi
 mkdir -p "$RUN/nginx-$PORT"
 cat > "$RUN/nginx-$PORT/nginx.conf" <<CONF
