@@ -5,8 +5,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using MySqlConnector;
 using Xunit;
+using static ServiceClient;
 
 // The admin site on the running host (scripts/start-admin.sh: http://127.0.0.1:8081/), each test in a browser
 // session of its own, in a group of its own that the fixture creates and deletes through the site.
@@ -117,15 +117,6 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		return b;
 	}
 
-	static object Sql(string database, string sql)
-	{
-		using (var c = new MySqlConnection("Server=127.0.0.1;User ID=rws;Password=rws;GuidFormat=None;Database=" + database))
-		{
-			c.Open();
-			return new MySqlCommand(sql, c).ExecuteScalar();
-		}
-	}
-
 	static string Cell(string s) => "<td>" + s + "</td>";
 
 	// The group the tests work in: made through GroupAdd.ascx, deleted through the groups list.
@@ -217,7 +208,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		b.Click("Add new group");
 		b.Press("ButtonUpdate", "TextBoxName", name, "TextBoxInfo", "second", "TextBoxSessionExpirySec", "60");
 		Assert.Contains(Cell(name), b.Page);
-		Assert.Equal(name, Sql("rws", "SHOW DATABASES LIKE '" + name + "'"));
+		Assert.Equal(name, Sql("rws", "SHOW DATABASES LIKE ?", name));
 
 		b.Click("Edit", name);
 		Assert.Contains("value=\"second\"", b.Page);
@@ -229,11 +220,14 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Assert.Contains("page=groups", b.Url);
 		b.Click("Edit", name);
 		b.Press("ButtonUpdate", "TextBoxInfo", "edited", "CheckBoxIsExtError", "on");
-		Assert.Equal(1, Sql("rws", "SELECT ExtError FROM Groups WHERE Name='" + name + "' AND Info='edited'"));
+		Assert.Equal(1, Sql("rws", "SELECT ExtError FROM Groups WHERE Name = ? AND Info = 'edited'", name));
 
 		b.Click("Delete", name);
 		Assert.DoesNotContain(Cell(name), b.Page);
-		Assert.Null(Sql("rws", "SHOW DATABASES LIKE '" + name + "'"));
+		Assert.Null(Sql("rws", "SHOW DATABASES LIKE ?", name));
+		// the new group was the session's current one: its pages go on with the first group
+		b.Get("default.aspx");
+		Assert.Equal(HttpStatusCode.OK, b.Status);
 	}
 
 	[Fact]
@@ -309,7 +303,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 	public void UsersAreListedByPatternPagedSortedAndDeleted()
 	{
 		for (int i = 0; i < 11; i++)
-			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), 'pu" + i.ToString("00") + "', 0, 1, '')");
+			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), ?, 0, 1, '')", "pu" + i.ToString("00"));
 		Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), 'qa', 0, 1, '')");
 		var b = Open("usersproperty");
 		b.Press("ButtonSelect", "DropDownListUsersPattern", "p*");
@@ -378,8 +372,6 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 
 	static string Now(int addDays = 0) => DateTime.Now.AddDays(addDays).ToString("yyyy-MM-dd HH:mm:ss");
 
-	static long Count(string database, string sql) => Convert.ToInt64(Sql(database, sql));
-
 	[Fact]
 	public void MessageTypesAreAddedEditedSortedPagedAndRemoved()
 	{
@@ -393,7 +385,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Assert.Equal(1L, Count(G, "SELECT COUNT(*) FROM Messages WHERE Name='MsgA' AND Info='beta' AND MaxCountOfUser=7 AND Publish=1"));
 
 		for (int i = 0; i < 10; i++)
-			Sql(G, "INSERT Messages (ID, Name, Info) VALUES (UUID(), 'MsgP" + i + "', '')");
+			Sql(G, "INSERT Messages (ID, Name, Info) VALUES (UUID(), ?, '')", "MsgP" + i);
 		b.Get("default.aspx?page=groupmessages&refresh=1");
 		b.Click("Name");
 		b.Click("Name");
@@ -412,7 +404,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		var b = Open();
 		AddItem(b, "groupmessages", "Add new message", "MsgF");
 		foreach (string u in new[] { "mu1", "mu2" })
-			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), '" + u + "', 0, 1, '')");
+			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), ?, 0, 1, '')", u);
 		Sql(G, "INSERT msg_MsgF (ID, UserName, Received, Content) VALUES (UUID(), 'mu1', NOW(), 'hello one'), (UUID(), 'mu2', NOW(), 'hello two'), (UUID(), 'mu1', NOW() - INTERVAL 3 DAY, 'old one')");
 		b.Press("ButtonSelectMessages", "DropDownListGroupMessages", "MsgF");
 		b.Change("DropDownListUsersPattern", "m*");
@@ -454,7 +446,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		var b = Open();
 		AddItem(b, "groupcommands", "Add new command", "CmdF");
 		foreach (string u in new[] { "cu1", "cu2" })
-			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), '" + u + "', 0, 1, '')");
+			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), ?, 0, 1, '')", u);
 		Sql(G, "INSERT cmd_CmdF (ID, UserName, Content, Written, Expired, Sent) VALUES (UUID(), 'cu1', 'sent one', NOW(), NULL, NOW()), " +
 			"(UUID(), 'cu2', 'waiting two', NOW(), NOW() - INTERVAL 1 HOUR, NULL), (UUID(), 'cu1', 'old three', NOW() - INTERVAL 3 DAY, NULL, NULL)");
 		b.Press("ButtonSelectCommand", "DropDownListGroupCommands", "CmdF");
@@ -511,7 +503,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		// the menu must reselect the chosen property: choose one that is not its first entry
 		string p = Regex.IsMatch(b.Page, "DropDownListGroupProperties\"[^>]*>\\s*<option[^>]*>PrpV<") ? "PrpW" : "PrpV";
 		foreach (string u in new[] { "vu1", "vu2" })
-			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), '" + u + "', 0, 1, '')");
+			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), ?, 0, 1, '')", u);
 		Sql(G, "INSERT prp_" + p + " (ID, UserName, LastRead, LastWrite, Content) VALUES (UUID(), 'vu1', NULL, NOW(), 'value one'), " +
 			"(UUID(), 'vu2', NOW(), NOW() - INTERVAL 3 DAY, 'value two')");
 		b.Press("ButtonSelectProperty", "DropDownListGroupProperties", p);
@@ -623,8 +615,8 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		b.Click("Edit", id);
 		Assert.Equal("MsgT", b.Value("TextBoxObject"));
 		b.Press("ButtonOk", "DropDownListTypes", "Subst", "CheckBoxActive", null);
-		Assert.Equal(1L, Count(G, "SELECT COUNT(*) FROM Triggers WHERE ID='" + id + "' AND Type=2 AND Enabled=0"));
+		Assert.Equal(1L, Count(G, "SELECT COUNT(*) FROM Triggers WHERE ID = ? AND Type=2 AND Enabled=0", id));
 		b.Click("Delete", id);
-		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM Triggers WHERE ID='" + id + "'"));
+		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM Triggers WHERE ID = ?", id));
 	}
 }

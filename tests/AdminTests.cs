@@ -18,15 +18,6 @@ public class AdminGroup : IDisposable
 
 	public Group Group => new Groups(Admin)[G];
 
-	// A session row as a successful LogIn writes it; answers its ID.
-	public static string Session(string user)
-	{
-		string id = Guid.NewGuid().ToString();
-		Sql("rws", "INSERT Sessions (ID, GroupName, UserName, Expiry, Password, Encrypt, Lang, Anonymous) VALUES (?, ?, ?, ?, '', 0, 'en', 0)",
-			id, G, user, DateTime.Now.AddHours(1));
-		return id;
-	}
-
 	public void Dispose()
 	{
 		foreach (string g in new[] { G, "admnew", "admghost" })
@@ -84,6 +75,21 @@ public class AdminTests : IClassFixture<AdminGroup>
 	}
 
 	[Fact]
+	public void AnItemsUpdateSavesItsOwnRowAlone()
+	{
+		GroupMessages messages = fx.Group.GroupMessages;
+		messages.Add("MsgOwnA", "a", true, 0, 0, false, false);
+		messages.Add("MsgOwnB", "b", true, 0, 0, false, false);
+		messages["MsgOwnA"].Info = "not saved";
+		messages["MsgOwnB"].Info = "saved";
+		messages["MsgOwnB"].Update();
+		Assert.Equal(1, Count(G, "SELECT Count(*) FROM Messages WHERE Name = 'MsgOwnA' AND Info = 'a'"));
+		Assert.Equal(1, Count(G, "SELECT Count(*) FROM Messages WHERE Name = 'MsgOwnB' AND Info = 'saved'"));
+		messages.Remove("MsgOwnA");
+		messages.Remove("MsgOwnB");
+	}
+
+	[Fact]
 	public void UsersPatternsSelectByNameAndAddStoresThePasswordHash()
 	{
 		Group g = fx.Group;
@@ -104,7 +110,7 @@ public class AdminTests : IClassFixture<AdminGroup>
 		g.GroupLogs.Add(2, "MsgLog", 60, false);
 		Sql(G, "INSERT Log (ID, DateTime, UserName, Code, ObjectType, Object, Content) VALUES ('e-old', ?, 'ann', 0, 2, 'MsgLog', ''), ('e-new', ?, 'ann', 0, 2, 'MsgLog', '')",
 			DateTime.Now.AddMinutes(-2), DateTime.Now.AddSeconds(-30));
-		Call("SendMessage", "SessionID", AdminGroup.Session("loguser"), "Parameters", Package("<sendmsg><name>MsgLog</name><content>" + B64("hi") + "</content></sendmsg>"));
+		Call("SendMessage", "SessionID", Session(G, "loguser"), "Parameters", Package("<sendmsg><name>MsgLog</name><content>" + B64("hi") + "</content></sendmsg>"));
 		Assert.Equal(0, Count(G, "SELECT Count(*) FROM Log WHERE ID = 'e-old'"));
 		Assert.Equal(1, Count(G, "SELECT Count(*) FROM Log WHERE ID = 'e-new'"));
 		Assert.Equal(1, Count(G, "SELECT Count(*) FROM Log WHERE Object = 'MsgLog' AND UserName = 'loguser'"));
@@ -129,7 +135,7 @@ public class AdminTests : IClassFixture<AdminGroup>
 		gc.Enabled = true;
 		gc.Update();
 		string id = gc.Add("cmduser", "do it");
-		string reply = Call("GetCommand", "SessionID", AdminGroup.Session("cmduser"), "Parameters", Package("<getcmd><name>CmdSvc</name></getcmd>"));
+		string reply = Call("GetCommand", "SessionID", Session(G, "cmduser"), "Parameters", Package("<getcmd><name>CmdSvc</name></getcmd>"));
 		Assert.Equal(id, Field(reply, "id"));
 		Assert.Equal("do it", UnB64(Field(reply, "content")));
 		g.GroupCommands.Remove("CmdSvc");
@@ -152,7 +158,7 @@ public class AdminTests : IClassFixture<AdminGroup>
 	{
 		Group g = fx.Group;
 		g.GroupProperties.Add("PrpSvc", true, true, false, false, "first default", "", false, false, false);
-		string sid = AdminGroup.Session("prpuser");
+		string sid = Session(G, "prpuser");
 		string Get() => UnB64(Field(Call("GetProperty", "SessionID", sid, "Parameters", Package("<getprop><name>PrpSvc</name><from>0</from><to>-1</to></getprop>")), "content"));
 		Assert.Equal("first default", Get());
 
@@ -172,7 +178,7 @@ public class AdminTests : IClassFixture<AdminGroup>
 		string script = triggers.MakeScript("GetMessageStatus", "vb").Replace("\tEnd Sub", "\t\tIsRead = True\r\n\t\tAnswer = \"first \" & MessageID\r\n\tEnd Sub");
 		string id = triggers.Add("GetMessageStatus", 2, "MsgTrg*", "vb", script, true, "");
 		g.GroupMessages.Add("MsgTrg1", "", true, 0, 0, false, false);
-		string sid = AdminGroup.Session("trguser");
+		string sid = Session(G, "trguser");
 		string Status() => Call("GetMessageStatus", "SessionID", sid, "Parameters", Package("<getmsgstatus><name>MsgTrg1</name><mid>m7</mid></getmsgstatus>"));
 		Assert.Equal("1", Field(Status(), "isread"));
 		Assert.Equal("first m7", UnB64(Field(Status(), "answer")));

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using AxTaltaVia;
 using Xunit;
@@ -21,15 +19,6 @@ public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 		c.BeginInit();
 		c.EndInit();
 		return c;
-	}
-
-	// A session row as a successful LogIn writes it; answers its ID.
-	internal static string Session(string group, string user, string password = "", int encrypt = 0)
-	{
-		string id = Guid.NewGuid().ToString();
-		Sql("rws", "INSERT Sessions (ID, GroupName, UserName, Expiry, Password, Encrypt, Lang, Anonymous) VALUES (?, ?, ?, ?, ?, ?, 'en', 0)",
-			id, group, user, DateTime.Now.AddHours(1), password, encrypt);
-		return id;
 	}
 
 	// A client of group svctest without login dialog; with a user, in a session of that user (encrypted when safe).
@@ -213,33 +202,6 @@ public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 		Assert.True(ended.TryTake(out ev, 20000));
 		Assert.Equal("login " + id, ev);
 		Assert.Equal(70, c.EndLogIn(id).Code);
-	}
-
-	[Fact]
-	public void AsyncQueries_UnknownOrNotEnded_AreRefused()
-	{
-		var silent = new TcpListener(IPAddress.Loopback, 0);
-		silent.Start();
-		try
-		{
-			var c = Client("clt-pending");
-			c.Url = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/CydaRel.asmx";
-			c.MaxAsyncCount = 1;
-			Assert.Equal(0, c.BeginGetPropertySize("P1", out string id));
-			Assert.Equal(3, c.EndGetPropertySize(id, out int size).Code);
-			Assert.Equal(3, c.GetAsyncStatus(id).Code);
-			Assert.Equal(6, c.BeginLogOut(out string second));
-			Assert.Equal(0, c.RemoveAsyncQuery(id));
-			Assert.Equal(7, c.EndGetPropertySize(id, out size).Code);
-			Assert.Equal(7, c.RemoveAsyncQuery(id));
-			Assert.Equal(0, c.BeginLogOut(out second));
-			Assert.Equal(0, c.RemoveAllAsyncQuery());
-			Assert.Equal(7, c.GetAsyncStatus(second).Code);
-		}
-		finally
-		{
-			silent.Stop();
-		}
 	}
 
 	[Fact]

@@ -63,6 +63,15 @@ static class ServiceClient
 		}
 	}
 
+	// A session row as a successful LogIn writes it (behind the licence check); answers its ID.
+	public static string Session(string group, string user, string password = "", int encrypt = 0)
+	{
+		string id = Guid.NewGuid().ToString();
+		Sql("rws", "INSERT Sessions (ID, GroupName, UserName, Expiry, Password, Encrypt, Lang, Anonymous) VALUES (?, ?, ?, ?, ?, ?, 'en', 0)",
+			id, group, user, DateTime.Now.AddHours(1), password, encrypt);
+		return id;
+	}
+
 	public static long Count(string database, string sql, params object[] values) => Convert.ToInt64(Sql(database, sql, values));
 
 	// The service drops a cached item when Mono's file watcher sees its dependency file go, a moment after

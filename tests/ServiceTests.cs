@@ -27,7 +27,7 @@ End Class
 		Sql(G, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "009_CydaRel", "sql", "group.sql")));
 		Sql("rws", "INSERT Groups (ID, Name, Active, SessionExpirySec, EnableTriggers, EnableLog, Publish, ExtError, PublishInfo) VALUES (?, ?, 1, 600, 1, 1, 1, 1, ?), (?, ?, 1, 600, 0, 0, 1, 0, ?)",
 			"g-" + G, G, "first info", "g-" + G + "2", G + "2", "second info");
-		foreach (var p in new[] { new object[] { "P1", "RW", 1 }, new object[] { "PRO", "R", 1 }, new object[] { "PWO", "W", 1 }, new object[] { "POFF", "RW", 0 } })
+		foreach (var p in new[] { new object[] { "P1", "RW", 1 }, new object[] { "PRO", "R", 1 }, new object[] { "PWO", "W", 1 }, new object[] { "POFF", "RW", 0 }, new object[] { "PS", "RW", 1 } })
 		{
 			Sql(G, "INSERT Properties (ID, Name, Enabled, Access, DefaultValue) VALUES (?, ?, ?, ?, ?)", "p-" + p[0], p[0], p[2], p[1], new byte[] { 100, 101, 102, 97, 117, 108, 116 });
 			Sql(G, "CREATE TABLE prp_" + p[0] + " (ID char(36) NOT NULL PRIMARY KEY, UserName char(50) NOT NULL, LastRead datetime NULL, LastWrite datetime NULL, Content longblob NOT NULL)");
@@ -43,20 +43,12 @@ End Class
 			Sql(G, "CREATE TABLE cmd_" + c + " (ID char(36) NOT NULL PRIMARY KEY, UserName char(50) NOT NULL, Content longtext NULL, Written datetime NOT NULL, Expired datetime NULL, Sent datetime NULL)");
 		}
 		Sql(G, "INSERT Logs (ID, ObjectType, ObjectToLog, Expired) VALUES ('l-1', 1, 'SendMessage', 60)");
-		Sql(G, "INSERT Triggers (ID, Method, Type, Object, Lang, Code, Enabled) VALUES ('t-1', 'GetMessageStatus', 1, 'MT', 'vb', ?, 1), ('t-2', 'GetCommand', 1, 'CT', 'vb', ?, 1)",
+		Sql(G, "INSERT Triggers (ID, Method, Type, Object, Lang, Code, Enabled) VALUES ('t-1', 'GetMessageStatus', 1, 'MT', 'vb', ?, 1), ('t-2', 'GetCommand', 1, 'CT', 'vb', ?, 1), ('t-3', 'GetPropertySize', 2, 'PS', 'vb', ?, 1)",
 			Trigger.Replace("{0}", "GetMessageStatus(ByRef GroupName As String, ByRef UserName As String, ByRef MessageName As String, ByRef MessageID As String, ByRef IsRead As Boolean, ByRef Answer As String)").Replace("{1}", "Answer"),
-			Trigger.Replace("{0}", "GetCommand(ByRef GroupName As String, ByRef UserName As String, ByRef CommandName As String, ByRef CommandID As String, ByRef Content As String)").Replace("{1}", "Content"));
+			Trigger.Replace("{0}", "GetCommand(ByRef GroupName As String, ByRef UserName As String, ByRef CommandName As String, ByRef CommandID As String, ByRef Content As String)").Replace("{1}", "Content"),
+			Trigger.Replace("{0}", "GetPropertySize(ByRef GroupName As String, ByRef UserName As String, ByRef PropertyName As String, ByRef Size As Long)").Replace("{1} = \"trigger \" & {1}", "Size = 99"));
 		foreach (string cached in new[] { "groups", G + "_messages", G + "_Commands", G + "_properties", G + "_triggers", G + "_logs" })
 			ForgetCached(cached);
-	}
-
-	// A session row as a successful LogIn writes it; answers its ID.
-	public static string Session(string user, string password = "", int encrypt = 0)
-	{
-		string id = Guid.NewGuid().ToString();
-		Sql("rws", "INSERT Sessions (ID, GroupName, UserName, Expiry, Password, Encrypt, Lang, Anonymous) VALUES (?, ?, ?, ?, ?, ?, 'en', 0)",
-			id, G, user, DateTime.Now.AddHours(1), password, encrypt);
-		return id;
 	}
 
 	public void Dispose()
@@ -139,7 +131,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	[Fact]
 	public void GetPropertyAnswersTheDefaultWholeOrInPartAndUnknownPropertyItsCode()
 	{
-		string sid = ServiceGroup.Session("propreader");
+		string sid = Session(G, "propreader");
 		string reply = GetProp(sid, "P1");
 		Assert.Equal(0, Code(reply));
 		Assert.Equal("default", UnB64(Field(reply, "content")));
@@ -150,7 +142,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	[Fact]
 	public void SetPropertyStoresTheUsersValueAndRespectsAccessAndEnabled()
 	{
-		string sid = ServiceGroup.Session("propwriter");
+		string sid = Session(G, "propwriter");
 		Assert.Equal(0, Code(SetProp(sid, "P1", "first")));
 		Assert.Equal(0, Code(SetProp(sid, "P1", "second value")));
 		Assert.Equal(1, Count(G, "SELECT Count(*) FROM prp_P1 WHERE UserName = ?", "propwriter"));
@@ -161,19 +153,21 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	}
 
 	[Fact]
-	public void GetPropertySizeAnswersTheStoredLength()
+	public void GetPropertySizeAnswersTheStoredLengthOrTheInsteadOfTriggers()
 	{
-		string sid = ServiceGroup.Session("propsize");
+		string sid = Session(G, "propsize");
 		SetProp(sid, "P1", "twelve bytes");
 		string reply = Call("GetPropertySize", "SessionID", sid, "Parameters", Package("<getpropsize><name>P1</name></getpropsize>"));
 		Assert.Equal(0, Code(reply));
 		Assert.Equal("12", Field(reply, "size"));
+		// an instead-of trigger on the property answers in the call's place
+		Assert.Equal("99", Field(Call("GetPropertySize", "SessionID", sid, "Parameters", Package("<getpropsize><name>PS</name></getpropsize>")), "size"));
 	}
 
 	[Fact]
 	public void SendMessageStoresItKeepingMaxCountOfUserAndRemovingDelayedOnes()
 	{
-		string sid = ServiceGroup.Session("sender");
+		string sid = Session(G, "sender");
 		string reply = Send(sid, "M1", "hello");
 		Assert.Equal(0, Code(reply));
 		Assert.Equal("hello", Sql(G, "SELECT Content FROM msg_M1 WHERE ID = ?", Field(reply, "id")));
@@ -188,7 +182,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	[Fact]
 	public void GetMessageStatusAnswersWhetherReadAndTheAnswer()
 	{
-		string sid = ServiceGroup.Session("asker");
+		string sid = Session(G, "asker");
 		string mid = Field(Send(sid, "M2", "question"), "id");
 		Assert.Equal("0", Field(Status(sid, "M2", mid), "isread"));
 		Sql(G, "UPDATE msg_M2 SET DtRead = ?, Answer = 'yes' WHERE ID = ?", DateTime.Now, mid);
@@ -200,7 +194,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	[Fact]
 	public void GetCommandHandsTheOldestUnsentCommandDroppingExpiredOnes()
 	{
-		string sid = ServiceGroup.Session("commanded");
+		string sid = Session(G, "commanded");
 		DateTime now = DateTime.Now;
 		Sql(G, "INSERT cmd_C1 (ID, UserName, Content, Written, Expired) VALUES ('expired', 'commanded', 'x', ?, ?), ('first', 'commanded', 'one', ?, NULL), ('second', 'commanded', 'two', ?, NULL)",
 			now.AddMinutes(-3), now.AddMinutes(-1), now.AddMinutes(-2), now.AddMinutes(-1));
@@ -215,7 +209,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	[Fact]
 	public void LogOutEndsTheSession()
 	{
-		string sid = ServiceGroup.Session("leaver");
+		string sid = Session(G, "leaver");
 		Assert.Equal(0, Code(GetProp(sid, "P1")));
 		Assert.Equal(0, Code(Call("LogOut", "SessionID", sid, "Parameters", Package("<logout/>"))));
 		Assert.Equal(0, Count("rws", "SELECT Count(*) FROM Sessions WHERE ID = ?", sid));
@@ -225,7 +219,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	[Fact]
 	public void LoggedCallsWriteLogRowsAndOldRowsExpire()
 	{
-		string sid = ServiceGroup.Session("logged");
+		string sid = Session(G, "logged");
 		Sql(G, "INSERT Log (ID, DateTime, UserName, Code, ObjectType, Object, Content) VALUES ('old-log', ?, 'logged', 0, 1, 'SendMessage', '')", DateTime.Now.AddMinutes(-5));
 		Send(sid, "M2", "logged");
 		GetProp(sid, "P1");
@@ -237,7 +231,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	[Fact]
 	public void TriggersAfterTheCallChangeItsAnswer()
 	{
-		string sid = ServiceGroup.Session("triggered");
+		string sid = Session(G, "triggered");
 		string mid = Field(Send(sid, "MT", "q"), "id");
 		Sql(G, "UPDATE msg_MT SET DtRead = ?, Answer = 'answer' WHERE ID = ?", DateTime.Now, mid);
 		Assert.Equal("trigger answer", UnB64(Field(Status(sid, "MT", mid), "answer")));
@@ -249,7 +243,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	public void EncryptedSessionDecryptsTheRequestAndEncryptsTheReply()
 	{
 		var crypt = new RWSCryptClass();
-		string sid = ServiceGroup.Session("secret", "pw", 1), request, reply;
+		string sid = Session(G, "secret", "pw", 1), request, reply;
 		crypt.EncryptString(Package("<getprop><name>P1</name><from>0</from><to>-1</to></getprop>"), "pw", out request);
 		crypt.DecryptString(Call("GetProperty", "SessionID", sid, "Parameters", request), "pw", out reply);
 		Assert.Equal(0, Code(reply));
@@ -262,7 +256,7 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	public void WrongSessionAndUnreadablePackagesGetTheirCodes()
 	{
 		Assert.Equal(300, Code(GetProp(Guid.NewGuid().ToString(), "P1")));
-		string sid = ServiceGroup.Session("careless");
+		string sid = Session(G, "careless");
 		Assert.Equal(3, Code(Call("GetProperty", "SessionID", sid, "Parameters", "not xml")));
 		Assert.Equal(3, Code(Call("SetProperty", "SessionID", sid, "Parameters", Package(""))));
 		Assert.Equal(3, Code(Call("GetPropertySize", "SessionID", sid, "Parameters", "not xml")));

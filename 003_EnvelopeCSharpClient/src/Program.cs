@@ -22,6 +22,8 @@ namespace EnvelopeCSharpClient
 			FormAddEdit Form = new FormAddEdit();
 			Form.Envelope = Envelope;
 			Form.ValueName = args.Length > 0 ? args[0] : "";
+			// an exception in an event handler is shown, and the form stays open, as on .NET
+			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { MessageBox.Show(e.Exception.Message); };
 			Application.Run(Form);
 
 			DALDAVELEnvelopeTypeClass EnvelopeType = new DALDAVELEnvelopeTypeClass();

@@ -175,6 +175,8 @@ namespace Server
 		[STAThread]
 		public static void Main()
 		{
+			// an exception in an event handler is shown, and the form stays open, as on .NET
+			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { MessageBox.Show(e.Exception.Message); };
 			Application.Run(new FormMain());
 		}
 

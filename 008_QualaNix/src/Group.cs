@@ -241,7 +241,7 @@ namespace QualaNix
 		{
 			// Saves only when this group has been marked dirty. IsDirty is not reset here.
 			if(m_Groups!=null && IsDirty==true) 
-				m_Groups.Update();
+				m_Groups.Update(m_GroupRow);
 		}
 		
 		public Users GetUsers()
@@ -535,7 +535,7 @@ namespace QualaNix
 				m_GroupRow.PublishInfo = pi;
 				m_Groups.GroupChanged(this);
 				IsDirty = true;
-				m_Groups.Update();
+				m_Groups.Update(m_GroupRow);
 				// The temporary "publish" file is removed only after the new XML is saved, so a
 				// later reader cannot pick up the old content.
 				Utils.RemoveTempFile("publish");
@@ -660,8 +660,7 @@ namespace QualaNix
 				SW.Close();
 				string pi = SW.ToString();
 				// Regenerating the internal publish XML here stores it and calls
-				// m_Groups.Update(), so every export also writes the row and any pending group
-				// changes to the database.
+				// m_Groups.Update(), so every export also writes the row to the database.
 				MakePublishInfo();
 				return pi;
 			}

@@ -152,13 +152,12 @@ namespace QualaNix
 		}
 
 		/// <summary>
-		/// Saving goes through the parent collection, so one call writes every pending change held
-		/// there, not only this command's.
+		/// Saving goes through the parent collection, which writes this command's row alone.
 		/// </summary>
 		public void Update()
 		{
 			if(m_GroupCommands!=null && this.IsDirty)
-				m_GroupCommands.Update();
+				m_GroupCommands.Update(m_CommandsRow);
 		}
 
 		public Commands GetCommands(string stUser, 

@@ -56,7 +56,7 @@ namespace QualaNix
 				row["Name"] = stName;
 				m_DataSet.Tables[m_Table].Rows.Add(row);
 				m_List.Add(item);
-				Update();
+				Update(row);
 				SetLog(stName, bLog);
 				return true;
 			}
@@ -104,13 +104,14 @@ namespace QualaNix
 		}
 
 		/// <summary>
-		/// Saves the types, has the service read them again and renews the group's publish XML.
+		/// Saves the given types' rows, has the service read the types again and renews the
+		/// group's publish XML.
 		/// </summary>
-		internal void Update()
+		internal void Update(params DataRow[] rows)
 		{
 			try
 			{
-				Save(m_DataSet, m_Table, m_Group.Name, m_Table);
+				Save(rows, m_Group.Name, m_Table);
 				Utils.RemoveTempFile(m_Group.Name + m_CacheName);
 				m_Group.MakePublishInfo();
 			}

@@ -75,7 +75,7 @@ namespace QualaNix
 		{
 			if (m_GroupLogs != null && m_IsDirty)
 			{
-				m_GroupLogs.Update();
+				m_GroupLogs.Update(m_LogsRow);
 				m_IsDirty = false;
 			}
 		}

@@ -74,7 +74,7 @@ namespace QualaNix
 				row.OnError = bOnError ? 1 : 0;
 				m_DataSet.Logs.Rows.Add(row);
 				m_List.Add(new GroupLog(this, row));
-				Update();
+				Update(row);
 				return m_Error.IsError ? "" : row.ID;
 			}
 			catch (Exception e)
@@ -94,11 +94,11 @@ namespace QualaNix
 		/// <summary>
 		/// Saves the settings and has the service read them again.
 		/// </summary>
-		internal void Update()
+		internal void Update(params System.Data.DataRow[] rows)
 		{
 			try
 			{
-				Save(m_DataSet, "Logs", m_Group.Name, "Logs");
+				Save(rows, m_Group.Name, "Logs");
 				Utils.RemoveTempFile(m_Group.Name + "_logs");
 			}
 			catch (Exception e)

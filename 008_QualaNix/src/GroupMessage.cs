@@ -127,7 +127,7 @@ namespace QualaNix
 		{
 			if (m_GroupMessages != null && m_IsDirty)
 			{
-				m_GroupMessages.Update();
+				m_GroupMessages.Update(m_MessagesRow);
 				m_IsDirty = false;
 			}
 		}

@@ -153,7 +153,7 @@ namespace QualaNix
 		{
 			if (m_GroupProperties != null && m_IsDirty)
 			{
-				m_GroupProperties.Update();
+				m_GroupProperties.Update(m_PropertiesRow);
 				m_IsDirty = false;
 			}
 		}

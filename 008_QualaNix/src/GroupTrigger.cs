@@ -89,7 +89,7 @@ namespace QualaNix
 		{
 			if (m_GroupTriggers != null && m_IsDirty)
 			{
-				m_GroupTriggers.Update();
+				m_GroupTriggers.Update(m_TriggersRow);
 				m_IsDirty = false;
 			}
 		}

@@ -71,7 +71,7 @@ namespace QualaNix
 				row.Info = stInfo;
 				m_DataSet.Triggers.Rows.Add(row);
 				m_List.Add(new GroupTrigger(this, row));
-				Update();
+				Update(row);
 				return m_Error.IsError ? "" : row.ID;
 			}
 			catch (Exception e)
@@ -91,11 +91,11 @@ namespace QualaNix
 		/// <summary>
 		/// Saves the triggers and has the service read them again.
 		/// </summary>
-		internal void Update()
+		internal void Update(params System.Data.DataRow[] rows)
 		{
 			try
 			{
-				Save(m_DataSet, "Triggers", m_Group.Name, "Triggers");
+				Save(rows, m_Group.Name, "Triggers");
 				Utils.RemoveTempFile(m_Group.Name + "_triggers");
 			}
 			catch (Exception e)

@@ -16,7 +16,6 @@ namespace QualaNix
 	{
 		internal Admin m_Admin = null;
 		internal RWSGroupsDataSet m_DataSet = new RWSGroupsDataSet();
-		private bool m_IsDirty = false;
 
 		public Groups(Admin admin)
 		{
@@ -123,23 +122,22 @@ namespace QualaNix
 			}
 		}
 
+		/// <summary>
+		/// A group's Update saves its own row, when it was changed.
+		/// </summary>
 		internal void GroupChanged(Group g)
 		{
-			m_IsDirty = true;
 		}
 
 		/// <summary>
-		/// Saves the changed groups and removes the service's "groups" cache file, so the service
-		/// reads them again.
+		/// Saves the given groups' rows when they were changed and removes the service's "groups"
+		/// cache file, so the service reads them again.
 		/// </summary>
-		internal void Update()
+		internal void Update(params System.Data.DataRow[] rows)
 		{
-			if (!m_IsDirty)
-				return;
 			try
 			{
-				Save(m_DataSet, "Groups", "rws", "Groups");
-				m_IsDirty = false;
+				Save(rows, "rws", "Groups");
 				Utils.RemoveTempFile("groups");
 			}
 			catch (Exception e)

@@ -160,21 +160,30 @@ namespace QualaNix
 
 		/// <summary>
 		/// Writes the added and changed rows of one table of a data set to the database table
-		/// stDbTable, every column of a changed row by its ID: the last one saved wins, even when
-		/// another admin object changed the record since this one read it.
+		/// stDbTable.
 		/// </summary>
 		internal static void Save(DataSet ds, string stTable, string stDatabase, string stDbTable)
 		{
-			DataTable table = ds.Tables[stTable];
+			Save(new ArrayList(ds.Tables[stTable].Rows), stDatabase, stDbTable);
+		}
+
+		/// <summary>
+		/// Writes those of the rows that are added or changed, every column of a changed row by
+		/// its ID: the last one saved wins, even when another admin object changed the record
+		/// since this one read it. An item saves its own row alone, so the unsaved changes of the
+		/// other items stay unsaved.
+		/// </summary>
+		internal static void Save(ICollection rows, string stDatabase, string stDbTable)
+		{
 			OleDbConnection cn = Open(stDatabase);
-			foreach (DataRow row in table.Rows)
+			foreach (DataRow row in rows)
 			{
 				if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
 					continue;
 				OleDbCommand cm = new OleDbCommand();
 				cm.Connection = cn;
 				string stColumns = "", stValues = "", stSet = "";
-				foreach (DataColumn c in table.Columns)
+				foreach (DataColumn c in row.Table.Columns)
 				{
 					stColumns += (stColumns.Length == 0 ? "" : ", ") + c.ColumnName;
 					stValues += (stValues.Length == 0 ? "?" : ", ?");
@@ -189,9 +198,9 @@ namespace QualaNix
 					cm.Parameters.AddWithValue("ID", row["ID", DataRowVersion.Original]);
 				}
 				cm.ExecuteNonQuery();
+				row.AcceptChanges();
 			}
 			cn.Close();
-			table.AcceptChanges();
 		}
 
 		/// <summary>

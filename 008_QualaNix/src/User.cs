@@ -126,7 +126,7 @@ namespace QualaNix
 			{
 				return;
 			}
-			m_Users.Update();
+			m_Users.Update(m_UserRow);
 		}
 	}
 }

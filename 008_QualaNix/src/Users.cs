@@ -15,7 +15,6 @@ namespace QualaNix
 	{
 		internal Group m_Group = null;
 		internal RWSDataSet m_DataSet = new RWSDataSet();
-		private bool m_IsDirty = false;
 
 		public Users(Group group) : this(group, "*")
 		{
@@ -97,8 +96,7 @@ namespace QualaNix
 				m_DataSet.Users.Rows.Add(row);
 				User u = new User(this, row);
 				m_List.Add(u);
-				UserChanged(u);
-				Update();
+				Update(row);
 				SetLogUser(u.Name, bIsLog);
 				return u;
 			}
@@ -115,9 +113,11 @@ namespace QualaNix
 			RemoveRow(u, u == null ? null : u.m_UserRow, m_Group, "Users");
 		}
 
+		/// <summary>
+		/// A user's Update saves its own row, when it was changed.
+		/// </summary>
 		internal void UserChanged(User u)
 		{
-			m_IsDirty = true;
 		}
 
 		/// <summary>
@@ -136,14 +136,11 @@ namespace QualaNix
 				m_Group.RemoveFromLog(5, stName);
 		}
 
-		internal void Update()
+		internal void Update(params System.Data.DataRow[] rows)
 		{
-			if (!m_IsDirty)
-				return;
 			try
 			{
-				Save(m_DataSet, "Users", m_Group.Name, "Users");
-				m_IsDirty = false;
+				Save(rows, m_Group.Name, "Users");
 			}
 			catch (Exception e)
 			{

@@ -485,9 +485,8 @@ namespace CydaRel
 					string groupName = groupRow.Name.TrimEnd();
 					string sqlConnString = UtilsObj.GetSQLConnString();
 
-					string[] newArray = new string[2];
-					newArray[0] = UserSession.UserName;
-					newArray[1] = propertiesRow.Name.TrimEnd();
+					string[] newArray = new string[1];
+					newArray[0] = propertiesRow.Name.TrimEnd();
 
 					RWSDataSet.TriggersRow trgRow = this._FindTrigger(groupName, sqlConnString, newArray, "GetPropertySize", ScriptWrapper.TYPE_GETPROPERTYSIZE_REPLACE );
 

@@ -124,7 +124,11 @@ namespace ZenriLin
 					
 				if ( groups != null )
 				{
+					// the current group falls back to the first one, as at session start
+					bool bCurrent = Session["GroupObj"] == groups[e.Item.Cells[2].Text];
 					groups.Remove(e.Item.Cells[2].Text);
+					if ( bCurrent )
+						Session["GroupObj"] = groups.Count > 0 ? groups[0] : null;
 						
 					// correction
 					if ( groups.Count % DataGridGroups.PageSize == 0 && DataGridGroups.CurrentPageIndex > 0 )
