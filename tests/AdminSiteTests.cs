@@ -243,19 +243,19 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 	public void GroupPagesRefuseEmptyNameBadNumberAndUnknownGroup()
 	{
 		var b = Open("groupadd");
-		int count = Convert.ToInt32(Sql("rws", "SELECT COUNT(*) FROM Groups"));
+		long count = Count("rws", "SELECT COUNT(*) FROM Groups");
 		b.Press("ButtonUpdate", "TextBoxName", "", "TextBoxSessionExpirySec", "60");
 		Assert.NotEqual(HttpStatusCode.OK, b.Status);
 		b.Get("default.aspx?page=groupadd");
 		b.Press("ButtonUpdate", "TextBoxName", G + "x", "TextBoxSessionExpirySec", "ten");
 		Assert.NotEqual(HttpStatusCode.OK, b.Status);
-		Assert.Equal(count, Convert.ToInt32(Sql("rws", "SELECT COUNT(*) FROM Groups")));
+		Assert.Equal(count, Count("rws", "SELECT COUNT(*) FROM Groups"));
 
 		b.Get("default.aspx?page=groupproperty&id=nosuchgroup&toback=default.aspx%3fpage%3dgroups");
 		Assert.Equal("", b.Value("TextBoxName"));
 		b.Press("ButtonUpdate", "TextBoxSessionExpirySec", "5");
 		Assert.Contains("page=groups", b.Url);
-		Assert.Equal(count, Convert.ToInt32(Sql("rws", "SELECT COUNT(*) FROM Groups")));
+		Assert.Equal(count, Count("rws", "SELECT COUNT(*) FROM Groups"));
 	}
 
 	[Fact]
@@ -316,7 +316,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Assert.Contains(Cell("pu00"), b.Page);
 		b.Click("Delete", "pu00");
 		Assert.DoesNotContain(Cell("pu00"), b.Page);
-		Assert.Equal(0L, Convert.ToInt64(Sql(G, "SELECT COUNT(*) FROM Users WHERE Name='pu00'")));
+		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM Users WHERE Name='pu00'"));
 	}
 
 	[Fact]
@@ -327,7 +327,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		b.Press("ButtonOk", "TextBoxName", "anna", "TextBoxPassword", "secret", "TextBoxInfo", "first", "CheckBoxIsLog", "on");
 		Assert.Contains(Cell("anna"), b.Page);
 		object hash = Sql(G, "SELECT PassHash FROM Users WHERE Name='anna'");
-		Assert.Equal(1L, Convert.ToInt64(Sql(G, "SELECT COUNT(*) FROM Logs WHERE ObjectType=5 AND ObjectToLog='anna'")));
+		Assert.Equal(1L, Count(G, "SELECT COUNT(*) FROM Logs WHERE ObjectType=5 AND ObjectToLog='anna'"));
 
 		b.Click("Edit", "anna");
 		Assert.Contains("value=\"first\"", b.Page);
@@ -335,7 +335,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Assert.Contains("page=usersproperty", b.Url);
 		Assert.Equal(0, Sql(G, "SELECT Enabled FROM Users WHERE Name='anna' AND Info='second'"));
 		Assert.NotEqual(hash, Sql(G, "SELECT PassHash FROM Users WHERE Name='anna'"));
-		Assert.Equal(0L, Convert.ToInt64(Sql(G, "SELECT COUNT(*) FROM Logs WHERE ObjectType=5 AND ObjectToLog='anna'")));
+		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM Logs WHERE ObjectType=5 AND ObjectToLog='anna'"));
 	}
 
 	[Fact]
