@@ -79,9 +79,8 @@ namespace DTPicker
 		protected void date_changed(Object sender, EventArgs e)
 		{
 		visibility=false;
-        // Stored as a short date string and parsed back in Render by splitting on "/" as
-        // month/day/year, so this only round-trips under a culture whose short date has that form.
-        SelectedDate=cal.SelectedDate.ToShortDateString();
+        // Stored as month/day/year whatever the culture, as Render parses it back by splitting on "/".
+        SelectedDate=cal.SelectedDate.ToString("M/d/yyyy",CultureInfo.InvariantCulture);
 		}
 		
 		protected override void CreateChildControls()
@@ -180,7 +179,7 @@ namespace DTPicker
         // Unset date: today's date is adopted and written back to ViewState so later requests see
         // a real date.
         cal.SelectedDate=cal.TodaysDate;
-		SelectedDate=cal.SelectedDate.ToShortDateString();
+		SelectedDate=cal.SelectedDate.ToString("M/d/yyyy",CultureInfo.InvariantCulture);
 
         if(FormatType=="SHORT")
         dArea.Text=cal.TodaysDate.ToShortDateString();
@@ -260,7 +259,7 @@ namespace DTPicker
 		output.WriteLine("}");
 		output.WriteLine("function " + donothing);
 		output.WriteLine("{");
-		output.WriteLine("document.all('" + btnid + "').onclick=" + mainname + "toggleCal;");
+		output.WriteLine("document.all('" + btnid + "').onclick=" + mainname + "setfocusonclick;");
 		output.WriteLine("}");
 		output.WriteLine("function " + donelse);
 		output.WriteLine("{");

@@ -63,7 +63,7 @@ namespace DTPicker
 	        }
 
 		// Reads the control's Width as set in the designer so the preview input has the same size.
-		width=Behavior.GetAttribute("Width",true).ToString();
+		width=cs.Width.ToString();
 		string code="<input  type=\"text\"  style=\"width:" + width + "\" value=\"" + date + "\"><button style='font-family:webdings;font-size:XX-Small;'>6</button>";
         return code;
 	}

@@ -1,0 +1,9 @@
+<%@ Page Language="C#" Culture="en-GB" %>
+<%@ Register TagPrefix="dt" Namespace="DTPicker" Assembly="DTPicker" %>
+<html>
+<body>
+<form runat="server">
+<dt:DateTimePicker id="Picker" runat="server" />
+</form>
+</body>
+</html>
