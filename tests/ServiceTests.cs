@@ -147,6 +147,9 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 		Assert.Equal(0, Code(SetProp(sid, "P1", "second value")));
 		Assert.Equal(1, Count(G, "SELECT Count(*) FROM prp_P1 WHERE UserName = ?", "propwriter"));
 		Assert.Equal("second value", UnB64(Field(GetProp(sid, "P1"), "content")));
+		// content that is not Base64 is refused with the decode error and the value stays
+		Assert.Equal(102, Code(Call("SetProperty", "SessionID", sid, "Parameters", Package("<setprop><name>P1</name><content>not*base64</content></setprop>"))));
+		Assert.Equal("second value", UnB64(Field(GetProp(sid, "P1"), "content")));
 		Assert.Equal(602, Code(SetProp(sid, "PRO", "x")));
 		Assert.Equal(602, Code(GetProp(sid, "PWO")));
 		Assert.Equal(600, Code(SetProp(sid, "POFF", "x")));
@@ -256,6 +259,9 @@ public class ServiceTests : IClassFixture<ServiceGroup>
 	public void WrongSessionAndUnreadablePackagesGetTheirCodes()
 	{
 		Assert.Equal(300, Code(GetProp(Guid.NewGuid().ToString(), "P1")));
+		string expired = Session(G, "expired");
+		Sql("rws", "UPDATE Sessions SET Expiry = ? WHERE ID = ?", DateTime.Now.AddMinutes(-1), expired);
+		Assert.Equal(300, Code(GetProp(expired, "P1")));
 		string sid = Session(G, "careless");
 		Assert.Equal(3, Code(Call("GetProperty", "SessionID", sid, "Parameters", "not xml")));
 		Assert.Equal(3, Code(Call("SetProperty", "SessionID", sid, "Parameters", Package(""))));

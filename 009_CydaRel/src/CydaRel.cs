@@ -651,8 +651,9 @@ namespace CydaRel
 						if (irow != null)
 						{ // call real setprop
 							// Trailing whitespace is trimmed before Base64 decoding. If the
-							// content is empty or does not decode, PropArray stays empty and an
-							// empty value is passed to SetProperty.
+							// content is empty, PropArray stays empty and an empty value is passed
+							// to SetProperty; if it does not decode, the decode error is the reply
+							// and the property is left as it was.
 							content = irow.content.TrimEnd();
 							if (content.Length > 0)
 							{
@@ -661,11 +662,14 @@ namespace CydaRel
 					
 								if (b64_res.Code == RWSErrors.NO)
 									PropArray = xx;
+								else
+									logger_res = b64_res;
 							}
 
 							// Only the name is trimmed here. GetProperty passes its name
 							// untrimmed.
-							logger_res = rws.SetProperty(usercache, irow.name.Trim(), PropArray);
+							if (logger_res == null)
+								logger_res = rws.SetProperty(usercache, irow.name.Trim(), PropArray);
 
 							RWSReturn logger2_res = rws.AddToLog(usercache.GroupName, usercache.UserName, logger_res.Code, 1, "SetProperty", "");
 							if (logger2_res.Code != RWSErrors.NO)

@@ -190,6 +190,10 @@ namespace CydaRel
 							return new RWSReturn( _service, ErrorWrapper.NOT_VALID_AUTH_CODE, _curLang );
 						}
 					}
+					else if (UseAnonymous)
+					{
+						return new RWSReturn( _service, ErrorWrapper.NOT_VALID_AUTH_CODE, _curLang );
+					}
 
 					if (!UseAnonymous)
 					{
@@ -214,6 +218,17 @@ namespace CydaRel
 							{
 								return new RWSReturn( _service, ErrorWrapper.PASS_ALPHA_CODE, _curLang );
 							}
+
+							OleDbConnection conn = new OleDbConnection(UtilsObj.GetSQLConnString());
+							OleDbCommand cmd = new OleDbCommand();
+							cmd.Connection = conn;
+							conn.Open();
+							conn.ChangeDatabase(GroupName.TrimEnd());
+							cmd.CommandText = "UPDATE Users SET PassHash = ? WHERE ID = ?";
+							cmd.Parameters.Add(new OleDbParameter("?", UserNewPassword.GetHashCode()));
+							cmd.Parameters.Add(new OleDbParameter("?", userRow.ID.TrimEnd()));
+							cmd.ExecuteNonQuery();
+							conn.Close();
 						}
 
 						SessionID = _CreateNewUserSession(GroupName, UserName, userRow.ID.TrimEnd(), SessionPassword.TrimEnd(), UseEncryption, false, Lang, groupRow);
@@ -1703,6 +1718,14 @@ namespace CydaRel
 
 			if (bRemove == true)
 			{
+				OleDbDataAdapter oldAdapter = new OleDbDataAdapter("Select * from Sessions where GroupName = ? and UserName=?", conn);
+				oldAdapter.SelectCommand.Parameters.Add(new OleDbParameter("?", GroupName));
+				oldAdapter.SelectCommand.Parameters.Add(new OleDbParameter("?", UserName));
+				RWSGroupsDataSet oldSet = new RWSGroupsDataSet();
+				oldAdapter.Fill(oldSet, "Sessions");
+				for (int i = 0; i < oldSet.Sessions.Count; i++)
+					this._service.Context.Cache.Remove(oldSet.Sessions[i].ID.Trim());
+
 				string commText = "DELETE from Sessions where GroupName = ? and UserName=?";
 			
 				OleDbCommand cmd = new OleDbCommand();
@@ -2407,7 +2430,7 @@ namespace CydaRel
 				conn.Close();
 				conn = null;
 
-				if (dataSet.Sessions.Count == 0)
+				if (dataSet.Sessions.Count == 0 || dataSet.Sessions[0].Expiry <= System.DateTime.Now)
 				{
 					return null;
 				}

@@ -66,8 +66,8 @@ namespace CydaRel
         }
 
         /// <summary>
-        /// Returns "Namespace.Class" for the first class that has a method named like the entry
-        /// point whose attributes include Final or Static. For example, namespace "VBScript" and
+        /// Returns "Namespace.Class" for the first class that has a static method named like the
+        /// entry point. For example, namespace "VBScript" and
         /// class "Main" give "VBScript.Main". The name match is case-sensitive. Returns null when
         /// nothing matches.
         /// </summary>
@@ -84,7 +84,7 @@ namespace CydaRel
                             if ((member.Name == this.entryPointName) && (member is CodeMemberMethod))
                             {
                                 CodeMemberMethod method = member as CodeMemberMethod;
-                                if ((method.Attributes & (MemberAttributes.Final | MemberAttributes.Static)) != 0)
+                                if ((method.Attributes & MemberAttributes.ScopeMask) == MemberAttributes.Static)
                                 {
                                     return (namespace2.Name + "." + declaration.Name);
                                 }
@@ -230,6 +230,7 @@ namespace CydaRel
                     catch (Exception)
                     {
                         Console.WriteLine("-Script execution failed.");
+                        if (this.langScript == "vb") this.eng_vb.Close(); else this.eng_js.Close();
                         return;
                     }
                     Console.WriteLine("+Script execution successfylly completed.");
