@@ -223,6 +223,20 @@ public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 		Assert.Equal(8, size);
 	}
 
+	// Each event interface's provider, as the interop attribute joins it, over the wrapper's component:
+	// removing a handler that was never added is ignored.
+	[Fact]
+	public void EventProviders_IgnoreARemoveBeforeAnyAdd()
+	{
+		var client = (TaltaVia._IRWSClientEvents_Event)Provider(typeof(TaltaVia._IRWSClientEvents_Event), Ax<AxRWSClient>());
+		client.remove_OnAsync(id => { });
+		var script = (TaltaVia._IRWSScriptClientEvents_Event)Provider(typeof(TaltaVia._IRWSScriptClientEvents_Event), Ax<AxRWSScriptClient>());
+		script.remove_OnAsyncLogIn(id => { });
+	}
+
+	static object Provider(Type events, AxTaltaVia.AxHost control) => Activator.CreateInstance(((System.Runtime.InteropServices.ComEventInterfaceAttribute)
+		Attribute.GetCustomAttribute(events, typeof(System.Runtime.InteropServices.ComEventInterfaceAttribute))).EventProvider, control.GetOcx());
+
 	[Fact]
 	public void ReturnControl_KeepsCodeAndTexts()
 	{

@@ -84,8 +84,9 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            // Captured before RemoveAt, so it still counts the helper being removed.
-            int numsinks = m_aEventSinkHelpers.Count;
+            // Captured before RemoveAt, so it still counts the helper being removed. A null list
+            // (no subscription yet, or none left) counts as 0, so the handler is ignored.
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -158,7 +159,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -216,7 +217,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -274,7 +275,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -332,7 +333,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -390,7 +391,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -448,7 +449,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -506,7 +507,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -564,7 +565,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -622,7 +623,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -680,7 +681,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -738,7 +739,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -796,7 +797,7 @@ internal sealed partial class _IRWSClientEvents_EventProvider : TaltaVia._IRWSCl
         Monitor.Enter(this);
         try
         {
-            int numsinks = m_aEventSinkHelpers.Count;
+            int numsinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             for (int index = 0; index < numsinks; index++)
             {
                 TaltaVia._IRWSClientEvents_SinkHelper tmpSinkHelper = (TaltaVia._IRWSClientEvents_SinkHelper) m_aEventSinkHelpers[index];

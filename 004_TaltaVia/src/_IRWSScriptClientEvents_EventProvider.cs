@@ -91,8 +91,8 @@ namespace TaltaVia
 			try
 			{
 				// The count is read before removal, so it still includes the sink about to be
-				// removed.
-				int count = m_aEventSinkHelpers.Count;
+				// removed. A null list (no sink yet, or none left) counts as 0.
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -173,7 +173,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -240,7 +240,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -306,7 +306,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -373,7 +373,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -440,7 +440,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -506,7 +506,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -572,7 +572,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -639,7 +639,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -705,7 +705,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -771,7 +771,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -837,7 +837,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
@@ -903,7 +903,7 @@ namespace TaltaVia
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int num = 0;
 				if (0 < count)
 				{
