@@ -136,6 +136,22 @@ public class ServerToolTests : IDisposable
 	}
 
 	[Fact]
+	public void PropertiesRefusesAnEmptyDelayBeforeWritingAnything()
+	{
+		var admin = new QualaNix.Admin();
+		QualaNix.GroupMessage msg = admin.Groups[G].GroupMessages["MessageTest"];
+		bool enabled = msg.Enabled;
+		using (var form = new FormProperties { Admin = admin, PropMsg = msg })
+		{
+			form.Show();
+			Prop<CheckBox>(form, "CheckBoxEnabled").Checked = !enabled;
+			Prop<TextBox>(form, "TextBoxDelay").Text = "";
+			Assert.Throws<FormatException>(() => Click(form, "ButtonOk"));
+			Assert.Equal(enabled, msg.Enabled);
+		}
+	}
+
+	[Fact]
 	public void ViewLogListsTheMessagesLogAndCleanRemovesIt()
 	{
 		Sql(G, "INSERT Log (ID, DateTime, UserName, Code, ObjectType, Object, Content) VALUES ('tool-log', ?, ?, 42, 2, 'MessageTest', '')", DateTime.Now, User);

@@ -427,6 +427,7 @@ namespace Server
 			f.Admin = Admin;
 			f.PropMsg = Admin.Groups["rwstest"].GroupMessages["MessageTest"];
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		private void ButtonLog_Click(object sender, System.EventArgs e)
@@ -435,6 +436,7 @@ namespace Server
 			f.Admin = Admin;
 			f.GrMsg = Admin.Groups["rwstest"].GroupMessages["MessageTest"];
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		private void FormMain_Load(object sender, System.EventArgs e)

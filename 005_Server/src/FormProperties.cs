@@ -369,15 +369,17 @@ namespace Server
 
 		private void ButtonOk_Click(object sender, System.EventArgs e)
 		{
+			// Parsed before anything is written: empty or non-numeric text throws FormatException,
+			// and values outside the Int32 range throw OverflowException, while PropMsg is still
+			// unchanged, Update has not run, and the form stays open.
+			int delay					= System.Convert.ToInt32(TextBoxDelay.Text);
+			int maxCount				= System.Convert.ToInt32(TextBoxMaxCount.Text);
 			PropMsg.Enabled				= CheckBoxEnabled.Checked;
 			PropMsg.IsLog				= CheckBoxLog.Checked;
 			PropMsg.IsPublish			= CheckBoxPublish.Checked;
-			// Empty or non-numeric text throws FormatException, and values outside the Int32 range
-			// throw OverflowException. By then the three switches are already written to PropMsg,
-			// Update has not run, and the form stays open.
-			PropMsg.DelayRemovalSeconds	= System.Convert.ToInt32(TextBoxDelay.Text);
+			PropMsg.DelayRemovalSeconds	= delay;
 			PropMsg.Info				= TextBoxInfo.Text;
-			PropMsg.MaxCountOfUser		= System.Convert.ToInt32(TextBoxMaxCount.Text);
+			PropMsg.MaxCountOfUser		= maxCount;
 
 			// Runs once, after every field is copied, so the group is saved with all edits
 			// together.
