@@ -67,9 +67,20 @@ public class EnvelopeTests
 		var envelope = new DALDAVELEnvelopeClass();
 		using (var form = Open(envelope, ""))
 		{
+			// OK (also Enter, the form's AcceptButton) shows the refusal in a box and keeps the dialog open
+			int boxes = 0;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open != form) { boxes++; open.Close(); return; } };
+			timer.Start();
+			var ok = Get<Button>(form, "buttonOK");
+			ok.PerformClick(); // the default type, Boolean, with the empty text
 			Get<RadioButton>(form, "radioButtonInteger").Checked = true;
 			Get<TextBox>(form, "textBoxEdit").Text = "twelve";
-			Assert.Throws<FormatException>(() => Get<Button>(form, "buttonOK").PerformClick());
+			ok.PerformClick();
+			Get<RadioButton>(form, "radioButtonByteArray").Checked = true;
+			ok.PerformClick(); // no file picked
+			timer.Stop();
+			Assert.Equal(3, boxes);
 			Assert.True(form.Visible);
 		}
 		Assert.Equal(0, envelope.Count);

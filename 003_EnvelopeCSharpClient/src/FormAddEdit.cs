@@ -670,61 +670,69 @@ namespace EnvelopeCSharpClient
 			}
 			// Each branch fires on the stored type or on the checked button. In edit mode the
 			// buttons mirror the stored type. If the text does not parse, the Parse call throws
-			// before Add, so no new entry is added.
-			if (EnvelopeObj.Type==EnvelopeType.BOOLEAN || radioButtonBoolean.Checked)
+			// before Add, so no new entry is added: its message is shown and the dialog stays open.
+			try
 			{
-				EnvelopeObj.AsBoolean = System.Boolean.Parse(textBoxEdit.Text);
+				if (EnvelopeObj.Type==EnvelopeType.BOOLEAN || radioButtonBoolean.Checked)
+				{
+					EnvelopeObj.AsBoolean = System.Boolean.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.BYTE || radioButtonByte.Checked)
+				{
+					EnvelopeObj.AsByte = System.Byte.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.CHAR || radioButtonChar.Checked)
+				{
+					// Char.Parse needs exactly one character. The conversion to SByte throws
+					// OverflowException for character codes above 127.
+					EnvelopeObj.AsChar = Convert.ToSByte(Char.Parse(textBoxEdit.Text));
+				}
+				if (EnvelopeObj.Type==EnvelopeType.CURRENCY || radioButtonCurrency.Checked)
+				{
+					EnvelopeObj.AsCurrency = System.Decimal.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.DOUBLE || radioButtonDouble.Checked)
+				{
+					EnvelopeObj.AsDouble = System.Double.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.FLOAT || radioButtonFloat.Checked)
+				{
+					EnvelopeObj.AsFloat = System.Single.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.INT || radioButtonInteger.Checked)
+				{
+					EnvelopeObj.AsInt = System.Int32.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.LONG || radioButtonLong.Checked)
+				{
+					EnvelopeObj.AsLong = System.Int64.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.STRING || radioButtonString.Checked)
+				{
+					EnvelopeObj.AsString = textBoxEdit.Text;
+				}
+				if (EnvelopeObj.Type==EnvelopeType.UINT || radioButtonUInteger.Checked)
+				{
+					EnvelopeObj.AsUInt = System.UInt32.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.ULONG || radioButtonULong.Checked)
+				{
+					EnvelopeObj.AsULong = System.UInt64.Parse(textBoxEdit.Text);
+				}
+				if (EnvelopeObj.Type==EnvelopeType.DATETIME || radioButtonDateTime.Checked)
+				{
+					EnvelopeObj.AsDateTime = dateTimePickerEdit.Value;
+				}
+				if (EnvelopeObj.Type==EnvelopeType.BYTEARRAY || radioButtonByteArray.Checked)
+				{
+					// FileName stays empty if no file was picked.
+					EnvelopeObj.LoadByteArrayFromFile(openFileDialogEdit.FileName);
+				}
 			}
-			if (EnvelopeObj.Type==EnvelopeType.BYTE || radioButtonByte.Checked)
+			catch (Exception ex)
 			{
-				EnvelopeObj.AsByte = System.Byte.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.CHAR || radioButtonChar.Checked)
-			{
-				// Char.Parse needs exactly one character. The conversion to SByte throws
-				// OverflowException for character codes above 127.
-				EnvelopeObj.AsChar = Convert.ToSByte(Char.Parse(textBoxEdit.Text));
-			}
-			if (EnvelopeObj.Type==EnvelopeType.CURRENCY || radioButtonCurrency.Checked)
-			{
-				EnvelopeObj.AsCurrency = System.Decimal.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.DOUBLE || radioButtonDouble.Checked)
-			{
-				EnvelopeObj.AsDouble = System.Double.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.FLOAT || radioButtonFloat.Checked)
-			{
-				EnvelopeObj.AsFloat = System.Single.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.INT || radioButtonInteger.Checked)
-			{
-				EnvelopeObj.AsInt = System.Int32.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.LONG || radioButtonLong.Checked)
-			{
-				EnvelopeObj.AsLong = System.Int64.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.STRING || radioButtonString.Checked)
-			{
-				EnvelopeObj.AsString = textBoxEdit.Text;
-			}
-			if (EnvelopeObj.Type==EnvelopeType.UINT || radioButtonUInteger.Checked)
-			{
-				EnvelopeObj.AsUInt = System.UInt32.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.ULONG || radioButtonULong.Checked)
-			{
-				EnvelopeObj.AsULong = System.UInt64.Parse(textBoxEdit.Text);
-			}
-			if (EnvelopeObj.Type==EnvelopeType.DATETIME || radioButtonDateTime.Checked)
-			{
-				EnvelopeObj.AsDateTime = dateTimePickerEdit.Value;
-			}
-			if (EnvelopeObj.Type==EnvelopeType.BYTEARRAY || radioButtonByteArray.Checked)
-			{
-				// FileName stays empty if no file was picked.
-				EnvelopeObj.LoadByteArrayFromFile(openFileDialogEdit.FileName);
+				MessageBox.Show(ex.Message);
+				return;
 			}
 			if (bIsNewEntry)
 			{
