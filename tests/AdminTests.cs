@@ -20,7 +20,7 @@ public class AdminGroup : IDisposable
 
 	public void Dispose()
 	{
-		foreach (string g in new[] { G, "admnew", "admghost" })
+		foreach (string g in new[] { G, "admnew", "admghost", "adminfo" })
 		{
 			Sql("rws", "DROP DATABASE IF EXISTS " + g);
 			Sql("rws", "DELETE FROM Groups WHERE Name = ?", g);
@@ -100,6 +100,16 @@ public class AdminTests : IClassFixture<AdminGroup>
 		Assert.Equal(4, g.GetUsers("*").Count);
 		Assert.Equal(new[] { "albert", "alice" }, g.GetUsers("a*").Cast<User>().Select(u => u.Name).ToArray());
 		Assert.Equal("7up", g.GetUsers("[0-9]*").Cast<User>().Single().Name);
+	}
+
+	[Fact]
+	public void InfoCanBeSetOnAGroupAddedWithoutOne()
+	{
+		var groups = new Groups(fx.Admin);
+		groups.Add("adminfo", null, true, 60, false, false, false, false, true, false);
+		new Groups(fx.Admin)["adminfo"].Info = "given later";
+		Assert.Equal(1, Count("rws", "SELECT Count(*) FROM Groups WHERE Name = ? AND Info = ?", "adminfo", "given later"));
+		groups.Remove("adminfo");
 	}
 
 	[Fact]
@@ -203,6 +213,9 @@ public class AdminTests : IClassFixture<AdminGroup>
 		var back = new Envelope(env.ToString());
 		Assert.Equal("hello <world>", back.GetString("s"));
 		Assert.Equal(2.25f, back.GetFloat("g"));
+		Assert.Equal(2.25, obj.AsFloat);
 		Assert.Equal(env.ToString(), back.ToString());
+		Assert.Equal(new[] { "s", "g" }, back.Cast<EnvelopeObj>().Select(o => o.Name).ToArray());
+		Assert.Equal(new[] { "s", "g" }, back.Cast<EnvelopeObj>().Select(o => o.Name).ToArray());
 	}
 }

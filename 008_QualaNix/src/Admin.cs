@@ -86,6 +86,7 @@ namespace QualaNix
 				// exist. If no ServicePath value is set, the path below becomes "\Web.config".
 				objKeyHKLM					=	objKeyHKLM.CreateSubKey("Software\\RWS");
 				string stServicePath		=	(string)objKeyHKLM.GetValue("ServicePath", "");
+				objKeyHKLM.Close();
 
 				// instance RWSec
                 RWSSECLib.RWSCryptClass Sec = new RWSSECLib.RWSCryptClass();
@@ -183,6 +184,7 @@ namespace QualaNix
                     RegistryKey			objKeyHKLM											=	Registry.LocalMachine;
                     objKeyHKLM													=	objKeyHKLM.CreateSubKey("Software\\RWS");
                     string				stServicePath										=	(string) objKeyHKLM.GetValue("ServicePath", "");
+                    objKeyHKLM.Close();
 
                     // read web.config
                     XmlDocument			xmldoc												=	new XmlDocument();

@@ -414,8 +414,9 @@ namespace QualaNix
 		#region IEnumerator Members		
 
 		/// <summary>
-		/// The enumeration position lives on the envelope itself, and GetEnumerator returns this
-		/// same object. The caller must Reset it before walking the list again.
+		/// This position serves a caller that walks the envelope itself as an IEnumerator, who
+		/// must Reset it before walking the list again. GetEnumerator hands out an enumerator of
+		/// its own each time, so repeated and nested walks each start from the first entry.
 		/// </summary>
 		int pos = -1;
 
@@ -446,7 +447,7 @@ namespace QualaNix
 		// GetEnumerator is required to return a type Enumerator.
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			return (IEnumerator)this;
+			return m_list.GetEnumerator();
 		}
 
 

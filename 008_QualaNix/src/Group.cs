@@ -74,7 +74,7 @@ namespace QualaNix
 			// The Info column can be DBNull, which reads as an empty string.
 			get{ if (m_GroupRow.IsInfoNull()) return ""; else return m_GroupRow.Info.TrimEnd(null); }
 			set{ 
-				if(m_GroupRow.Info.TrimEnd(null) != value)
+				if(m_GroupRow.IsInfoNull() || m_GroupRow.Info.TrimEnd(null) != value)
 				{
 					m_GroupRow.Info = value;
 					MakePublishInfo();
@@ -644,7 +644,7 @@ namespace QualaNix
 				}
 				XTW.WriteEndElement();
 				XTW.WriteStartElement("users");
-				foreach(User U in GetUsers())
+				foreach(User U in GetUsers("*"))
 				{
 					XTW.WriteStartElement("user");
 					XTW.WriteAttributeString("name", U.Name);

@@ -157,7 +157,10 @@ namespace QualaNix
 		public void Update()
 		{
 			if(m_GroupCommands!=null && this.IsDirty)
+			{
 				m_GroupCommands.Update(m_CommandsRow);
+				m_IsDirty = false;
+			}
 		}
 
 		public Commands GetCommands(string stUser, 
@@ -491,9 +494,10 @@ namespace QualaNix
 		public string Add(string stUser, string stContent)
 		{
 			string stID = "";
+			System.Data.OleDb.OleDbConnection cn = null;
 			try 
 			{
-				System.Data.OleDb.OleDbConnection cn = new System.Data.OleDb.OleDbConnection(Utils.GetSQLConnString());
+				cn = new System.Data.OleDb.OleDbConnection(Utils.GetSQLConnString());
 				System.Data.OleDb.OleDbCommand cm = new System.Data.OleDb.OleDbCommand();
 				cm.Connection = cn;
 				cn.Open();
@@ -595,6 +599,12 @@ namespace QualaNix
 				this.m_GroupCommands.GetGroup().GetAdmin().ThrowRWSException(5, e);
 				return "";
 			} 
+			finally
+			{
+				// Set to null after a clean close, so only a failed call closes it here.
+				if(cn != null)
+					cn.Close();
+			}
 			return stID;
 		}
 
@@ -609,9 +619,10 @@ namespace QualaNix
 		/// </summary>
 		public bool DeleteOfUser(string userName)
 		{
+			System.Data.OleDb.OleDbConnection cn = null;
 			try 
 			{
-				System.Data.OleDb.OleDbConnection cn = new System.Data.OleDb.OleDbConnection(Utils.GetSQLConnString());
+				cn = new System.Data.OleDb.OleDbConnection(Utils.GetSQLConnString());
 				System.Data.OleDb.OleDbCommand cm = new System.Data.OleDb.OleDbCommand();
 				cm.Connection = cn;
 				cn.Open();
@@ -629,6 +640,11 @@ namespace QualaNix
 			{
 				this.m_GroupCommands.GetGroup().GetAdmin().ThrowRWSException(5, e);
 				return false;
+			}
+			finally
+			{
+				if(cn != null)
+					cn.Close();
 			}
 		}
 

@@ -38,16 +38,23 @@ namespace QualaNix
 		public CydaRel.RWSGroupsDataSet.GroupsRow GetGroupsDataRow(string stGroupName)
 		{		
 			CydaRel.RWSGroupsDataSet.GroupsDataTable ds = null;
+			CydaRel.RWSGroupsDataSet _ds = null;
 			
 			OleDbConnection AccessConnection1 = new OleDbConnection(Utils.GetSQLConnString());
 			AccessConnection1.Open();
-			AccessConnection1.ChangeDatabase("rws");
-			string stSQL ="Select * from Groups where Name=?";
-			OleDbDataAdapter da = new OleDbDataAdapter(stSQL,AccessConnection1);
-			da.SelectCommand.Parameters.AddWithValue("@Name",stGroupName.TrimEnd(new char[0]));
-			CydaRel.RWSGroupsDataSet _ds = new CydaRel.RWSGroupsDataSet();
-			da.Fill(_ds,"Groups");
-			AccessConnection1.Close();
+			try
+			{
+				AccessConnection1.ChangeDatabase("rws");
+				string stSQL ="Select * from Groups where Name=?";
+				OleDbDataAdapter da = new OleDbDataAdapter(stSQL,AccessConnection1);
+				da.SelectCommand.Parameters.AddWithValue("@Name",stGroupName.TrimEnd(new char[0]));
+				_ds = new CydaRel.RWSGroupsDataSet();
+				da.Fill(_ds,"Groups");
+			}
+			finally
+			{
+				AccessConnection1.Close();
+			}
 			AccessConnection1 = null;
 			ds= (CydaRel.RWSGroupsDataSet.GroupsDataTable)_ds.Groups;
 			ds.CaseSensitive = false;
@@ -60,14 +67,21 @@ namespace QualaNix
 		public CydaRel.RWSGroupsDataSet.GroupsDataTable GetGroupsDataTable()
 		{		
 			CydaRel.RWSGroupsDataSet.GroupsDataTable ds;
+			CydaRel.RWSGroupsDataSet _ds = null;
 			
 			OleDbConnection AccessConnection1 = new OleDbConnection(Utils.GetSQLConnString());
 			AccessConnection1.Open();
-			AccessConnection1.ChangeDatabase("rws");
-			OleDbDataAdapter da = new OleDbDataAdapter("Select * from Groups order by Name",AccessConnection1);
-			CydaRel.RWSGroupsDataSet _ds = new CydaRel.RWSGroupsDataSet();
-			da.Fill(_ds,"Groups");
-			AccessConnection1.Close();
+			try
+			{
+				AccessConnection1.ChangeDatabase("rws");
+				OleDbDataAdapter da = new OleDbDataAdapter("Select * from Groups order by Name",AccessConnection1);
+				_ds = new CydaRel.RWSGroupsDataSet();
+				da.Fill(_ds,"Groups");
+			}
+			finally
+			{
+				AccessConnection1.Close();
+			}
 			AccessConnection1 = null;
 			ds= (CydaRel.RWSGroupsDataSet.GroupsDataTable)_ds.Groups.Copy();
 			ds.CaseSensitive = false;

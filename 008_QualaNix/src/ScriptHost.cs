@@ -157,6 +157,14 @@ namespace QualaNix
 			{
 				return e.ToString();
 			}
+			finally
+			{
+				// The engine is made for this one test alone.
+				if (eng_vb != null)
+					eng_vb.Close();
+				if (eng_js != null)
+					eng_js.Close();
+			}
 			
 			return "Ok";
 		}
