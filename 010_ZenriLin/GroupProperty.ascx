@@ -4,7 +4,8 @@
 <tr><td>ID</td><td><asp:TextBox id="TextBoxID" runat="server" /></td></tr>
 <tr><td>Info</td><td><asp:TextBox id="TextBoxInfo" runat="server" /></td></tr>
 <tr><td>Session expiry (s)</td><td><asp:TextBox id="TextBoxSessionExpirySec" runat="server" />
-<asp:RangeValidator id="RangeValidator1" runat="server" ControlToValidate="TextBoxSessionExpirySec" Type="Integer" MinimumValue="-1" MaximumValue="2147483647" ErrorMessage="Whole number from -1 expected" /></td></tr>
+<asp:RangeValidator id="RangeValidator1" runat="server" ControlToValidate="TextBoxSessionExpirySec" Type="Integer" MinimumValue="-1" MaximumValue="2147483647" ErrorMessage="Whole number from -1 expected" />
+<asp:RequiredFieldValidator id="RequiredFieldValidator1" runat="server" ControlToValidate="TextBoxSessionExpirySec" ErrorMessage="Whole number from -1 expected" /></td></tr>
 <tr><td colspan="2"><asp:CheckBox id="CheckBoxActive" runat="server" Text="Active" /></td></tr>
 <tr><td colspan="2"><asp:CheckBox id="CheckBoxIsEnableTriggers" runat="server" Text="Triggers" /></td></tr>
 <tr><td colspan="2"><asp:CheckBox id="CheckBoxIsEnableLog" runat="server" Text="Log" /></td></tr>

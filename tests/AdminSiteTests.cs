@@ -216,6 +216,8 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Assert.Contains(">OK</span>", b.Page);
 		b.Press("ButtonTestService", "TextBoxServiceSqlConnString", "Provider=SQLOLEDB;Data Source=127.0.0.1;User ID=nobody;Password=x");
 		Assert.DoesNotContain("LabelTestServiceInfo\">OK<", b.Page);
+		b.Press("ButtonUpdate", "TextBoxSessionExpirySec", "");
+		Assert.Equal(HttpStatusCode.OK, b.Status);
 		b.Press("ButtonCancel");
 		Assert.Contains("page=groups", b.Url);
 		b.Click("Edit", name);
@@ -266,6 +268,8 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		var b = Open("globaloptions");
 		try
 		{
+			b.Press("ButtonGenerateKeys", "TextBoxKeyLength", "");
+			Assert.Equal(HttpStatusCode.OK, b.Status);
 			b.Press("ButtonGenerateKeys", "TextBoxKeyLength", "512");
 			Assert.Contains(DateTime.Now.Year.ToString(), Regex.Match(b.Page, "LabelLastModified\">([^<]*)<").Groups[1].Value);
 			Assert.Matches("key=\"ServiceRwsPrivKey\" value=\"[^\"]+\"", File.ReadAllText(ServiceConfig));
@@ -293,6 +297,17 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		}
 	}
 
+	[Fact]
+	public void GlobalOptionsBackReturnsOnlyWithinTheSite()
+	{
+		var b = Open("globaloptions&toback=" + Uri.EscapeDataString(Root + "default.aspx?page=groups"));
+		b.Click("Back");
+		Assert.Contains("page=groups", b.Url);
+		b.Get("default.aspx?page=globaloptions&toback=" + Uri.EscapeDataString("http://example.invalid/"));
+		b.Click("Back");
+		Assert.Contains("page=globaloptions", b.Url);
+	}
+
 	static bool ServiceAnswers()
 	{
 		try { return new HttpClient().GetAsync("http://127.0.0.1:8080/CydaRel.asmx/HelloWorld").Result.IsSuccessStatusCode; }
@@ -317,6 +332,20 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		b.Click("Delete", "pu00");
 		Assert.DoesNotContain(Cell("pu00"), b.Page);
 		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM Users WHERE Name='pu00'"));
+	}
+
+	[Fact]
+	public void DeletingAUserOnAMiddlePageStaysOnThatPage()
+	{
+		for (int i = 0; i < 21; i++)
+			Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), ?, 0, 1, '')", "du" + i.ToString("00"));
+		var b = Open("usersproperty");
+		b.Press("ButtonSelect", "DropDownListUsersPattern", "d*");
+		string first = Regex.Match(b.Page, "<td>(du\\d\\d)</td>").Groups[1].Value;
+		b.Click("&gt;");
+		b.Click("Delete", Regex.Match(b.Page, "<td>(du\\d\\d)</td>").Groups[1].Value);
+		Assert.Equal(10, Regex.Matches(b.Page, "<td>du\\d\\d</td>").Count);
+		Assert.DoesNotContain(Cell(first), b.Page);
 	}
 
 	[Fact]
@@ -399,6 +428,29 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 	}
 
 	[Fact]
+	public void RemovingTheOnlyRowOfTheLastPageShowsThePageBefore()
+	{
+		var b = Open();
+		foreach (string t in new[] { "Message", "Property" })
+		{
+			string table = t == "Message" ? "Messages" : "Properties", list = "group" + table.ToLower();
+			AddItem(b, list, "Add new " + t.ToLower(), "Zz" + t);
+			for (long n = Count(G, "SELECT COUNT(*) FROM " + table); n % 10 != 1 || n < 11; n++)
+				Sql(G, "INSERT " + table + " SET ID = UUID(), Name = ?" + (t == "Property" ? ", Access = 'R', DefaultValue = ''" : ""), "Fill" + n);
+			try
+			{
+				b.Get("default.aspx?page=" + list + "&refresh=1");
+				b.Click("Name");
+				for (int i = 0; i < 5 && b.Page.Contains("&gt;</a>"); i++) b.Click("&gt;");
+				b.Click("Remove", "Zz" + t);
+				Assert.Equal(10, Regex.Matches(b.Page, ">Remove</a>").Count);
+			}
+			// the other tests find their new rows on the first page
+			finally { Sql(G, "DELETE FROM " + table + " WHERE Name LIKE 'Fill%'"); }
+		}
+	}
+
+	[Fact]
 	public void MessagesAreFilteredByUserDateAndTextViewedAndDeleted()
 	{
 		var b = Open();
@@ -423,6 +475,31 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		b.Click("Delete", "mu2");
 		Assert.DoesNotContain("hello two", b.Page);
 		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM msg_MsgF WHERE UserName='mu2'"));
+
+		// the user chosen last is chosen again on the next visit; a date that cannot be read is reported
+		b.Press("ButtonSelect", "CheckBoxOptionContains", null, "DropDownListUser", "mu2");
+		b.Get("default.aspx?page=messages");
+		Assert.Equal("mu2", b.Option("DropDownListUser"));
+		b.Press("ButtonSelect", "CheckBoxOptionDate", "on", "TextBoxOptionDateFrom", "no date");
+		Assert.Contains("page=error", b.Url);
+	}
+
+	[Fact]
+	public void MessagesFollowTheGroupAndMessageChosenInTheMenu()
+	{
+		var b = Open();
+		AddItem(b, "groupmessages", "Add new message", "MsgG");
+		AddItem(b, "groupmessages", "Add new message", "MsgH");
+		Sql(G, "INSERT msg_MsgG (ID, UserName, Received, Content) VALUES (UUID(), 'gu', NOW(), 'only in G')");
+		b.Press("ButtonSelectMessages", "DropDownListGroupMessages", "MsgG");
+		b.Press("ButtonSelect", "CheckBoxOptionUser", null, "CheckBoxOptionDate", null, "CheckBoxOptionContains", null);
+		Assert.Contains("only in G", b.Page);
+		b.Press("ButtonSelectMessages", "DropDownListGroupMessages", "MsgH");
+		Assert.DoesNotContain("only in G", b.Page);
+		b.Get("default.aspx?page=groupmessages");
+		b.Change("DropDownListGroup", "rwstest");
+		b.Click("Messages");
+		Assert.Contains(Cell("MessageTest"), b.Page);
 	}
 
 	[Fact]
@@ -460,14 +537,17 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Assert.DoesNotContain("sent one", b.Page); Assert.Contains("waiting two", b.Page);
 		b.Press("ButtonSelect", "CheckBoxOptionContains", null, "CheckBoxOptionIsSent", "on");
 		Assert.Contains("sent one", b.Page); Assert.DoesNotContain("waiting two", b.Page); Assert.DoesNotContain("old three", b.Page);
-		b.Press("ButtonSelect", "CheckBoxOptionIsSent", null, "CheckBoxOptionIsExpired", "on");
+		b.Press("ButtonSelect", "CheckBoxOptionIsSent", null, "CheckBoxOptionIsExpired", "on", "DropDownListUser", "cu2");
 		Assert.DoesNotContain("sent one", b.Page); Assert.Contains("waiting two", b.Page);
 
 		b.Click("View", "cu2");
 		Assert.Contains("<b>Content: </b>waiting two", b.Page);
 		b.Press("ButtonBack");
+		Assert.Equal("cu2", b.Option("DropDownListUser"));
 		b.Click("Delete", "cu2");
 		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM cmd_CmdF WHERE UserName='cu2'"));
+		b.Press("ButtonSelect", "CheckBoxOptionWrittenDate", "on", "TextBoxOptionWrittenDateFrom", "never");
+		Assert.Contains("page=error", b.Url);
 	}
 
 	[Fact]
@@ -519,7 +599,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		b.Change("CheckBoxIsRead", "on", "CheckBoxIsWritten", null, "CheckBoxOptionWrittenDate", null);
 		b.Press("ButtonSelect", "CheckBoxOptionReadDate", "on", "TextBoxOptionReadDateFrom", Now(-1), "TextBoxOptionReadDateTo", Now(1));
 		Assert.DoesNotContain("value one", b.Page); Assert.Contains("value two", b.Page);
-		b.Press("ButtonSelect", "CheckBoxIsRead", null, "CheckBoxOptionReadDate", null);
+		b.Press("ButtonSelect", "CheckBoxIsRead", null, "CheckBoxOptionReadDate", null, "DropDownListUser", "vu2");
 		b.Click("User");
 		b.Click("User");
 		Assert.True(b.Page.IndexOf("value two") < b.Page.IndexOf("value one"));
@@ -527,11 +607,15 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		b.Click("View", Sql(G, "SELECT ID FROM prp_" + p + " WHERE UserName='vu2'").ToString());
 		Assert.Contains("<b>Content: </b>value two", b.Page);
 		b.Press("ButtonBack");
+		Assert.Equal("vu2", b.Option("DropDownListUser"));
 		b.Click("Delete", Sql(G, "SELECT ID FROM prp_" + p + " WHERE UserName='vu2'").ToString());
 		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM prp_" + p + " WHERE UserName='vu2'"));
 		Sql(G, "INSERT prp_" + p + " (ID, UserName, LastRead, LastWrite, Content) VALUES (UUID(), 'vu2', NOW(), NOW(), 'value three')");
 		b.Press("ButtonRefresh");
 		Assert.Contains("value three", b.Page);
+		b.Change("CheckBoxIsWritten", "on");
+		b.Press("ButtonSelect", "CheckBoxOptionWrittenDate", "on", "TextBoxOptionWrittenDateFrom", "never");
+		Assert.Contains("page=error", b.Url);
 	}
 
 	[Fact]
@@ -540,7 +624,7 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Sql(G, "INSERT Log (ID, DateTime, UserName, Code, ObjectType, Object, Content) VALUES " +
 			"('L1', NOW(), 'lu1', 0, 2, 'MsgL', 'sent message'), ('L2', NOW(), 'lu2', 7, 4, 'PrpL', 'wrote property'), " +
 			"('L3', NOW() - INTERVAL 3 DAY, 'lu1', 0, 1, 'LogIn', 'old login')");
-		Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), 'lu1', 0, 1, '')");
+		Sql(G, "INSERT Users (ID, Name, PassHash, Enabled, Info) VALUES (UUID(), 'lu1', 0, 1, ''), (UUID(), 'lu2', 0, 1, '')");
 		var b = Open("logs");
 		b.Press("ButtonSelect", "CheckBoxOptionUser", "on", "DropDownListUser", "lu1", "CheckBoxOptionDate", null);
 		Assert.Contains(Cell("L1"), b.Page); Assert.Contains(Cell("L3"), b.Page); Assert.DoesNotContain(Cell("L2"), b.Page);
@@ -552,14 +636,23 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		Assert.Contains(Cell("L1"), b.Page); Assert.DoesNotContain(Cell("L2"), b.Page);
 		b.Press("ButtonSelect", "CheckBoxObjectType", null, "CheckBoxOptionObject", "on", "TextBoxOptionObject", "PrpL");
 		Assert.DoesNotContain(Cell("L1"), b.Page); Assert.Contains(Cell("L2"), b.Page);
-		b.Press("ButtonSelect", "CheckBoxOptionObject", null, "CheckBoxOptionContains", "on", "TextBoxOptionContains", "sent");
+		b.Press("ButtonSelect", "CheckBoxOptionObject", null, "CheckBoxOptionContains", "on", "TextBoxOptionContains", "sent", "DropDownListUser", "lu2");
 		Assert.Contains(Cell("L1"), b.Page); Assert.DoesNotContain(Cell("L2"), b.Page);
 
 		b.Click("View", "L1");
 		Assert.Contains("<b>Content: </b>sent message", b.Page);
 		b.Press("ButtonBack");
+		Assert.Equal("lu2", b.Option("DropDownListUser"));
 		b.Click("Delete", "L1");
 		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM Log WHERE ID='L1'"));
+		// 21 entries: deleting one on the second page stays on that page
+		Sql(G, "INSERT Log (ID, DateTime, UserName, Code, ObjectType, Object, Content) SELECT CONCAT('P', seq), NOW(), 'lp', 0, 1, 'X', 'paged' FROM seq_10_to_30");
+		b.Press("ButtonSelect", "TextBoxOptionContains", "paged");
+		b.Click("&gt;");
+		b.Click("Delete", Regex.Match(b.Page, "<td>(P\\d\\d)</td>").Groups[1].Value);
+		Assert.Contains(">&lt;</a>", b.Page);
+		b.Press("ButtonSelect", "CheckBoxOptionCode", "on", "TextBoxOptionCode", "seven");
+		Assert.Contains("page=error", b.Url);
 	}
 
 	[Fact]
@@ -569,6 +662,8 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 		AddItem(b, "groupcommands", "Add new command", "CmdL");
 		b.Get("default.aspx?page=grouplogs");
 		b.Click("Add new");
+		b.Press("ButtonOk", "TextBoxExpired", "");
+		Assert.Equal(HttpStatusCode.OK, b.Status);
 		b.Press("ButtonOk", "DropDownListObject", "GetCommand", "TextBoxExpired", "3600", "CheckBoxOnError", "on");
 		b.Click("Add new");
 		b.Change("DropDownListType", "Command");
@@ -582,13 +677,32 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 
 		b.Press("ButtonSelect", "DropDownListLogsType", "Command");
 		Assert.Contains(Cell("CmdL"), b.Page); Assert.DoesNotContain(Cell("GetCommand"), b.Page);
+		// a log missing from the list cached for the Command type still opens for editing
+		b.Get("default.aspx?page=grouplog&log=" + Sql(G, "SELECT ID FROM Logs WHERE ObjectToLog='GetCommand'"));
+		Assert.Equal("3600", b.Value("TextBoxExpired"));
+		b.Get("default.aspx?page=grouplogs");
 		b.Press("ButtonSelect", "DropDownListLogsType", "All");
 		Assert.Contains(Cell("GetCommand"), b.Page);
 		b.Click("Edit", "GetCommand");
+		b.Press("ButtonOk", "TextBoxExpired", "ten");
+		Assert.Equal(HttpStatusCode.OK, b.Status);
 		b.Press("ButtonOk", "TextBoxExpired", "7200", "CheckBoxOnError", null);
 		Assert.Equal(1L, Count(G, "SELECT COUNT(*) FROM Logs WHERE ObjectToLog='GetCommand' AND Expired=7200 AND OnError=0"));
 		b.Click("Delete", "GetCommand");
 		Assert.Equal(0L, Count(G, "SELECT COUNT(*) FROM Logs WHERE ObjectToLog='GetCommand'"));
+	}
+
+	[Fact]
+	public void LogSettingsOfAnotherTypeAreShownFromTheirFirstPage()
+	{
+		for (int i = 0; i < 11; i++)
+			Sql(G, "INSERT Logs (ID, ObjectType, ObjectToLog) VALUES (UUID(), 5, ?)", "lp" + i.ToString("00"));
+		Sql(G, "INSERT Logs (ID, ObjectType, ObjectToLog) VALUES (UUID(), 1, 'LogOut')");
+		var b = Open("grouplogs");
+		b.Press("ButtonSelect", "DropDownListLogsType", "User");
+		b.Click("&gt;");
+		b.Press("ButtonSelect", "DropDownListLogsType", "Service");
+		Assert.Contains(Cell("LogOut"), b.Page);
 	}
 
 	[Fact]

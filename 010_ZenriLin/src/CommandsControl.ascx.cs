@@ -54,6 +54,9 @@ namespace ZenriLin
 
 				RestoreOptions();
 				SyncUsers();
+				// the user list is filled only now: select the saved user in it
+				if(Session["OptionsUser"] != null)
+					SelectItem(DropDownListUser, (string)Session["OptionsUser"]);
 
 				// default properties
 				if(Session["OptionsSelectUser"] == null)
@@ -225,10 +228,13 @@ namespace ZenriLin
 			{
 				SetCommands(true);
 				SaveOptions();
+				// The new result is shown from its first page.
+				DataGridCommands.CurrentPageIndex = 0;
 				SetGrid();
 			}
-			catch(Exception )
+			catch(Exception ex)
 			{
+				Response.Redirect("default.aspx?page=error&text=" + Server.UrlEncode(ex.Message));
 			}
 		}
 
@@ -264,7 +270,7 @@ namespace ZenriLin
 				if(cmds != null)
 				{
 					cmds.Remove(e.Item.Cells[4].Text);
-					if((cmds.Count % DataGridCommands.PageSize == 0) && (DataGridCommands.CurrentPageIndex > 0))
+					if((DataGridCommands.CurrentPageIndex > 0) && (DataGridCommands.CurrentPageIndex * DataGridCommands.PageSize >= cmds.Count))
 						DataGridCommands.CurrentPageIndex -= 1;
 					
 					SetGrid();

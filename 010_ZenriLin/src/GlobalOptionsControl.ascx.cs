@@ -69,12 +69,36 @@ namespace ZenriLin
 		private void LinkButtonBack_Click(object sender, System.EventArgs e)
 		{
 			string s	= Request.QueryString["toback"];
-			if(s != null)
+			if(s != null && IsLocalUrl(s))
 				Response.Redirect(s, true);
+		}
+
+		/// <summary>
+		/// Passes only addresses that stay on this site. Control characters, absolute URLs to
+		/// another host or scheme, and "//" or "/\" prefixes that browsers read as another host all
+		/// fail.
+		/// </summary>
+		private bool IsLocalUrl(string stUrl)
+		{
+			foreach (char ch in stUrl)
+			{
+				if (char.IsControl(ch))
+					return false;
+			}
+			Uri uri;
+			if (!Uri.TryCreate(stUrl, UriKind.RelativeOrAbsolute, out uri))
+				return false;
+			if (uri.IsAbsoluteUri)
+				return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
+					&& string.Equals(uri.Authority, Request.Url.Authority, StringComparison.OrdinalIgnoreCase);
+			string stTrim = stUrl.Trim();
+			return !stTrim.StartsWith("//") && !stTrim.StartsWith("/\\") && !stTrim.StartsWith("\\");
 		}
 
 		private void ButtonGenerateKeys_Click(object sender, System.EventArgs e)
 		{
+			if(!Page.IsValid)
+				return;
 			QualaNix.Admin admin		= (QualaNix.Admin)Session["AdminObj"];
             admin.GenerateKeys			(Convert.ToInt32(TextBoxKeyLength.Text));
 			LabelLastModified.Text		= admin.GetGenKeyDateTime.ToString();

@@ -215,7 +215,7 @@ namespace ZenriLin
                         // Saved so Page_Load can return to this page after editing.
                         Session["groupcommands_pageindex"] = DataGridCommands.CurrentPageIndex;
                         Response.Redirect("default.aspx?page=groupcommand" +
-                            "&cmd=" + command.Name +
+                            "&cmd=" + Server.UrlEncode(command.Name) +
                             "&toback=" + Server.UrlEncode(Request.Url.ToString()));
                     }
                 }
@@ -228,10 +228,10 @@ namespace ZenriLin
                 if (commands != null)
                 {
                     commands.Remove(e.Item.Cells[2].Text);
-                    // Steps back a page whenever the count becomes a multiple of PageSize, so no
-                    // page index past the end is bound. With PageSize 10, going from 11 to 10
-                    // items on page index 1 moves to page 0.
-                    if ((commands.Count % DataGridCommands.PageSize == 0) && (DataGridCommands.CurrentPageIndex > 0))
+                    // Steps back a page when the removal empties the current page, so no page
+                    // index past the end is bound. With PageSize 10, going from 11 to 10 items on
+                    // page index 1 moves to page 0.
+                    if ((DataGridCommands.CurrentPageIndex > 0) && (DataGridCommands.CurrentPageIndex * DataGridCommands.PageSize >= commands.Count))
                     {
                         DataGridCommands.CurrentPageIndex = DataGridCommands.CurrentPageIndex - 1;
                     }

@@ -79,9 +79,9 @@ namespace ZenriLin
             if (stEditID != null)
             {
                 // Prefers the list cached by the logs page, which may hold only one type, and
-                // loads the group's full list only when nothing is cached.
+                // loads the group's full list when nothing is cached or the cache lacks this log.
                 SetLogs();
-                if (logs == null)
+                if (logs == null || logs[stEditID] == null)
                     SetLogs(true);
 
                 if (logs != null)
@@ -320,6 +320,9 @@ namespace ZenriLin
 
 		private void ButtonOk_Click(object sender, System.EventArgs e)
 		{
+			// An empty or non-numeric expiry stays on the page with the validators' message.
+			if (!Page.IsValid)
+				return;
 			SetLogs();
 			
 			SetEditLog();
@@ -328,7 +331,6 @@ namespace ZenriLin
 				&& log != null)
 				// Edit mode
 			{
-				// Empty or non-numeric text makes Convert.ToInt32 throw FormatException.
 				log.ExpiredSeconds = Convert.ToInt32(TextBoxExpired.Text);
 				log.OnError = CheckBoxOnError.Checked;
 				log.Update();

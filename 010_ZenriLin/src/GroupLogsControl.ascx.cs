@@ -91,6 +91,7 @@ namespace ZenriLin
 			if (Session["OptionsObjectLogsType"] != null)
 				SelectItem(DropDownListLogsType, (string)Session["OptionsObjectLogsType"]);
             
+            logs = (QualaNix.GroupLogs)Session["CurrentObjectLogs"];
             if (logs != null)
             {
                 if (logs.SortProperty != null)
@@ -159,14 +160,16 @@ namespace ZenriLin
             try
             {
                 // The cached list holds only one type's logs, so it is discarded before reloading
-                // with the new filter, and the choice is saved for later visits.
+                // with the new filter, and the choice is saved for later visits. The new list is
+                // shown from its first page.
                 SetLogs(true);
                 SaveOptions();
+                DataGridLogs.CurrentPageIndex = 0;
                 SetGrid();
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                Response.Redirect("default.aspx?page=error&text=" + Server.UrlEncode(ex.Message));
             }
 		}
 
@@ -253,7 +256,7 @@ namespace ZenriLin
 					logs.Remove(e.Item.Cells[4].Text);
 					// Same paging rule as the commands list: with PageSize 10, going from 21 to 20
 					// logs on page index 2 moves to page index 1.
-					if ((logs.Count % DataGridLogs.PageSize == 0) && (DataGridLogs.CurrentPageIndex > 0))
+					if ((DataGridLogs.CurrentPageIndex > 0) && (DataGridLogs.CurrentPageIndex * DataGridLogs.PageSize >= logs.Count))
 					{
 						DataGridLogs.CurrentPageIndex = DataGridLogs.CurrentPageIndex - 1;
 					}

@@ -153,7 +153,7 @@ namespace ZenriLin
 					if (message != null)
 					{
 						Session["groupmessages_pageindex"]				= DataGridMessages.CurrentPageIndex;
-						Response.Redirect("default.aspx?page=groupmessage&msg="+message.Name+"&toback="+Server.UrlEncode(Request.Url.ToString()));
+						Response.Redirect("default.aspx?page=groupmessage&msg="+Server.UrlEncode(message.Name)+"&toback="+Server.UrlEncode(Request.Url.ToString()));
 					}
 				}
 			}
@@ -162,8 +162,13 @@ namespace ZenriLin
 				SetMessages(false);
 				if (messages != null)
 				{
-					// Rebinding after removal drops the row from the grid.
+					// Rebinding after removal drops the row from the grid. Removing the only row of
+					// the last page steps back a page.
 					messages.Remove(e.Item.Cells[2].Text);
+					if (DataGridMessages.CurrentPageIndex > 0 && DataGridMessages.CurrentPageIndex * DataGridMessages.PageSize >= messages.Count)
+					{
+						DataGridMessages.CurrentPageIndex--;
+					}
 					SetGrid();
 				}
 			}

@@ -147,7 +147,7 @@ namespace ZenriLin
 					{
 						// Saved so the list reopens on this page after editing.
 						Session["groupproperties_pageindex"]				= DataGridProperties.CurrentPageIndex;
-						Response.Redirect("default.aspx?page=grouppproperty&prp="+property.Name+"&toback="+Server.UrlEncode(Request.Url.ToString()));
+						Response.Redirect("default.aspx?page=grouppproperty&prp="+Server.UrlEncode(property.Name)+"&toback="+Server.UrlEncode(Request.Url.ToString()));
 					}
 				}
 			}
@@ -156,8 +156,13 @@ namespace ZenriLin
 				SetProperties(false);
 				if (properties != null)
 				{
-					// Rebinding after removal drops the row from the grid.
+					// Rebinding after removal drops the row from the grid. Removing the only row of
+					// the last page steps back a page.
 					properties.Remove(e.Item.Cells[2].Text);
+					if (DataGridProperties.CurrentPageIndex > 0 && DataGridProperties.CurrentPageIndex * DataGridProperties.PageSize >= properties.Count)
+					{
+						DataGridProperties.CurrentPageIndex--;
+					}
 					SetGrid();
 				}
 			}

@@ -88,6 +88,9 @@ namespace ZenriLin
 
 		private void ButtonUpdate_Click(object sender, System.EventArgs e)
 		{
+			// An empty or non-numeric expiry stays on the page with the validators' message.
+			if (!Page.IsValid)
+				return;
 			// Fields are not kept between requests, so the group is looked up again before saving.
 			SetEditGroup();
 			if (group != null)
@@ -96,7 +99,6 @@ namespace ZenriLin
 				group.IsEnableTriggers						= CheckBoxIsEnableTriggers.Checked;
 				group.IsEnableLog							= CheckBoxIsEnableLog.Checked;
 				group.IsOnlyEncrypt							= CheckBoxIsOnlyEncrypt.Checked;
-				// Throws on empty or non-numeric text.
 				group.SessionExpirySec						= Convert.ToInt32(TextBoxSessionExpirySec.Text);
 				group.IsAnonymous							= CheckBoxIsAnonymous.Checked;
 				group.IsPublish								= CheckBoxIsPublish.Checked;

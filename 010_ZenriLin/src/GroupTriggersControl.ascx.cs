@@ -89,6 +89,7 @@ namespace ZenriLin {
 			    SelectItem(DropDownListMethods, (string)Session["OptionsObjectTriggersType"]);
 		    }
             // Если есть журнал, запомним его настройки сортировки
+            triggers = (GroupTriggers)Session["CurrentObjectTriggers"];
             if(triggers != null) {
                 // Если есть сортировка
                 if(triggers.SortProperty != null) {
@@ -147,10 +148,12 @@ namespace ZenriLin {
                 SetTriggers(true);
                 // Сохраняем данные
                 SaveOptions();
+                // The new list is shown from its first page.
+                DataGridTriggers.CurrentPageIndex = 0;
                 // Загружаем данные в сетку
                 SetGrid();
             } catch (Exception ex) {
-                ex.ToString();
+                Response.Redirect("default.aspx?page=error&text=" + Server.UrlEncode(ex.Message));
             }
 		    #endregion
 	    }
@@ -248,7 +251,7 @@ namespace ZenriLin {
                     // Removes the item from the list cached in session.
                     triggers.Remove(e.Item.Cells[0].Text);
                     // Если это единственный лог значит последний на странице
-                    if((triggers.Count % DataGridTriggers.PageSize == 0) && (DataGridTriggers.CurrentPageIndex > 0)) {
+                    if((DataGridTriggers.CurrentPageIndex > 0) && (DataGridTriggers.CurrentPageIndex * DataGridTriggers.PageSize >= triggers.Count)) {
                         // Переходим на предыдущую страницу
                         DataGridTriggers.CurrentPageIndex = DataGridTriggers.CurrentPageIndex - 1;
                     }

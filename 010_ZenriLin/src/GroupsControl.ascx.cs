@@ -114,7 +114,7 @@ namespace ZenriLin
 					if ( gr != null )
 					{
 						// call group edit
-						Response.Redirect("default.aspx?page=groupproperty&id=" + gr.Name + "&toback=" + Server.UrlEncode(Request.Url.ToString()) + "&refresh=1");
+						Response.Redirect("default.aspx?page=groupproperty&id=" + Server.UrlEncode(gr.Name) + "&toback=" + Server.UrlEncode(Request.Url.ToString()) + "&refresh=1");
 					}
 				}
 			}

@@ -67,6 +67,11 @@ namespace ZenriLin
 				// from the selected pattern.
 				RestoreOptions();
 				this.SyncUsers();
+				// The user list is filled only now, so the saved user is selected here.
+				if(Session["OptionsUser"]!=null)
+				{
+					this.SelectItem(DropDownListUser,(string)Session["OptionsUser"]);
+				}
 
 				// check last user by default.
 				if(Session["OptionsSelectUser"]==null && DropDownListUser.SelectedValue != null && DropDownListUser.SelectedValue.Length > 0)
@@ -185,6 +190,7 @@ namespace ZenriLin
 			}
 
 			// save sort expression and sort direction for next time
+			msgs = (Messages)Session["CurrentMessages"];
 			if(msgs != null)
 			{
 				if(msgs.SortProperty != null)
@@ -348,10 +354,13 @@ namespace ZenriLin
 				this.SetMessages(true);
 				this.SaveOptions();
 
+				// The new result is shown from its first page.
+				this.DataGridMessages.CurrentPageIndex = 0;
 				this.SetGrid();
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				this.Response.Redirect("default.aspx?page=error&text="+Server.UrlEncode(ex.Message));
 			}
 		}
 
@@ -391,7 +400,7 @@ namespace ZenriLin
 					msgs.Remove(e.Item.Cells[4].Text);
 
 					// fix last page error.
-					if(msgs.Count%this.DataGridMessages.PageSize == 0 && this.DataGridMessages.CurrentPageIndex>0)
+					if(this.DataGridMessages.CurrentPageIndex>0 && this.DataGridMessages.CurrentPageIndex*this.DataGridMessages.PageSize >= msgs.Count)
 					{
 						this.DataGridMessages.CurrentPageIndex--;
 					}

@@ -78,6 +78,11 @@ namespace ZenriLin
 				// from the selected pattern.
 				RestoreOptions();
 				this.SyncUsers();
+				// The user list is filled only now, so the saved user is selected here.
+				if(Session["OptionsUser"]!=null)
+				{
+					this.SelectItem(DropDownListUser,(string)Session["OptionsUser"]);
+				}
 
 				// check last user by default.
 				if(Session["OptionsSelectUser"]==null && DropDownListUser.SelectedValue != null && DropDownListUser.SelectedValue.Length > 0)
@@ -306,7 +311,7 @@ namespace ZenriLin
 
 		/// <summary>
 		/// Re-queries with the current boxes and saves the options. Any exception, including a date
-		/// that cannot be parsed, leaves the grid unchanged.
+		/// that cannot be parsed, leaves the grid unchanged and shows its message on the error page.
 		/// </summary>
 		private void ButtonSelect_Click(object sender, System.EventArgs e)
 		{
@@ -315,11 +320,14 @@ namespace ZenriLin
 				this.SetProperties(true);
 				this.SaveOptions();
 
+				// The new result is shown from its first page.
+				this.DataGridProperties.CurrentPageIndex = 0;
 				this.SetGrid();
 
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				this.Response.Redirect("default.aspx?page=error&text="+Server.UrlEncode(ex.Message));
 			}
 		}
 
@@ -475,7 +483,7 @@ namespace ZenriLin
 					prps.Remove(e.Item.Cells[0].Text);
 
 					// fix last page error.
-					if(prps.Count%this.DataGridProperties.PageSize == 0 && this.DataGridProperties.CurrentPageIndex>0)
+					if(this.DataGridProperties.CurrentPageIndex>0 && this.DataGridProperties.CurrentPageIndex*this.DataGridProperties.PageSize >= prps.Count)
 					{
 						this.DataGridProperties.CurrentPageIndex--;
 					}
@@ -494,8 +502,9 @@ namespace ZenriLin
 				this.SetProperties(true);
 				this.SetGrid();
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				this.Response.Redirect("default.aspx?page=error&text="+Server.UrlEncode(ex.Message));
 			}
 		}
 

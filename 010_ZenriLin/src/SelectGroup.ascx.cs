@@ -102,6 +102,10 @@ namespace ZenriLin {
 			Session["GroupObj"] = null;
 			Groups groups = (Groups)Session["GroupsObj"];
 			Session["GroupObj"] = groups[ (string)Session["SelectedGroup"] ];
+			// The lists held in session belong to the previous group.
+			foreach ( string list in new string[] { "CurrentUsers", "CurrentMessages", "CurrentCommands", "CurrentProperties", "CurrentLogs",
+				"CurrentObjectMessages", "CurrentObjectCommands", "CurrentObjectProperties", "CurrentObjectLogs", "CurrentObjectTriggers" } )
+				Session.Remove( list );
 			Response.Redirect( "default.aspx" );
 		}
 
@@ -122,6 +126,8 @@ namespace ZenriLin {
         {
             string Id = ((DropDownList)DropDownListGroupMessages).SelectedValue;
             Session["GroupMessageCurrent"] = Id;
+            // The messages held in session belong to the previously chosen message.
+            Session.Remove( "CurrentMessages" );
             Response.Redirect( "default.aspx?page=messages" );
         }
 
@@ -255,14 +261,14 @@ namespace ZenriLin {
 
 		/// <summary>
 		/// The id passed on is read from GroupObj, not from the list selection just stored, so a
-		/// group must already be in session. Only toback is URL-encoded.
+		/// group must already be in session.
 		/// </summary>
 		private void ButtonGroupEdit_Click(object sender, System.EventArgs e)
 		{
 			Session["SelectedGroup"] = ((DropDownList)DropDownListGroup).SelectedItem.Text;
 			
 			Group group = (Group)Session["GroupObj"];
-			Response.Redirect( "default.aspx?page=groupproperty&id=" + group.Name + "&toback=" + Server.UrlEncode( Request.Url.ToString() ) );
+			Response.Redirect( "default.aspx?page=groupproperty&id=" + Server.UrlEncode( group.Name ) + "&toback=" + Server.UrlEncode( Request.Url.ToString() ) );
 		}
 
 		private void LinkButtonGroupMessages_Click(object sender, System.EventArgs e)
@@ -284,6 +290,7 @@ namespace ZenriLin {
         {
             string Id = ((DropDownList)DropDownListGroupCommands).SelectedValue;
             Session["GroupCommandCurrent"] = Id;
+            Session.Remove( "CurrentCommands" );
             Response.Redirect( "default.aspx?page=commands" );
         }
 
@@ -301,6 +308,7 @@ namespace ZenriLin {
         {
             string Id = ((DropDownList)DropDownListGroupProperties).SelectedValue;
             Session["GroupPropertyCurrent"] = Id;
+            Session.Remove( "CurrentProperties" );
             Response.Redirect( "default.aspx?page=properties" );
         }
 

@@ -199,9 +199,9 @@ namespace ZenriLin {
                 if ( users != null ) {
                 users.Remove( e.Item.Cells[1].Text );
                     // Steps back when the removal empties the last page. With PageSize 10 and 21
-                    // users, index 2 holds one row; after the removal 20 % 10 == 0, so the index
+                    // users, index 2 holds one row; after the removal 2 * 10 >= 20, so the index
                     // becomes 1.
-                    if ( users.Count % DataGridUsers.PageSize == 0 && DataGridUsers.CurrentPageIndex > 0 ) {
+                    if ( DataGridUsers.CurrentPageIndex > 0 && DataGridUsers.CurrentPageIndex * DataGridUsers.PageSize >= users.Count ) {
                         DataGridUsers.CurrentPageIndex -= 1;
                     }
                     SetGrid();
@@ -221,6 +221,8 @@ namespace ZenriLin {
                 
                 SaveOptions();
             
+                // The new list is shown from its first page.
+                DataGridUsers.CurrentPageIndex = 0;
                 SetGrid();
             }
             catch( Exception ) {
@@ -262,7 +264,7 @@ namespace ZenriLin {
 
         private void LinkButtonAddNew_Click(object sender, System.EventArgs e)
         {
-            Response.Redirect( "default.aspx?page=usernew&toback=" + Request.Url.ToString() );
+            Response.Redirect( "default.aspx?page=usernew&toback=" + Server.UrlEncode( Request.Url.ToString() ) );
         }
 
     }

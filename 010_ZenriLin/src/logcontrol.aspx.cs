@@ -97,6 +97,9 @@ namespace ZenriLin
 
                 // Синхронизация пользователей с опциями
                 SyncUsers();
+                // The user list is filled only now, so the saved user is selected here.
+                if (Session["OptionsUser"] != null)
+                    SelectItem(DropDownListUser, (string)Session["OptionsUser"]);
 
                 // if previsous selection null and it wasn't by a error
                 if(Session["OptionsSelectUser"] == null && DropDownListUser.SelectedValue != null && DropDownListUser.SelectedValue.Length > 0)
@@ -290,15 +293,17 @@ namespace ZenriLin
             try
             {
                 // True drops the cached result and queries again. If a date or code fails to parse
-                // in SetLogs, the exception is caught below, and the options are neither saved nor
-                // rebound.
+                // in SetLogs, the exception is caught below, the options are neither saved nor
+                // rebound, and the error page shows its message.
                 SetLogs(true);
                 SaveOptions();
+                // The new result is shown from its first page.
+                DataGridLogs.CurrentPageIndex = 0;
                 SetGrid();
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                Response.Redirect("default.aspx?page=error&text=" + Server.UrlEncode(ex.Message));
             }
 		}
 
@@ -428,7 +433,7 @@ namespace ZenriLin
 
                     // For example, with PageSize 10 and 21 entries, page index 2 holds one entry.
                     // Deleting it leaves 20, so the index steps back to 1.
-                    if(logs.Count % DataGridLogs.PageSize == 0 && DataGridLogs.CurrentPageIndex > 0)
+                    if(DataGridLogs.CurrentPageIndex > 0 && DataGridLogs.CurrentPageIndex * DataGridLogs.PageSize >= logs.Count)
                         DataGridLogs.CurrentPageIndex--;
 
                     SetGrid();
