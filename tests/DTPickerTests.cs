@@ -37,7 +37,7 @@ public class DTPickerTests
 				Assert.Contains("function " + handler.Groups[1].Value + "(", page);
 			// The last day link is in the next month, so never today; its argument counts days from 1/1/2000.
 			Match day = Regex.Matches(page, @"__doPostBack\('([^']+)','(\d+)'\)").Cast<Match>().Last();
-			string picked = new DateTime(2000, 1, 1).AddDays(int.Parse(day.Groups[2].Value)).ToString("M/d/yyyy");
+			string picked = Day(day).ToString("M/d/yyyy");
 			page = Post(client, page, day.Groups[1].Value, day.Groups[2].Value);
 			Assert.Equal(picked, TextBox(page));
 			Assert.Equal(picked, TextBox(Post(client, page, "", "")));
