@@ -204,11 +204,19 @@ public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 	public void GroupIsCreatedEditedAndDeletedAndItsDatabaseWithIt()
 	{
 		string name = G + "b";
-		var b = Open("groups");
+		Sql(G, "INSERT Messages (ID, Name, Info) VALUES (UUID(), ?, '')", "MsgOfG");
+		var b = Open("groupmessages");
+		Assert.Contains(Cell("MsgOfG"), b.Page);
+		b.Get("default.aspx?page=groups");
 		b.Click("Add new group");
 		b.Press("ButtonUpdate", "TextBoxName", name, "TextBoxInfo", "second", "TextBoxSessionExpirySec", "60");
 		Assert.Contains(Cell(name), b.Page);
 		Assert.Equal(name, Sql("rws", "SHOW DATABASES LIKE ?", name));
+		// the new group is the current one: the message types shown are its own
+		b.Get("default.aspx?page=groupmessages");
+		Sql(G, "DELETE FROM Messages WHERE Name = ?", "MsgOfG");
+		Assert.DoesNotContain(Cell("MsgOfG"), b.Page);
+		b.Get("default.aspx?page=groups");
 
 		b.Click("Edit", name);
 		Assert.Contains("value=\"second\"", b.Page);

@@ -70,6 +70,7 @@ namespace ZenriLin
       Session["SelectedGroup"] = this.TextBoxName.Text;
       Session["GroupObj"] = null;
       Session["GroupObj"] = groups[this.TextBoxName.Text];
+      SelectGroup.DropGroupLists(Session);
 
       string stToBack = Request.QueryString["toback"];
       if (IsLocalUrl(stToBack)) Response.Redirect(stToBack);

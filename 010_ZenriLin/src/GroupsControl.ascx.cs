@@ -128,7 +128,10 @@ namespace ZenriLin
 					bool bCurrent = Session["GroupObj"] == groups[e.Item.Cells[2].Text];
 					groups.Remove(e.Item.Cells[2].Text);
 					if ( bCurrent )
+					{
 						Session["GroupObj"] = groups.Count > 0 ? groups[0] : null;
+						SelectGroup.DropGroupLists( Session );
+					}
 						
 					// correction
 					if ( groups.Count % DataGridGroups.PageSize == 0 && DataGridGroups.CurrentPageIndex > 0 )

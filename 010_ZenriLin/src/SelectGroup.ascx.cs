@@ -102,11 +102,19 @@ namespace ZenriLin {
 			Session["GroupObj"] = null;
 			Groups groups = (Groups)Session["GroupsObj"];
 			Session["GroupObj"] = groups[ (string)Session["SelectedGroup"] ];
-			// The lists held in session belong to the previous group.
+			DropGroupLists( Session );
+			Response.Redirect( "default.aspx" );
+		}
+
+		/// <summary>
+		/// Drops the lists held in session, which belong to the group that was current; called
+		/// wherever another group becomes current.
+		/// </summary>
+		internal static void DropGroupLists( System.Web.SessionState.HttpSessionState session )
+		{
 			foreach ( string list in new string[] { "CurrentUsers", "CurrentMessages", "CurrentCommands", "CurrentProperties", "CurrentLogs",
 				"CurrentObjectMessages", "CurrentObjectCommands", "CurrentObjectProperties", "CurrentObjectLogs", "CurrentObjectTriggers" } )
-				Session.Remove( list );
-			Response.Redirect( "default.aspx" );
+				session.Remove( list );
 		}
 
 		private void LinkButtonEdit_Click(object sender, System.EventArgs e)
