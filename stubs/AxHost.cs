@@ -1,5 +1,5 @@
 // Stand-in for System.Windows.Forms.AxHost (ActiveX hosting), whose Mono version throws
-// NotImplementedException. Linked as source into 001_AxTaltaVia: the wrappers' base name AxHost
+// NotImplementedException. Linked as source into AxTaltaVia: the wrappers' base name AxHost
 // resolves to this class of their own namespace. On EndInit it creates the managed stand-in of the
 // control's CLSID (the class with that Guid in the client stand-in assembly "Client"), then calls
 // AttachInterfaces and CreateSink as the real host does.
