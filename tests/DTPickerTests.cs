@@ -6,7 +6,7 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Through the DTPicker example page on the running host (scripts/host.sh 002_DTPicker/example 8082).
+// Through the DTPicker example page on the running host (scripts/host.sh DTPicker/example 8082).
 public class DTPickerTests
 {
 	const string Url = "http://127.0.0.1:8082/Default.aspx";
