@@ -1,5 +1,5 @@
 // Stands in for the native envelope COM library DALDAVELEnvelopeLib (not to be had): only the members that
-// 003_EnvelopeCSharpClient's FormAddEdit calls. The type names are those of the project's own managed
+// EnvelopeCSharpClient's FormAddEdit calls. The type names are those of the project's own managed
 // envelope (QualaNix.EnvelopeType); a DateTime value reads back as an OLE Automation date.
 namespace DALDAVELEnvelopeLib
 {
