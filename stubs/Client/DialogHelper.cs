@@ -1,4 +1,4 @@
-// Stands in for DialogHelper of the native client component behind 004_TaltaVia: a managed class
+// Stands in for DialogHelper of the native client component behind TaltaVia: a managed class
 // with the CLSID of AxDialogHelper; its pages are a plain dialog over the properties of the object.
 using System.Drawing;
 using System.Runtime.InteropServices;

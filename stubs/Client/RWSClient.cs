@@ -1,4 +1,4 @@
-// Stands in for RWSClient, the native ActiveX client component behind 004_TaltaVia (no COM here):
+// Stands in for RWSClient, the native ActiveX client component behind TaltaVia (no COM here):
 // a managed class with the CLSID of AxRWSClient implementing IRWSClient. Every call goes to the
 // CydaRel service by SOAP at Url, with the service's rws_env_v1 package XML; LogIn sends its
 // package RSA-encrypted with the key from GetKey, an encrypted session (IsSafe) encrypts requests

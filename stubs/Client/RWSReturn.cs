@@ -1,4 +1,4 @@
-// Stands in for RWSReturn, the result object of the native client component behind 004_TaltaVia:
+// Stands in for RWSReturn, the result object of the native client component behind TaltaVia:
 // a managed class with the CLSID of AxRWSReturn implementing DALDAVELReturn (IRWSReturn).
 using System.Runtime.InteropServices;
 using TaltaVia;

@@ -1,4 +1,4 @@
-// Stands in for RWSScriptClient of the native client component behind 004_TaltaVia: the client
+// Stands in for RWSScriptClient of the native client component behind TaltaVia: the client
 // stand-in (RWSClient.cs) with the CLSID of AxRWSScriptClient, implementing IRWSScriptClient with
 // VARIANT (object) outputs and firing _IRWSScriptClientEvents.
 using System.Runtime.InteropServices;
