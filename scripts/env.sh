@@ -7,8 +7,8 @@ export MONO_IOMAP=all
 mkdir -p "$RUN" /etc/mono/registry/LocalMachine/software/rws
 cat > /etc/mono/registry/LocalMachine/software/rws/values.xml <<XML
 <values>
-<value name="ServicePath" type="string">$ROOT/009_CydaRel</value>
+<value name="ServicePath" type="string">$ROOT/CydaRel</value>
 <value name="AdminRwsSQLConnString" type="string">Provider=SQLOLEDB;Data Source=127.0.0.1;User ID=rws;Password=rws</value>
-<value name="TempServicePath" type="string">$ROOT/009_CydaRel</value>
+<value name="TempServicePath" type="string">$ROOT/CydaRel</value>
 </values>
 XML

@@ -1,7 +1,7 @@
 #!/bin/sh
 # Starts MariaDB for the project: data folder .run/mysql, 127.0.0.1:3306, user rws/rws.
 # Does nothing when it already runs. When database rws is missing it creates it from
-# 009_CydaRel/sql/rws.sql, then runs 009_CydaRel/sql/sample.sql if that file exists.
+# CydaRel/sql/rws.sql, then runs CydaRel/sql/sample.sql if that file exists.
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=$ROOT/.run
@@ -28,8 +28,8 @@ if [ -n "$NEW" ]; then
 GRANT ALL PRIVILEGES ON *.* TO 'rws'@'127.0.0.1' WITH GRANT OPTION;
 GRANT ALL PRIVILEGES ON *.* TO 'rws'@'localhost' WITH GRANT OPTION;"
 fi
-if [ ! -d "$DATA/rws" ] && [ -f "$ROOT/009_CydaRel/sql/rws.sql" ]; then
-	cd "$ROOT/009_CydaRel/sql"
+if [ ! -d "$DATA/rws" ] && [ -f "$ROOT/CydaRel/sql/rws.sql" ]; then
+	cd "$ROOT/CydaRel/sql"
 	$SQL -e "CREATE DATABASE rws"
 	$SQL rws < rws.sql
 	if [ -f sample.sql ]; then $SQL rws < sample.sql; fi

@@ -13,7 +13,7 @@ using static ServiceClient;
 public class AdminSiteTests : IClassFixture<AdminSiteTests.TestGroup>
 {
 	const string Root = "http://127.0.0.1:8081/";
-	static readonly string ServiceConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../009_CydaRel/Web.config");
+	static readonly string ServiceConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../CydaRel/Web.config");
 	readonly string G;
 
 	public AdminSiteTests(TestGroup g) { G = g.Name; }

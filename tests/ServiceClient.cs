@@ -91,7 +91,7 @@ static class ServiceClient
 	// after changing what the service caches.
 	public static void ForgetCached(string name)
 	{
-		string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "009_CydaRel", name);
+		string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "CydaRel", name);
 		if (File.Exists(path))
 			File.Delete(path);
 	}

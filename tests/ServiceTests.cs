@@ -7,7 +7,7 @@ using RWSSECLib;
 using Xunit;
 using static ServiceClient;
 
-// Group svctest (its own database from 009_CydaRel/sql/group.sql) and group svctest2 for the service tests.
+// Group svctest (its own database from CydaRel/sql/group.sql) and group svctest2 for the service tests.
 public class ServiceGroup : IDisposable
 {
 	public const string G = "svctest";
@@ -24,7 +24,7 @@ End Class
 	{
 		Dispose();
 		Sql("rws", "CREATE DATABASE " + G);
-		Sql(G, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "009_CydaRel", "sql", "group.sql")));
+		Sql(G, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "CydaRel", "sql", "group.sql")));
 		Sql("rws", "INSERT Groups (ID, Name, Active, SessionExpirySec, EnableTriggers, EnableLog, Publish, ExtError, PublishInfo) VALUES (?, ?, 1, 600, 1, 1, 1, 1, ?), (?, ?, 1, 600, 0, 0, 1, 0, ?)",
 			"g-" + G, G, "first info", "g-" + G + "2", G + "2", "second info");
 		foreach (var p in new[] { new object[] { "P1", "RW", 1 }, new object[] { "PRO", "R", 1 }, new object[] { "PWO", "W", 1 }, new object[] { "POFF", "RW", 0 }, new object[] { "PS", "RW", 1 } })
