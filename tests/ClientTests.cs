@@ -5,7 +5,7 @@ using AxTaltaVia;
 using Xunit;
 using static ServiceClient;
 
-// The client component (004, 001 over the client stand-in) through its ActiveX wrappers and the running
+// The client component (TaltaVia, AxTaltaVia over the client stand-in) through its ActiveX wrappers and the running
 // service, behind the licence check: a Sessions row stands for a successful LogIn.
 public class ClientTests : IClassFixture<ServiceGroup>, IDisposable
 {

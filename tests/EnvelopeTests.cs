@@ -6,7 +6,7 @@ using DALDAVELEnvelopeLib;
 using EnvelopeCSharpClient;
 using Xunit;
 
-// Drives 003's FormAddEdit as a user would (it needs a display: the tests run under xvfb-run).
+// Drives EnvelopeCSharpClient's FormAddEdit as a user would (it needs a display: the tests run under xvfb-run).
 public class EnvelopeTests
 {
 	static T Get<T>(FormAddEdit form, string name) => (T)typeof(FormAddEdit).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

@@ -3,7 +3,7 @@ using System.IO;
 using CydaRel;
 using Xunit;
 
-// Trigger scripts through 009's ScriptHost as RWS.cs runs them: Init(method, "vb", code) then Run(arguments).
+// Trigger scripts through CydaRel's ScriptHost as RWS.cs runs them: Init(method, "vb", code) then Run(arguments).
 public class ScriptTests
 {
 	const string Script = @"<trigger><references><reference name=""System"" assembly=""System.dll""/></references><script><![CDATA[

@@ -6,7 +6,7 @@ using Server;
 using Xunit;
 using static ServiceClient;
 
-// The admin tool (005) on group rwstest, message MessageTest of the sample data, driven through its
+// The admin tool (Server) on group rwstest, message MessageTest of the sample data, driven through its
 // forms as a user would (it needs a display: the tests run under xvfb-run). Each test works on
 // messages of its own user and leaves the others as they were.
 public class ServerToolTests : IDisposable
