@@ -148,7 +148,7 @@ namespace Server {
             TextBoxLog.Text = "";
 
             // With no entries the text box ends up empty.
-            foreach (Log lg in (IEnumerable)lgs)
+            foreach (Log lg in lgs)
             {
                 // The \\n here is a two-character marker, not a line break. The replace below
                 // turns every marker into Environment.NewLine, including any marker that appears
