@@ -256,11 +256,11 @@ namespace TriggerTest
 			{
 				AxRWSClient.LogInDlg(0);
 			}
-			bool bIsNew;
+			bool bIsRead;
 			string strMessage;
 			// Uses the same object name the load filter selects on, so the test targets the edited
 			// trigger's object.
-			AxRWSClient.GetMessageStatus("TriggerTest", TextBoxTest.Text, out bIsNew, out strMessage);
+			AxRWSClient.GetMessageStatus("TriggerTest", TextBoxTest.Text, out bIsRead, out strMessage);
 			Interaction.MsgBox(strMessage, MsgBoxStyle.OkOnly, null);
 		}
 	}
