@@ -408,13 +408,13 @@ namespace Server
 			// The loop marks only the messages loaded by the last Show button, so after Show
 			// Unread it covers just those. It then saves them and reloads the full list.
 			msgs.Reset();
-			foreach (Message st in msgs)
+			foreach (Message msg in msgs)
 			{
-				if (!st.IsRead)
+				if (!msg.IsRead)
 				{
-					st.IsRead = true;
+					msg.IsRead = true;
 					// For content "Hi", the reply is "Your 'Hi' read."
-					st.Answer = "Your '" + st.Content + "' read.";
+					msg.Answer = "Your '" + msg.Content + "' read.";
 				}
 			}
 			msgs.Update();
