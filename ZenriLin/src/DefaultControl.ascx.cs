@@ -48,7 +48,7 @@ namespace ZenriLin
 				{
 					System.Xml.XmlDocument xd	= new System.Xml.XmlDocument();
 					
-					xd.LoadXml( ((QualaNix.Group)group).MakePublishInfoExt() );
+					xd.LoadXml( group.MakePublishInfoExt() );
 					System.Xml.Xsl.XslTransform xt	= new System.Xml.Xsl.XslTransform();
 					xt.Load(Server.MapPath("publish_ext.xslt"));
 		
@@ -59,8 +59,8 @@ namespace ZenriLin
 				{
 					System.Xml.XmlDocument xd = new System.Xml.XmlDocument();
                     
-					((QualaNix.Group)group).MakePublishInfo();
-					xd.LoadXml( ((QualaNix.Group)group).PublishInfo );
+					group.MakePublishInfo();
+					xd.LoadXml( group.PublishInfo );
 					System.Xml.Xsl.XslTransform xt	= new System.Xml.Xsl.XslTransform();
 					xt.Load(Server.MapPath("publish.xslt"));
 		

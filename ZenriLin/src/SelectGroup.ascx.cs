@@ -96,7 +96,7 @@ namespace ZenriLin {
 		/// </summary>
 		private void DropDownListGroup_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			Session["SelectedGroup"] = ((DropDownList)DropDownListGroup).SelectedItem.Text;
+			Session["SelectedGroup"] = DropDownListGroup.SelectedItem.Text;
 			// Cleared first, so a failed lookup leaves no group current rather than the previous
 			// one.
 			Session["GroupObj"] = null;
@@ -132,7 +132,7 @@ namespace ZenriLin {
         /// </summary>
         private void ButtonSelectMessages_Click(object sender, System.EventArgs e)
         {
-            string Id = ((DropDownList)DropDownListGroupMessages).SelectedValue;
+            string Id = DropDownListGroupMessages.SelectedValue;
             Session["GroupMessageCurrent"] = Id;
             // The messages held in session belong to the previously chosen message.
             Session.Remove( "CurrentMessages" );
@@ -149,11 +149,11 @@ namespace ZenriLin {
                 GroupMessages msgs = group.GroupMessages;
                 // Reset is called before every bind, because DataBind enumerates the collection.
                 msgs.Reset();
-                ((DropDownList)DropDownListGroupMessages).Items.Clear();
-                ((DropDownList)DropDownListGroupMessages).DataSource = msgs;
-                ((DropDownList)DropDownListGroupMessages).DataTextField = "Name";
-                ((DropDownList)DropDownListGroupMessages).DataValueField = "Name";
-                ((DropDownList)DropDownListGroupMessages).DataBind();
+                DropDownListGroupMessages.Items.Clear();
+                DropDownListGroupMessages.DataSource = msgs;
+                DropDownListGroupMessages.DataTextField = "Name";
+                DropDownListGroupMessages.DataValueField = "Name";
+                DropDownListGroupMessages.DataBind();
                 string sel = (string)Session["GroupMessageCurrent"];
                 if ( sel != null )
                     SelectItem( DropDownListGroupMessages, sel );
@@ -169,11 +169,11 @@ namespace ZenriLin {
             if ( group != null ) {
                 GroupCommands cmds = group.GroupCommands;
                 cmds.Reset();
-                ((DropDownList)DropDownListGroupCommands).Items.Clear();
-                ((DropDownList)DropDownListGroupCommands).DataSource = cmds;
-                ((DropDownList)DropDownListGroupCommands).DataTextField = "Name";
-                ((DropDownList)DropDownListGroupCommands).DataValueField = "Name";
-                ((DropDownList)DropDownListGroupCommands).DataBind();
+                DropDownListGroupCommands.Items.Clear();
+                DropDownListGroupCommands.DataSource = cmds;
+                DropDownListGroupCommands.DataTextField = "Name";
+                DropDownListGroupCommands.DataValueField = "Name";
+                DropDownListGroupCommands.DataBind();
                 string sel = (string)Session["GroupCommandCurrent"];
                 if ( sel != null )
                     SelectItem( DropDownListGroupCommands, sel );
@@ -188,11 +188,11 @@ namespace ZenriLin {
             if ( group != null ) {
                 GroupProperties properties = group.GroupProperties;
                 properties.Reset();
-                ((DropDownList)DropDownListGroupProperties).Items.Clear();
-                ((DropDownList)DropDownListGroupProperties).DataSource = properties;
-                ((DropDownList)DropDownListGroupProperties).DataTextField = "Name";
-                ((DropDownList)DropDownListGroupProperties).DataValueField = "Name";
-                ((DropDownList)DropDownListGroupProperties).DataBind();
+                DropDownListGroupProperties.Items.Clear();
+                DropDownListGroupProperties.DataSource = properties;
+                DropDownListGroupProperties.DataTextField = "Name";
+                DropDownListGroupProperties.DataValueField = "Name";
+                DropDownListGroupProperties.DataBind();
                 string sel = (string)Session["GroupPropertyCurrent"];
                 if ( sel != null )
                     SelectItem( DropDownListGroupProperties, sel );
@@ -209,10 +209,10 @@ namespace ZenriLin {
             Group current = (Group)Session["GroupObj"];
             if ( groups != null ) {
                 groups.Reset();
-                ((DropDownList)DropDownListGroup).DataSource = groups;
-                ((DropDownList)DropDownListGroup).DataTextField = "Name";
-                ((DropDownList)DropDownListGroup).DataValueField = "ID";
-                ((DropDownList)DropDownListGroup).DataBind();
+                DropDownListGroup.DataSource = groups;
+                DropDownListGroup.DataTextField = "Name";
+                DropDownListGroup.DataValueField = "ID";
+                DropDownListGroup.DataBind();
                 if ( current != null )
                     SelectItem( DropDownListGroup, current.Name );
             }
@@ -223,9 +223,9 @@ namespace ZenriLin {
         /// unchanged, and with duplicate texts the first one wins.
         /// </summary>
         public void SelectItem( DropDownList list, string text ) {
-            ListItem item = ((DropDownList)list).Items.FindByText( text );
+            ListItem item = list.Items.FindByText( text );
             if ( item != null ) {
-                ((DropDownList)list).SelectedIndex =((DropDownList)list).Items.IndexOf( item );
+                list.SelectedIndex =list.Items.IndexOf( item );
             }
         }
 
@@ -237,7 +237,7 @@ namespace ZenriLin {
 
         private void LinkButtonMsgEdit_Click(object sender, System.EventArgs e)
         {
-            string Id = ((DropDownList)DropDownListGroupMessages).SelectedValue;
+            string Id = DropDownListGroupMessages.SelectedValue;
             Session["GroupMessageCurrent"] = Id;
             Response.Redirect("default.aspx?page=groupmessage&toback=" + Request.Url.ToString());
         }
@@ -273,7 +273,7 @@ namespace ZenriLin {
 		/// </summary>
 		private void ButtonGroupEdit_Click(object sender, System.EventArgs e)
 		{
-			Session["SelectedGroup"] = ((DropDownList)DropDownListGroup).SelectedItem.Text;
+			Session["SelectedGroup"] = DropDownListGroup.SelectedItem.Text;
 			
 			Group group = (Group)Session["GroupObj"];
 			Response.Redirect( "default.aspx?page=groupproperty&id=" + Server.UrlEncode( group.Name ) + "&toback=" + Server.UrlEncode( Request.Url.ToString() ) );
@@ -296,7 +296,7 @@ namespace ZenriLin {
 
         private void ButtonSelectCommand_Click(object sender, System.EventArgs e)
         {
-            string Id = ((DropDownList)DropDownListGroupCommands).SelectedValue;
+            string Id = DropDownListGroupCommands.SelectedValue;
             Session["GroupCommandCurrent"] = Id;
             Session.Remove( "CurrentCommands" );
             Response.Redirect( "default.aspx?page=commands" );
@@ -314,7 +314,7 @@ namespace ZenriLin {
 
         private void ButtonSelectProperty_Click(object sender, System.EventArgs e)
         {
-            string Id = ((DropDownList)DropDownListGroupProperties).SelectedValue;
+            string Id = DropDownListGroupProperties.SelectedValue;
             Session["GroupPropertyCurrent"] = Id;
             Session.Remove( "CurrentProperties" );
             Response.Redirect( "default.aspx?page=properties" );

@@ -38,7 +38,7 @@ namespace ZenriLin {
 		
         private void Page_Load(object sender, System.EventArgs e) {
             if ( !IsPostBack ) {
-                ((DropDownList)DropDownListUsersPattern).Items.Clear();
+                DropDownListUsersPattern.Items.Clear();
                 // Filter patterns handed to Group.GetUsers. With no saved pattern, the first item
                 // "*" is the selected value.
                 string [] items = {"*", "a*", "b*", "c*", "d*", "e*", "f*", "g*", "h*", "i*", "j*", "k*", "l*", "m*",
@@ -48,8 +48,8 @@ namespace ZenriLin {
                 StringCollection aList = new StringCollection();
                 aList.AddRange( items );
 
-                ((DropDownList)DropDownListUsersPattern).DataSource = aList;
-                ((DropDownList)DropDownListUsersPattern).DataBind();
+                DropDownListUsersPattern.DataSource = aList;
+                DropDownListUsersPattern.DataBind();
 
                 // Runs after the bind so the saved pattern can be matched to an existing item.
                 RestoreOptions();
@@ -105,7 +105,7 @@ namespace ZenriLin {
             
             if ( group != null ) {
                 
-                String sel = ((DropDownList)DropDownListUsersPattern).SelectedValue;
+                String sel = DropDownListUsersPattern.SelectedValue;
                 
                 if ( bReInit ) {
                     Session.Remove( "CurrentUsers" );
@@ -232,7 +232,7 @@ namespace ZenriLin {
 
         private void RestoreOptions() {
             if ( Session["OptionsSelectUsersPattern"] != null ) {
-                ((DropDownList)DropDownListUsersPattern).SelectedValue = (string)Session["OptionsSelectUsersPattern"];
+                DropDownListUsersPattern.SelectedValue = (string)Session["OptionsSelectUsersPattern"];
             }
         }
 
@@ -241,7 +241,7 @@ namespace ZenriLin {
         /// only when a sort property is set.
         /// </summary>
         private void SaveOptions() {
-            Session["OptionsSelectUsersPattern"] = ((DropDownList)DropDownListUsersPattern).SelectedValue;
+            Session["OptionsSelectUsersPattern"] = DropDownListUsersPattern.SelectedValue;
 
             if ( users != null ) {
                 if ( users.SortProperty != null )
