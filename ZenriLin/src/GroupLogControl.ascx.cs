@@ -354,7 +354,7 @@ namespace ZenriLin
 					// Nothing is added when the user name or object is empty, but the page still
 					// returns to the back URL.
 					if (TextBoxUser.Text != "")
-						logs.Add(Convert.ToInt32(TypeIndex),
+						logs.Add(TypeIndex,
 							TextBoxUser.Text,
 							Convert.ToInt32(TextBoxExpired.Text),
 							CheckBoxOnError.Checked);
@@ -362,7 +362,7 @@ namespace ZenriLin
 				else
 				{
 					if (DropDownListObject.SelectedValue != "")
-						logs.Add(Convert.ToInt32(TypeIndex),
+						logs.Add(TypeIndex,
 							DropDownListObject.SelectedValue,
 							Convert.ToInt32(TextBoxExpired.Text),
 							CheckBoxOnError.Checked);

@@ -379,7 +379,7 @@ namespace ZenriLin
 					{
 						// Text fields are HTML-encoded because info is built as HTML markup.
 						string content = "<p><b>User: </b>{0}</p><p><b>Received: </b>{1}</p><p><b>ID: </b>{2}</p><p><b>Content: </b>{3}</p><p><b>Read: </b>{4}</p><p><b>Answer: </b>{5}</p>";
-						string info = String.Format(content,HttpUtility.HtmlEncode(msg.UserName),msg.Received,HttpUtility.HtmlEncode(Convert.ToString(msg.ID)),HttpUtility.HtmlEncode(msg.Content),
+						string info = String.Format(content,HttpUtility.HtmlEncode(msg.UserName),msg.Received,HttpUtility.HtmlEncode(msg.ID),HttpUtility.HtmlEncode(msg.Content),
 							msg.IsRead ? msg.DateRead.ToString():"",HttpUtility.HtmlEncode(msg.Answer));
 
 						Session["ViewInfo"] = info;

@@ -460,7 +460,7 @@ namespace ZenriLin
 						string content = "<p><b>User: </b>{0}</p><p><b>ID: </b>{1}</p><p><b>Read: </b>{2}</p><p><b>Written: </b>{3}</p><p><b>Content: </b>{4}</p>";
 						// LastRead and LastWrite are read only after their null checks, and a
 						// missing value is shown as "-".
-						string info = String.Format(content,HttpUtility.HtmlEncode(prop.UserName),HttpUtility.HtmlEncode(Convert.ToString(prop.ID)),
+						string info = String.Format(content,HttpUtility.HtmlEncode(prop.UserName),HttpUtility.HtmlEncode(prop.ID),
 							prop.IsLastReadNull() ? "-":prop.LastRead.ToString(),
 							prop.IsLastWriteNull() ? "-":prop.LastWrite.ToString(),
 							HttpUtility.HtmlEncode(prop.Content));

@@ -367,7 +367,7 @@ namespace ZenriLin
                             CheckBoxOptionDate.Checked ? DateTime.Parse(TextBoxOptionDateFrom.Text) : dtNow, 
                             CheckBoxOptionDate.Checked ? DateTime.Parse(TextBoxOptionDateTo.Text) : dtNow,
                             CheckBoxOptionCode.Checked ? Convert.ToInt32(TextBoxOptionCode.Text) : -1,
-                            CheckBoxObjectType.Checked ? Convert.ToInt32(DropDownListObjectType.SelectedIndex + 1) : -1,
+                            CheckBoxObjectType.Checked ? DropDownListObjectType.SelectedIndex + 1 : -1,
                             CheckBoxOptionObject.Checked ? TextBoxOptionObject.Text : "",
                             CheckBoxOptionContains.Checked ? TextBoxOptionContains.Text : "", 
                             "UserName");
