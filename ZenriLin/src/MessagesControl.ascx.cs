@@ -334,11 +334,11 @@ namespace ZenriLin
 					// An unchecked option passes "", and an unchecked date option passes the same
 					// instant for both from and to. DateTime.Parse throws FormatException on text
 					// it cannot read.
-					DateTime dtOften = DateTime.Now;
+					DateTime dtNow = DateTime.Now;
 					msgs = groupMessage.GetMessages(
 						CheckBoxOptionUser.Checked ? DropDownListUser.SelectedValue : "",
-						CheckBoxOptionDate.Checked ? DateTime.Parse(TextBoxOptionDateFrom.Text) : dtOften,
-						CheckBoxOptionDate.Checked ? DateTime.Parse(TextBoxOptionDateTo.Text) : dtOften,
+						CheckBoxOptionDate.Checked ? DateTime.Parse(TextBoxOptionDateFrom.Text) : dtNow,
+						CheckBoxOptionDate.Checked ? DateTime.Parse(TextBoxOptionDateTo.Text) : dtNow,
 						CheckBoxOptionContains.Checked ? TextBoxOptionContains.Text : "",
 						"UserName");
 		

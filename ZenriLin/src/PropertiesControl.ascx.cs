@@ -364,7 +364,7 @@ namespace ZenriLin
 				prps = (Properties)Session["CurrentProperties"];
 				if(prps == null && groupProperty != null)
 				{
-					DateTime dtOften = DateTime.Now;
+					DateTime dtNow = DateTime.Now;
 					// The arguments follow GetPropeties's parameter order: user, text, IsWritten,
 					// read from/to, IsRead, written from/to, then the sort field. An unchecked
 					// range passes the same instant as both ends. DateTime.Parse throws on text it
@@ -373,11 +373,11 @@ namespace ZenriLin
 						CheckBoxOptionUser.Checked ? DropDownListUser.SelectedValue : "",
 						CheckBoxOptionContains.Checked ? TextBoxOptionContains.Text : "",
 						CheckBoxIsWritten.Checked,
-						CheckBoxOptionReadDate.Checked ? DateTime.Parse(TextBoxOptionReadDateFrom.Text) : dtOften,
-						CheckBoxOptionReadDate.Checked ? DateTime.Parse(TextBoxOptionReadDateTo.Text) : dtOften,
+						CheckBoxOptionReadDate.Checked ? DateTime.Parse(TextBoxOptionReadDateFrom.Text) : dtNow,
+						CheckBoxOptionReadDate.Checked ? DateTime.Parse(TextBoxOptionReadDateTo.Text) : dtNow,
 						CheckBoxIsRead.Checked,
-						CheckBoxOptionWrittenDate.Checked ? DateTime.Parse(TextBoxOptionWrittenDateFrom.Text) : dtOften,
-						CheckBoxOptionWrittenDate.Checked ? DateTime.Parse(TextBoxOptionWrittenDateTo.Text) : dtOften,
+						CheckBoxOptionWrittenDate.Checked ? DateTime.Parse(TextBoxOptionWrittenDateFrom.Text) : dtNow,
+						CheckBoxOptionWrittenDate.Checked ? DateTime.Parse(TextBoxOptionWrittenDateTo.Text) : dtNow,
 						"UserName");
 		
 					Session["CurrentProperties"] = prps;
