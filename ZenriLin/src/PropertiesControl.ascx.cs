@@ -273,7 +273,7 @@ namespace ZenriLin
 			this.DataGridProperties.PageIndexChanged += new System.Web.UI.WebControls.DataGridPageChangedEventHandler(this.DataGridProperties_PageIndexChanged);
 			this.ButtonRefresh.Click += new System.EventHandler(this.ButtonRefresh_Click);
 			this.ButtonSelect.Click += new System.EventHandler(this.ButtonSelect_Click);
-			this.DataGridProperties.SortCommand += new System.Web.UI.WebControls.DataGridSortCommandEventHandler(this.DataGridProperties_SortProperty);
+			this.DataGridProperties.SortCommand += new System.Web.UI.WebControls.DataGridSortCommandEventHandler(this.DataGridProperties_SortCommand);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 
@@ -399,7 +399,7 @@ namespace ZenriLin
 			}
 
 		}
-		private void DataGridProperties_SortProperty(object source, System.Web.UI.WebControls.DataGridSortCommandEventArgs e)
+		private void DataGridProperties_SortCommand(object source, System.Web.UI.WebControls.DataGridSortCommandEventArgs e)
 		{
 			this.SetProperties(false);
 			if(this.prps != null)

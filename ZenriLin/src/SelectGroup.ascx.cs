@@ -84,7 +84,7 @@ namespace ZenriLin {
             ButtonSelectProperty.Click += new System.EventHandler(this.ButtonSelectProperty_Click);
 			LinkButtonLogEdit.Click += new System.EventHandler(this.LinkButtonLogEdit_Click);
 			LinkButtonTriggers.Click += new System.EventHandler(this.LinkButtonTriggers_Click);
-            ButtonView.Click += new System.EventHandler(this.Button1_Click);
+            ButtonView.Click += new System.EventHandler(this.ButtonView_Click);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 		#endregion
@@ -323,7 +323,7 @@ namespace ZenriLin {
         /// <summary>
         /// Bound to ButtonView in InitializeComponent.
         /// </summary>
-        private void Button1_Click(object sender, System.EventArgs e)
+        private void ButtonView_Click(object sender, System.EventArgs e)
         {
             Response.Redirect( "default.aspx?page=logs&toback=" + Request.Url.ToString() );
         }
