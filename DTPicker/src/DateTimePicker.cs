@@ -197,8 +197,8 @@ namespace DTPicker
 		string hidecal = mainname +"hideCal()";
 		string showcal = mainname+"showCal()";
 		string donothing = mainname+"donothing()";
-		string donelse= mainname+"getover()";
-		string donelse1= mainname+"getout()";
+		string getover= mainname+"getover()";
+		string getout= mainname+"getout()";
 
 		// A hidden frame whose onload runs after the page loads, reopening the popup when the
 		// hidden input below holds 1.
@@ -261,11 +261,11 @@ namespace DTPicker
 		output.WriteLine("{");
 		output.WriteLine("document.all('" + btnid + "').onclick=" + mainname + "setfocusonclick;");
 		output.WriteLine("}");
-		output.WriteLine("function " + donelse);
+		output.WriteLine("function " + getover);
 		output.WriteLine("{");
 		output.WriteLine("over=1;");
 		output.WriteLine("}");
-		output.WriteLine("function " + donelse1);
+		output.WriteLine("function " + getout);
 		output.WriteLine("{");
 		output.WriteLine("over=0;");
 		output.WriteLine("}");
@@ -280,7 +280,7 @@ namespace DTPicker
   		this.dArea.RenderControl(output);
 
 		// The button text "6" in the Webdings font draws the drop-down arrow.
-		output.Write("<button  id='" + btnid + "' style='POSITION:absolute;height:22px;font-family:webdings;font-size:XX-Small;' onclick=\"" + setfocusonclick + "\" onmouseover=" + donelse + " onmouseout=" + donelse1 + ">");
+		output.Write("<button  id='" + btnid + "' style='POSITION:absolute;height:22px;font-family:webdings;font-size:XX-Small;' onclick=\"" + setfocusonclick + "\" onmouseover=" + getover + " onmouseout=" + getout + ">");
 		output.Write("6");
 		output.WriteLine("</button>");
 		output.Write("</td>");
@@ -302,8 +302,8 @@ namespace DTPicker
 		if(splitted[i].IndexOf("TOP")!=-1)
 		{
 		string delimstring = ":";
-		char[] tuk=delimstring.ToCharArray();
-		string [] topsplitted =splitted[i].Split(tuk);
+		char[] colon=delimstring.ToCharArray();
+		string [] topsplitted =splitted[i].Split(colon);
 		// Assumes the value has the form "name:NNpx"; a missing "px" or colon throws.
 		topsplitted[1]=topsplitted[1].Remove(topsplitted[1].IndexOf("px"),2);
 		int firstvalue=Convert.ToInt32(topsplitted[1]);
