@@ -62,10 +62,9 @@ namespace DTPicker
 
            set
            {
-		   string m_format=value;
 		   // Upper-cased so "short" and "Short" match the "SHORT" comparison in Render; a null
 		   // value throws here.
-		   ViewState["format"]=m_format.ToUpper();
+		   ViewState["format"]=value.ToUpper();
 		   
 		   }
 		}
