@@ -141,7 +141,6 @@ namespace DTPicker
 	       
 
 
-    		#region 0
 
 		string delimStr = "/";
         char [] delimiter = delimStr.ToCharArray();
@@ -347,7 +346,6 @@ namespace DTPicker
 
 			//*********************END MAIN SPAN
 
-					#endregion
 			}
                		 
 }
