@@ -8,7 +8,7 @@ namespace TaltaVia
     /// combines the dual, dispatchable and nonextensible flags.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("87B13E1F-1F48-4BDB-B0EE-0E9732D4A800")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)((short)4288))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)4288)]
     [System.Runtime.InteropServices.ComImport()]
     public interface IRWSReturn
     {
@@ -47,7 +47,7 @@ namespace TaltaVia
     /// native method.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("8B130D4C-027A-4E01-A3D5-E56E152EC5A6")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)((short)4288))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)4288)]
     [System.Runtime.InteropServices.ComImport()]
     public interface IRWSScriptClient
     {
@@ -401,7 +401,7 @@ namespace TaltaVia
     /// The client's own interface: the members of DALDAVELClientClass with the properties the
     /// wrapper forwards, in DispId order.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)((short)4288))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)4288)]
     public interface IRWSClient
     {
         [System.Runtime.InteropServices.DispIdAttribute(1)]

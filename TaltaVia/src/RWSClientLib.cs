@@ -28,14 +28,14 @@ namespace TaltaVia
     public delegate void _IRWSClientEvents_OnAsyncSetPropertyEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string AsyncID);
 
     /// <summary>
-    /// 4096 is TypeLibTypeFlags.FDispatchable and InterfaceType 2 is
-    /// ComInterfaceType.InterfaceIsIDispatch, so calls on this interface go through IDispatch and
-    /// are matched by DispId, not by vtable slot or member order. The GUID must stay exactly as it
-    /// is, or the runtime will not bind this interface to the COM event source.
+    /// TypeLibTypeFlags.FDispatchable and ComInterfaceType.InterfaceIsIDispatch make calls on this
+    /// interface go through IDispatch, matched by DispId, not by vtable slot or member order. The
+    /// GUID must stay exactly as it is, or the runtime will not bind this interface to the COM
+    /// event source.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("7E8D5D51-9842-406A-91C9-E6DA4F5D022B")]
     public interface _IRWSScriptClientEvents
     {
@@ -186,8 +186,8 @@ namespace TaltaVia
     /// _IRWSScriptClientEvents, bound through its own interface ID.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("0398C123-8E76-4848-9C92-A2840AC18D69")]
     public interface _IRWSClientEvents
     {
