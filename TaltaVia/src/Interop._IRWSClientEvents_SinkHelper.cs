@@ -81,11 +81,11 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncSetPropertyArray Event Implementation.
 		///</summary>
-		public void OnAsyncSetPropertyArray(string a)
+		public void OnAsyncSetPropertyArray(string asyncID)
 		{
 			// A null handler means no one listens for this event; the call returns without doing
 			// anything, and the string is passed on unchanged, including when it is null or empty.
-			if(m_OnAsyncSetPropertyArrayDelegate != null)m_OnAsyncSetPropertyArrayDelegate(a);
+			if(m_OnAsyncSetPropertyArrayDelegate != null)m_OnAsyncSetPropertyArrayDelegate(asyncID);
 			return;
 		}
 
@@ -93,11 +93,11 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncGetPropertyPartArray Event Implementation.
 		///</summary>
-		public void OnAsyncGetPropertyPartArray(string a)
+		public void OnAsyncGetPropertyPartArray(string asyncID)
 		{
 			// Partial-array reads, like the other property events, report only through the string
 			// argument, so any paging or size handling belongs to the registered handler.
-			if(m_OnAsyncGetPropertyPartArrayDelegate != null)m_OnAsyncGetPropertyPartArrayDelegate(a);
+			if(m_OnAsyncGetPropertyPartArrayDelegate != null)m_OnAsyncGetPropertyPartArrayDelegate(asyncID);
 			return;
 		}
 
@@ -105,9 +105,9 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncGetPropertyArray Event Implementation.
 		///</summary>
-		public void OnAsyncGetPropertyArray(string a)
+		public void OnAsyncGetPropertyArray(string asyncID)
 		{
-			if(m_OnAsyncGetPropertyArrayDelegate != null)m_OnAsyncGetPropertyArrayDelegate(a);
+			if(m_OnAsyncGetPropertyArrayDelegate != null)m_OnAsyncGetPropertyArrayDelegate(asyncID);
 			return;
 		}
 
@@ -115,9 +115,9 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncSetProperty Event Implementation.
 		///</summary>
-		public void OnAsyncSetProperty(string a)
+		public void OnAsyncSetProperty(string asyncID)
 		{
-			if(m_OnAsyncSetPropertyDelegate != null)m_OnAsyncSetPropertyDelegate(a);
+			if(m_OnAsyncSetPropertyDelegate != null)m_OnAsyncSetPropertyDelegate(asyncID);
 			return;
 		}
 
@@ -125,9 +125,9 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncGetPropertySize Event Implementation.
 		///</summary>
-		public void OnAsyncGetPropertySize(string a)
+		public void OnAsyncGetPropertySize(string asyncID)
 		{
-			if(m_OnAsyncGetPropertySizeDelegate != null)m_OnAsyncGetPropertySizeDelegate(a);
+			if(m_OnAsyncGetPropertySizeDelegate != null)m_OnAsyncGetPropertySizeDelegate(asyncID);
 			return;
 		}
 
@@ -135,9 +135,9 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncGetPropertyPart Event Implementation.
 		///</summary>
-		public void OnAsyncGetPropertyPart(string a)
+		public void OnAsyncGetPropertyPart(string asyncID)
 		{
-			if(m_OnAsyncGetPropertyPartDelegate != null)m_OnAsyncGetPropertyPartDelegate(a);
+			if(m_OnAsyncGetPropertyPartDelegate != null)m_OnAsyncGetPropertyPartDelegate(asyncID);
 			return;
 		}
 
@@ -145,9 +145,9 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncGetProperty Event Implementation.
 		///</summary>
-		public void OnAsyncGetProperty(string a)
+		public void OnAsyncGetProperty(string asyncID)
 		{
-			if(m_OnAsyncGetPropertyDelegate != null)m_OnAsyncGetPropertyDelegate(a);
+			if(m_OnAsyncGetPropertyDelegate != null)m_OnAsyncGetPropertyDelegate(asyncID);
 			return;
 		}
 
@@ -155,11 +155,11 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncGetCommand Event Implementation.
 		///</summary>
-		public void OnAsyncGetCommand(string a)
+		public void OnAsyncGetCommand(string asyncID)
 		{
 			// Commands from the remote client are passed through as a single string; this helper
 			// neither parses nor validates them.
-			if(m_OnAsyncGetCommandDelegate != null)m_OnAsyncGetCommandDelegate(a);
+			if(m_OnAsyncGetCommandDelegate != null)m_OnAsyncGetCommandDelegate(asyncID);
 			return;
 		}
 
@@ -167,9 +167,9 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncGetMessageStatus Event Implementation.
 		///</summary>
-		public void OnAsyncGetMessageStatus(string a)
+		public void OnAsyncGetMessageStatus(string asyncID)
 		{
-			if(m_OnAsyncGetMessageStatusDelegate != null)m_OnAsyncGetMessageStatusDelegate(a);
+			if(m_OnAsyncGetMessageStatusDelegate != null)m_OnAsyncGetMessageStatusDelegate(asyncID);
 			return;
 		}
 
@@ -177,11 +177,11 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncSendMessage Event Implementation.
 		///</summary>
-		public void OnAsyncSendMessage(string a)
+		public void OnAsyncSendMessage(string asyncID)
 		{
 			// Delivery of the send result depends only on this field; replacing the delegate swaps
 			// the single receiver instead of adding another.
-			if(m_OnAsyncSendMessageDelegate != null)m_OnAsyncSendMessageDelegate(a);
+			if(m_OnAsyncSendMessageDelegate != null)m_OnAsyncSendMessageDelegate(asyncID);
 			return;
 		}
 
@@ -189,10 +189,10 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncLogOut Event Implementation.
 		///</summary>
-		public void OnAsyncLogOut(string a)
+		public void OnAsyncLogOut(string asyncID)
 		{
 			// Same rule as log-in: with no handler set, the sign-out notification is discarded.
-			if(m_OnAsyncLogOutDelegate != null)m_OnAsyncLogOutDelegate(a);
+			if(m_OnAsyncLogOutDelegate != null)m_OnAsyncLogOutDelegate(asyncID);
 			return;
 		}
 
@@ -200,11 +200,11 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsyncLogIn Event Implementation.
 		///</summary>
-		public void OnAsyncLogIn(string a)
+		public void OnAsyncLogIn(string asyncID)
 		{
 			// Log-in results come through here only when a log-in handler is set; a missing
 			// handler means the notification is lost, with no retry or queue.
-			if(m_OnAsyncLogInDelegate != null)m_OnAsyncLogInDelegate(a);
+			if(m_OnAsyncLogInDelegate != null)m_OnAsyncLogInDelegate(asyncID);
 			return;
 		}
 
@@ -212,12 +212,12 @@ namespace TaltaVia
 		///<summary>
 		/// OnAsync Event Implementation.
 		///</summary>
-		public void OnAsync(string a)
+		public void OnAsync(string asyncID)
 		{
 			// The handler is read twice, once to test and once to call, so clearing it from
 			// another thread between the two reads could still raise a null reference; copy it to
 			// a local first if handlers can change while events arrive.
-			if(m_OnAsyncDelegate != null)m_OnAsyncDelegate(a);
+			if(m_OnAsyncDelegate != null)m_OnAsyncDelegate(asyncID);
 			return;
 		}
 

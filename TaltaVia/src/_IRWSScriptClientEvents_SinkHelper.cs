@@ -48,101 +48,101 @@ namespace TaltaVia
         /// Every handler below follows one rule: an unset delegate drops the notification, and the
         /// string is passed on unchanged, even if null or empty.
         /// </summary>
-        public void OnAsyncSetPropertyArray(string a)
+        public void OnAsyncSetPropertyArray(string asyncID)
         {
             // Without this check, a notification with no registered callback would throw
             // NullReferenceException back into the COM caller.
             if ((m_OnAsyncSetPropertyArrayDelegate != null))
             {
-                m_OnAsyncSetPropertyArrayDelegate(a);
+                m_OnAsyncSetPropertyArrayDelegate(asyncID);
             }
         }
         
-        public void OnAsyncGetPropertyPartArray(string a)
+        public void OnAsyncGetPropertyPartArray(string asyncID)
         {
             if ((m_OnAsyncGetPropertyPartArrayDelegate != null))
             {
-                m_OnAsyncGetPropertyPartArrayDelegate(a);
+                m_OnAsyncGetPropertyPartArrayDelegate(asyncID);
             }
         }
         
-        public void OnAsyncGetPropertyArray(string a)
+        public void OnAsyncGetPropertyArray(string asyncID)
         {
             if ((m_OnAsyncGetPropertyArrayDelegate != null))
             {
-                m_OnAsyncGetPropertyArrayDelegate(a);
+                m_OnAsyncGetPropertyArrayDelegate(asyncID);
             }
         }
         
-        public void OnAsyncSetProperty(string a)
+        public void OnAsyncSetProperty(string asyncID)
         {
             if ((m_OnAsyncSetPropertyDelegate != null))
             {
-                m_OnAsyncSetPropertyDelegate(a);
+                m_OnAsyncSetPropertyDelegate(asyncID);
             }
         }
         
-        public void OnAsyncGetPropertySize(string a)
+        public void OnAsyncGetPropertySize(string asyncID)
         {
             if ((m_OnAsyncGetPropertySizeDelegate != null))
             {
-                m_OnAsyncGetPropertySizeDelegate(a);
+                m_OnAsyncGetPropertySizeDelegate(asyncID);
             }
         }
         
-        public void OnAsyncGetPropertyPart(string a)
+        public void OnAsyncGetPropertyPart(string asyncID)
         {
             if ((m_OnAsyncGetPropertyPartDelegate != null))
             {
-                m_OnAsyncGetPropertyPartDelegate(a);
+                m_OnAsyncGetPropertyPartDelegate(asyncID);
             }
         }
         
-        public void OnAsyncGetProperty(string a)
+        public void OnAsyncGetProperty(string asyncID)
         {
             if ((m_OnAsyncGetPropertyDelegate != null))
             {
-                m_OnAsyncGetPropertyDelegate(a);
+                m_OnAsyncGetPropertyDelegate(asyncID);
             }
         }
         
-        public void OnAsyncGetCommand(string a)
+        public void OnAsyncGetCommand(string asyncID)
         {
             if ((m_OnAsyncGetCommandDelegate != null))
             {
-                m_OnAsyncGetCommandDelegate(a);
+                m_OnAsyncGetCommandDelegate(asyncID);
             }
         }
         
-        public void OnAsyncGetMessageStatus(string a)
+        public void OnAsyncGetMessageStatus(string asyncID)
         {
             if ((m_OnAsyncGetMessageStatusDelegate != null))
             {
-                m_OnAsyncGetMessageStatusDelegate(a);
+                m_OnAsyncGetMessageStatusDelegate(asyncID);
             }
         }
         
-        public void OnAsyncSendMessage(string a)
+        public void OnAsyncSendMessage(string asyncID)
         {
             if ((m_OnAsyncSendMessageDelegate != null))
             {
-                m_OnAsyncSendMessageDelegate(a);
+                m_OnAsyncSendMessageDelegate(asyncID);
             }
         }
         
-        public void OnAsyncLogOut(string a)
+        public void OnAsyncLogOut(string asyncID)
         {
             if ((m_OnAsyncLogOutDelegate != null))
             {
-                m_OnAsyncLogOutDelegate(a);
+                m_OnAsyncLogOutDelegate(asyncID);
             }
         }
         
-        public void OnAsyncLogIn(string a)
+        public void OnAsyncLogIn(string asyncID)
         {
             if ((m_OnAsyncLogInDelegate != null))
             {
-                m_OnAsyncLogInDelegate(a);
+                m_OnAsyncLogInDelegate(asyncID);
             }
         }
         
@@ -150,11 +150,11 @@ namespace TaltaVia
         /// General notification, separate from the operation-specific ones; it fires only the
         /// delegate set in m_OnAsyncDelegate.
         /// </summary>
-        public void OnAsync(string a)
+        public void OnAsync(string asyncID)
         {
             if ((m_OnAsyncDelegate != null))
             {
-                m_OnAsyncDelegate(a);
+                m_OnAsyncDelegate(asyncID);
             }
         }
 
