@@ -61,18 +61,18 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
 				// Advise comes first. If it throws, the helper never enters the list, so no entry
 				// holds a cookie that was never issued.
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				// Unadvise needs this cookie later, and it is only meaningful for the connection
 				// point that issued it.
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_dwCookie = pdwCookie;
 				// Only this one delegate field is set, which is how remove tells which event a
 				// sink belongs to.
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncSetPropertyArrayDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				sinkHelper.m_OnAsyncSetPropertyArrayDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -93,23 +93,23 @@ namespace TaltaVia
 				// The count is read before removal, so it still includes the sink about to be
 				// removed. A null list (no sink yet, or none left) counts as 0.
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
 						// Sinks registered for other events have this field null and are skipped.
 						// Delegate equality compares target and method, so a new delegate built
 						// from the same method and instance still matches.
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncSetPropertyArrayDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncSetPropertyArrayDelegate.Equals(handler))
+						if (sinkHelper.m_OnAsyncSetPropertyArrayDelegate != null
+							&& sinkHelper.m_OnAsyncSetPropertyArrayDelegate.Equals(handler))
 						{
 							// The entry leaves the list before Unadvise. If Unadvise throws, the
 							// entry is already gone and the finally block still releases the lock.
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							// Other sinks remain, possibly for other events, so the shared
 							// connection point is kept. With 3 sinks, count is 3 and only this one
 							// cookie is unadvised.
@@ -127,9 +127,9 @@ namespace TaltaVia
 							// is now one too high.
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -151,12 +151,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyPartArrayDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncGetPropertyPartArrayDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -174,18 +174,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyPartArrayDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyPartArrayDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncGetPropertyPartArrayDelegate != null
+							&& sinkHelper.m_OnAsyncGetPropertyPartArrayDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -195,9 +195,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -219,12 +219,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyArrayDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncGetPropertyArrayDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -241,18 +241,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyArrayDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyArrayDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncGetPropertyArrayDelegate != null
+							&& sinkHelper.m_OnAsyncGetPropertyArrayDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -262,9 +262,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -285,12 +285,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncSetPropertyDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncSetPropertyDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -307,18 +307,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncSetPropertyDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncSetPropertyDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncSetPropertyDelegate != null
+							&& sinkHelper.m_OnAsyncSetPropertyDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -328,9 +328,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -352,12 +352,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertySizeDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncGetPropertySizeDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -374,18 +374,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertySizeDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertySizeDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncGetPropertySizeDelegate != null
+							&& sinkHelper.m_OnAsyncGetPropertySizeDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -395,9 +395,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -419,12 +419,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyPartDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncGetPropertyPartDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -441,18 +441,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyPartDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyPartDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncGetPropertyPartDelegate != null
+							&& sinkHelper.m_OnAsyncGetPropertyPartDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -462,9 +462,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -485,12 +485,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncGetPropertyDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -507,18 +507,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetPropertyDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncGetPropertyDelegate != null
+							&& sinkHelper.m_OnAsyncGetPropertyDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -528,9 +528,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -551,12 +551,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetCommandDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncGetCommandDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -573,18 +573,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetCommandDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetCommandDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncGetCommandDelegate != null
+							&& sinkHelper.m_OnAsyncGetCommandDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -594,9 +594,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -618,12 +618,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetMessageStatusDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncGetMessageStatusDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -640,18 +640,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetMessageStatusDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncGetMessageStatusDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncGetMessageStatusDelegate != null
+							&& sinkHelper.m_OnAsyncGetMessageStatusDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -661,9 +661,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -684,12 +684,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncSendMessageDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncSendMessageDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -706,18 +706,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncSendMessageDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncSendMessageDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncSendMessageDelegate != null
+							&& sinkHelper.m_OnAsyncSendMessageDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -727,9 +727,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -750,12 +750,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncLogOutDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncLogOutDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -772,18 +772,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncLogOutDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncLogOutDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncLogOutDelegate != null
+							&& sinkHelper.m_OnAsyncLogOutDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -793,9 +793,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -816,12 +816,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncLogInDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncLogInDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -838,18 +838,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncLogInDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncLogInDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncLogInDelegate != null
+							&& sinkHelper.m_OnAsyncLogInDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -859,9 +859,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
@@ -882,12 +882,12 @@ namespace TaltaVia
 				{
 					Init();
 				}
-				_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = new _IRWSScriptClientEvents_SinkHelper();
+				_IRWSScriptClientEvents_SinkHelper sinkHelper = new _IRWSScriptClientEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(_IRWSScriptClientEvents_SinkHelper, out pdwCookie);
-				_IRWSScriptClientEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_IRWSScriptClientEvents_SinkHelper.m_OnAsyncDelegate = handler;
-				m_aEventSinkHelpers.Add(_IRWSScriptClientEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAsyncDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -904,18 +904,18 @@ namespace TaltaVia
 			try
 			{
 				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
-				int num = 0;
+				int index = 0;
 				if (0 < count)
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[num];
-						_IRWSScriptClientEvents_SinkHelper _IRWSScriptClientEvents_SinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
-						if (_IRWSScriptClientEvents_SinkHelper.m_OnAsyncDelegate != null
-							&& _IRWSScriptClientEvents_SinkHelper.m_OnAsyncDelegate.Equals(handler))
+						object aEventSinkHelper = m_aEventSinkHelpers[index];
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						if (sinkHelper.m_OnAsyncDelegate != null
+							&& sinkHelper.m_OnAsyncDelegate.Equals(handler))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
-							m_ConnectionPoint.Unadvise(_IRWSScriptClientEvents_SinkHelper.m_dwCookie);
+							m_aEventSinkHelpers.RemoveAt(index);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count > 1)
 							{
 								break;
@@ -925,9 +925,9 @@ namespace TaltaVia
 							m_aEventSinkHelpers = null;
 							break;
 						}
-						num++;
+						index++;
 					}
-					while (num < count);
+					while (index < count);
 				}
 			}
 			finally
