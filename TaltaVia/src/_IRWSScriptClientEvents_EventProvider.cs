@@ -98,8 +98,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						// Sinks registered for other events have this field null and are skipped.
 						// Delegate equality compares target and method, so a new delegate built
 						// from the same method and instance still matches.
@@ -179,8 +178,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncGetPropertyPartArrayDelegate != null
 							&& sinkHelper.m_OnAsyncGetPropertyPartArrayDelegate.Equals(handler))
 						{
@@ -246,8 +244,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncGetPropertyArrayDelegate != null
 							&& sinkHelper.m_OnAsyncGetPropertyArrayDelegate.Equals(handler))
 						{
@@ -312,8 +309,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncSetPropertyDelegate != null
 							&& sinkHelper.m_OnAsyncSetPropertyDelegate.Equals(handler))
 						{
@@ -379,8 +375,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncGetPropertySizeDelegate != null
 							&& sinkHelper.m_OnAsyncGetPropertySizeDelegate.Equals(handler))
 						{
@@ -446,8 +441,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncGetPropertyPartDelegate != null
 							&& sinkHelper.m_OnAsyncGetPropertyPartDelegate.Equals(handler))
 						{
@@ -512,8 +506,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncGetPropertyDelegate != null
 							&& sinkHelper.m_OnAsyncGetPropertyDelegate.Equals(handler))
 						{
@@ -578,8 +571,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncGetCommandDelegate != null
 							&& sinkHelper.m_OnAsyncGetCommandDelegate.Equals(handler))
 						{
@@ -645,8 +637,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncGetMessageStatusDelegate != null
 							&& sinkHelper.m_OnAsyncGetMessageStatusDelegate.Equals(handler))
 						{
@@ -711,8 +702,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncSendMessageDelegate != null
 							&& sinkHelper.m_OnAsyncSendMessageDelegate.Equals(handler))
 						{
@@ -777,8 +767,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncLogOutDelegate != null
 							&& sinkHelper.m_OnAsyncLogOutDelegate.Equals(handler))
 						{
@@ -843,8 +832,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncLogInDelegate != null
 							&& sinkHelper.m_OnAsyncLogInDelegate.Equals(handler))
 						{
@@ -909,8 +897,7 @@ namespace TaltaVia
 				{
 					do
 					{
-						object aEventSinkHelper = m_aEventSinkHelpers[index];
-						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)aEventSinkHelper;
+						_IRWSScriptClientEvents_SinkHelper sinkHelper = (_IRWSScriptClientEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sinkHelper.m_OnAsyncDelegate != null
 							&& sinkHelper.m_OnAsyncDelegate.Equals(handler))
 						{
