@@ -86,7 +86,6 @@ namespace TaltaVia
 			// A null handler means no one listens for this event; the call returns without doing
 			// anything, and the string is passed on unchanged, including when it is null or empty.
 			if(m_OnAsyncSetPropertyArrayDelegate != null)m_OnAsyncSetPropertyArrayDelegate(asyncID);
-			return;
 		}
 
 
@@ -98,7 +97,6 @@ namespace TaltaVia
 			// Partial-array reads, like the other property events, report only through the string
 			// argument, so any paging or size handling belongs to the registered handler.
 			if(m_OnAsyncGetPropertyPartArrayDelegate != null)m_OnAsyncGetPropertyPartArrayDelegate(asyncID);
-			return;
 		}
 
 
@@ -108,7 +106,6 @@ namespace TaltaVia
 		public void OnAsyncGetPropertyArray(string asyncID)
 		{
 			if(m_OnAsyncGetPropertyArrayDelegate != null)m_OnAsyncGetPropertyArrayDelegate(asyncID);
-			return;
 		}
 
 
@@ -118,7 +115,6 @@ namespace TaltaVia
 		public void OnAsyncSetProperty(string asyncID)
 		{
 			if(m_OnAsyncSetPropertyDelegate != null)m_OnAsyncSetPropertyDelegate(asyncID);
-			return;
 		}
 
 
@@ -128,7 +124,6 @@ namespace TaltaVia
 		public void OnAsyncGetPropertySize(string asyncID)
 		{
 			if(m_OnAsyncGetPropertySizeDelegate != null)m_OnAsyncGetPropertySizeDelegate(asyncID);
-			return;
 		}
 
 
@@ -138,7 +133,6 @@ namespace TaltaVia
 		public void OnAsyncGetPropertyPart(string asyncID)
 		{
 			if(m_OnAsyncGetPropertyPartDelegate != null)m_OnAsyncGetPropertyPartDelegate(asyncID);
-			return;
 		}
 
 
@@ -148,7 +142,6 @@ namespace TaltaVia
 		public void OnAsyncGetProperty(string asyncID)
 		{
 			if(m_OnAsyncGetPropertyDelegate != null)m_OnAsyncGetPropertyDelegate(asyncID);
-			return;
 		}
 
 
@@ -160,7 +153,6 @@ namespace TaltaVia
 			// Commands from the remote client are passed through as a single string; this helper
 			// neither parses nor validates them.
 			if(m_OnAsyncGetCommandDelegate != null)m_OnAsyncGetCommandDelegate(asyncID);
-			return;
 		}
 
 
@@ -170,7 +162,6 @@ namespace TaltaVia
 		public void OnAsyncGetMessageStatus(string asyncID)
 		{
 			if(m_OnAsyncGetMessageStatusDelegate != null)m_OnAsyncGetMessageStatusDelegate(asyncID);
-			return;
 		}
 
 
@@ -182,7 +173,6 @@ namespace TaltaVia
 			// Delivery of the send result depends only on this field; replacing the delegate swaps
 			// the single receiver instead of adding another.
 			if(m_OnAsyncSendMessageDelegate != null)m_OnAsyncSendMessageDelegate(asyncID);
-			return;
 		}
 
 
@@ -193,7 +183,6 @@ namespace TaltaVia
 		{
 			// Same rule as log-in: with no handler set, the sign-out notification is discarded.
 			if(m_OnAsyncLogOutDelegate != null)m_OnAsyncLogOutDelegate(asyncID);
-			return;
 		}
 
 
@@ -205,7 +194,6 @@ namespace TaltaVia
 			// Log-in results come through here only when a log-in handler is set; a missing
 			// handler means the notification is lost, with no retry or queue.
 			if(m_OnAsyncLogInDelegate != null)m_OnAsyncLogInDelegate(asyncID);
-			return;
 		}
 
 
@@ -218,7 +206,6 @@ namespace TaltaVia
 			// another thread between the two reads could still raise a null reference; copy it to
 			// a local first if handlers can change while events arrive.
 			if(m_OnAsyncDelegate != null)m_OnAsyncDelegate(asyncID);
-			return;
 		}
 
 

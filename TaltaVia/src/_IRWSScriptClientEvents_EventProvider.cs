@@ -930,7 +930,6 @@ namespace TaltaVia
 		public _IRWSScriptClientEvents_EventProvider(object connectionPointContainer)
 		{
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)connectionPointContainer;
-			return;
 		}
 
 		public void Dispose()
