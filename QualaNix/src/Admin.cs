@@ -166,7 +166,7 @@ namespace QualaNix
 			{
 				// Any failure is reported as code 5. The original exception's message goes to
 				// LastErrorInfoExt, and the exception is only rethrown when UseException is true.
-				ThrowRWSException(5, e);									
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);									
 			}
 		}
 
@@ -272,7 +272,7 @@ namespace QualaNix
 				}
 				catch (Exception e)			
 				{
-					ThrowRWSException(5, e);									
+					ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);									
 				}
 				// Reached only when UseException is false and an error was recorded.
 				return "";
@@ -311,7 +311,7 @@ namespace QualaNix
 				}
 				catch (Exception e)			
 				{
-					ThrowRWSException(5, e);									
+					ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);									
 				}
 			}
 		}
@@ -358,7 +358,7 @@ namespace QualaNix
                 }
                 catch (Exception e)
                 {
-                    ThrowRWSException(5, e);
+                    ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
                 }
                 // Reached only when UseException is false and an error was recorded.
                 return false;
@@ -398,7 +398,7 @@ namespace QualaNix
                 }
                 catch (Exception e)
                 {
-                    ThrowRWSException(5, e);
+                    ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
                 }
             }
         }
@@ -463,7 +463,7 @@ namespace QualaNix
 				}
 				catch (Exception e)
 				{
-					ThrowRWSException(5, e);
+					ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 					return null;
 				}
 			}
@@ -487,7 +487,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -506,7 +506,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}		
 		}
@@ -525,7 +525,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}		
 		}
@@ -545,7 +545,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -564,7 +564,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -591,7 +591,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -613,7 +613,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -633,7 +633,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -652,7 +652,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -675,7 +675,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -703,7 +703,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -723,7 +723,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -742,7 +742,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -765,7 +765,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -802,7 +802,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -822,7 +822,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -841,7 +841,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -861,7 +861,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -880,7 +880,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}
@@ -903,7 +903,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				ThrowRWSException(5, e);
+				ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return null;
 			}
 		}

@@ -545,7 +545,7 @@ namespace QualaNix
 			{
 				// Failures are reported with code 5. The null below is returned only if that call
 				// comes back without throwing.
-				m_Admin.ThrowRWSException(5, E);
+				m_Admin.ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, E);
 			}
 			return null;
 		}
@@ -666,7 +666,7 @@ namespace QualaNix
 			}
 			catch(Exception E)
 			{
-				m_Admin.ThrowRWSException(5, E);
+				m_Admin.ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, E);
 			}
 			return null;
 		}

@@ -596,7 +596,7 @@ namespace QualaNix
 			} 
 			catch (Exception e) 
 			{
-				this.m_GroupCommands.GetGroup().GetAdmin().ThrowRWSException(5, e);
+				this.m_GroupCommands.GetGroup().GetAdmin().ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return "";
 			} 
 			finally
@@ -638,7 +638,7 @@ namespace QualaNix
 			} 
 			catch (Exception e) 
 			{
-				this.m_GroupCommands.GetGroup().GetAdmin().ThrowRWSException(5, e);
+				this.m_GroupCommands.GetGroup().GetAdmin().ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return false;
 			}
 			finally

@@ -207,7 +207,7 @@ namespace QualaNix
 			}
 			catch (Exception e)
 			{
-				m_GroupProperties.GetGroup().GetAdmin().ThrowRWSException(5, e);
+				m_GroupProperties.GetGroup().GetAdmin().ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 				return false;
 			}
 		}

@@ -132,8 +132,8 @@ namespace QualaNix
 		/// </summary>
 		internal void Fail(Admin admin, Exception e)
 		{
-			m_Error = new Error(5, RWSErrCodes.GetDefaultInfoString(5), e.Message);
-			admin.ThrowRWSException(5, e);
+			m_Error = new Error(RWSErrCodes.ERR_NETEXCEPTION, RWSErrCodes.GetDefaultInfoString(RWSErrCodes.ERR_NETEXCEPTION), e.Message);
+			admin.ThrowRWSException(RWSErrCodes.ERR_NETEXCEPTION, e);
 		}
 
 		internal static OleDbConnection Open(string stDatabase)
