@@ -415,7 +415,7 @@ namespace QualaNix
 		internal bool ThrowRWSException(int iException, Exception e)
 		{
 			m_iLastError	=	iException;
-			m_stLastError	=	RWSErrCodes.GetDefaultInfoString((int)iException);
+			m_stLastError	=	RWSErrCodes.GetDefaultInfoString(iException);
 			if (e != null)
 				m_stLastErrorExt	=	e.Message;
 			else
@@ -429,7 +429,7 @@ namespace QualaNix
 		internal bool ThrowRWSException(int iException)
 		{
 			m_iLastError		=	iException;
-			m_stLastError		=	RWSErrCodes.GetDefaultInfoString((int)iException);
+			m_stLastError		=	RWSErrCodes.GetDefaultInfoString(iException);
 			m_stLastErrorExt	=	"";
 			// This overload builds the exception from the code alone, so LastErrorInfoExt is
 			// always empty afterwards.
@@ -480,7 +480,7 @@ namespace QualaNix
 				Groups objGroups	=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup		=	(Group)objGroups[stGroupName];
+				Group objGroup		=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup;
@@ -499,7 +499,7 @@ namespace QualaNix
 				Groups objGroups	=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup		=	(Group)objGroups[stGroupName];
+				Group objGroup		=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GetUsers();
@@ -518,7 +518,7 @@ namespace QualaNix
 				Groups objGroups	=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup		=	(Group)objGroups[stGroupName];
+				Group objGroup		=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GetUser(stUserName);
@@ -538,7 +538,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupMessages;
@@ -557,7 +557,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupMessages[stGroupMessage];
@@ -580,7 +580,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				GroupMessage objGroupMessage	=	null;
 				if (objGroup == null)
 					return null;
@@ -603,7 +603,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				GroupMessage objGroupMessage=	objGroup.GroupMessages[stMessageName];
@@ -626,7 +626,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupCommands;
@@ -645,7 +645,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupCommands[stGroupCommand];
@@ -664,7 +664,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				GroupCommand objGroupCommand	=	null;
 				if (objGroup == null)
 					return null;
@@ -690,7 +690,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				GroupCommand objGroupCommand	=	null;
 				if (objGroup == null)
 					return null;
@@ -716,7 +716,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupProperties;
@@ -735,7 +735,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupProperties[stGroupProperty];
@@ -754,7 +754,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null) 
                     return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				GroupProperty objGroupProperty	=	null;
 				if (objGroup == null)
 					return null;
@@ -781,7 +781,7 @@ namespace QualaNix
 				Groups objGroups					=	new Groups(this);
 				if (objGroups == null) 
                     return null;
-				Group objGroup						=	(Group)objGroups[stGroupName];
+				Group objGroup						=	objGroups[stGroupName];
 				GroupProperty objGroupProperty		=	null;
 				Properties objProperties			=	null;
 				Property objProperty				=	null;
@@ -815,7 +815,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;					
 				return objGroup.GroupTriggers;
@@ -834,7 +834,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupTriggers[stTriggerId];
@@ -854,7 +854,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;					
 				return objGroup.GroupLogs;
@@ -873,7 +873,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				if (objGroup == null)
 					return null;
 				return objGroup.GroupLogs[stGroupLog];
@@ -892,7 +892,7 @@ namespace QualaNix
 				Groups objGroups			=	new Groups(this);
 				if (objGroups == null)
 					return null;
-				Group objGroup				=	(Group)objGroups[stGroupName];
+				Group objGroup				=	objGroups[stGroupName];
 				GroupLog objGroupLog		=	null;
 				if (objGroup == null)
 					return null;

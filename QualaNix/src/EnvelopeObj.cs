@@ -89,26 +89,26 @@ namespace QualaNix
 								
 							case EnvelopeType.STRING: // String
 								uUtils.Base64Decode(reader.Value, ref stData);
-								m_data = (String)stData;
+								m_data = stData;
 								break;
 								
 							case EnvelopeType.BOOLEAN: // Bool
 								// Only "1" counts as true. Any other text becomes false.
-								m_data = (((bool)((reader.Value.Trim()=="1")?true:false)));
+								m_data = ((reader.Value.Trim()=="1")?true:false);
 								break;
 								
 							case EnvelopeType.BYTE: // Byte
-								m_data = (byte)(Convert.ToByte(reader.Value));
+								m_data = Convert.ToByte(reader.Value);
 								break;
 							
 							case EnvelopeType.CHAR: // Char
-								m_data = (char)(Convert.ToChar(reader.Value));
+								m_data = Convert.ToChar(reader.Value);
 								break;
 							
 							case EnvelopeType.DATETIME: // DateTime
 								// The text is a tick count. For example, 630822816000000000 gives
 								// midnight on 1 January 2000.
-								m_data = (DateTime)(new DateTime(Convert.ToInt64(reader.Value)));
+								m_data = new DateTime(Convert.ToInt64(reader.Value));
 								break;
 
 							case EnvelopeType.FLOAT: // Float
@@ -119,32 +119,32 @@ namespace QualaNix
 								break;
 								
 							case EnvelopeType.DOUBLE: // Double
-								m_data = (double)Convert.ToDouble(reader.Value);
+								m_data = Convert.ToDouble(reader.Value);
 								break;
 								
 							case EnvelopeType.CURRENCY: // Currency
-								m_data = (decimal)Convert.ToDecimal(reader.Value);
+								m_data = Convert.ToDecimal(reader.Value);
 								break;
 								
 							case EnvelopeType.INT: // Int
-								m_data = (int)Convert.ToInt32(reader.Value);
+								m_data = Convert.ToInt32(reader.Value);
 								break;
 								
 							case EnvelopeType.UINT: // UInt
-								m_data = (uint)Convert.ToUInt32(reader.Value);
+								m_data = Convert.ToUInt32(reader.Value);
 								break;
 								
 							case EnvelopeType.LONG: // Long
-								m_data = (long)Convert.ToInt64(reader.Value);
+								m_data = Convert.ToInt64(reader.Value);
 								break;
 
 							case EnvelopeType.ULONG: // ULong
-								m_data = (ulong)Convert.ToUInt64(reader.Value);
+								m_data = Convert.ToUInt64(reader.Value);
 								break;
 
 							case EnvelopeType.BYTEARRAY: // ByteArray
 								uUtils.Base64DecodeArray(reader.Value, ref arrData);
-								m_data = (byte[])arrData;
+								m_data = arrData;
 								break;
 								
 							default:
@@ -419,7 +419,7 @@ namespace QualaNix
 				{
 					// Convert.ToDecimal is used instead of unboxing, so a stored value of another
 					// numeric kind still converts.
-					return (decimal)Convert.ToDecimal(m_data);
+					return Convert.ToDecimal(m_data);
 				}
 
 				return 0;

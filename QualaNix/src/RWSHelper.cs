@@ -56,7 +56,7 @@ namespace QualaNix
 				AccessConnection1.Close();
 			}
 			AccessConnection1 = null;
-			ds= (CydaRel.RWSGroupsDataSet.GroupsDataTable)_ds.Groups;
+			ds= _ds.Groups;
 			ds.CaseSensitive = false;
 			if (ds.Count<1)
 				return null;
