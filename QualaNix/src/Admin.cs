@@ -138,22 +138,22 @@ namespace QualaNix
 				}	
 
 				// DateKey
-				XmlNode xmlnodePrivKey		=	null;
-				xmlnodePrivKey				=	xmlnodeConfig.SelectSingleNode("add[@key='ServiceRwsDateKey']");
-				if (xmlnodePrivKey == null)
+				XmlNode xmlnodeDateKey		=	null;
+				xmlnodeDateKey				=	xmlnodeConfig.SelectSingleNode("add[@key='ServiceRwsDateKey']");
+				if (xmlnodeDateKey == null)
 				{
-					XmlElement xmlelemPrivKey	=	xmldoc.CreateElement("add");
-                    xmlelemPrivKey.SetAttribute("key", "ServiceRwsDateKey");
+					XmlElement xmlelemDateKey	=	xmldoc.CreateElement("add");
+                    xmlelemDateKey.SetAttribute("key", "ServiceRwsDateKey");
                     // A new entry gets the current culture's default date format, so what this
                     // text looks like depends on the machine's regional settings.
-                    xmlelemPrivKey.SetAttribute("value", DateTime.Now.ToString());
-					xmlnodeConfig.AppendChild(xmlelemPrivKey);
+                    xmlelemDateKey.SetAttribute("value", DateTime.Now.ToString());
+					xmlnodeConfig.AppendChild(xmlelemDateKey);
 				}
 				else
 				{
 					// An existing entry gets the fixed pattern, for example "2024-03-05 14:07:09";
 					// GetGenKeyDateTime reads it back with DateTime.Parse.
-					xmlnodePrivKey.Attributes["value"].Value	=	DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+					xmlnodeDateKey.Attributes["value"].Value	=	DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 				}	
 				
 				xmldoc.Save(stServicePath + "\\Web.config");
