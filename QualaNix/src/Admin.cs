@@ -38,7 +38,7 @@ namespace QualaNix
 		}
 
 		/// <summary>
-		/// Only reports membership. None of the members shown here check it before writing to the
+		/// Only reports membership. None of this class's members check it before writing to the
 		/// registry or to Web.config.
 		/// </summary>
 		public bool IsAdmin
@@ -438,7 +438,7 @@ namespace QualaNix
 		}
 
 		/// <summary>
-		/// Clears all three last-error fields. None of the accessors shown here call it, so an
+		/// Clears all three last-error fields. No member calls it, so an
 		/// earlier error stays visible after later calls succeed.
 		/// </summary>
 		internal void SetOK()
