@@ -1227,7 +1227,7 @@ namespace CydaRel
 			}
 
 			// isread goes into the reply as 1 or 0.
-			oenv.getmsgstatusa.AddgetmsgstatusaRow(isread?(int)1:(int)0, answer, oenv.result.AddresultRow(logger_res.Code, logger_res.Info, logger_res.InfoExt));
+			oenv.getmsgstatusa.AddgetmsgstatusaRow(isread?1:0, answer, oenv.result.AddresultRow(logger_res.Code, logger_res.Info, logger_res.InfoExt));
 			StringWriter sos			= new StringWriter();
 			oenv.WriteXml(new XmlTextWriter(sos));
 

@@ -1286,7 +1286,7 @@ namespace CydaRel
 						}
 						else
 						{
-							Answer = (string)messageRow.Answer;
+							Answer = messageRow.Answer;
 						}
 					}
 				}
@@ -2403,7 +2403,7 @@ namespace CydaRel
 		{
 			try
 			{
-				_crypt.Base64EncodeArray((object)InAr, out OutString);
+				_crypt.Base64EncodeArray(InAr, out OutString);
 				return new RWSReturn( _service );
 			}
 			catch (System.Exception )
