@@ -99,7 +99,7 @@ namespace CydaRel
 			}
 			catch(Exception e)
 			{
-				res = new RWSReturn(this, 3, lang, e.ToString());
+				res = new RWSReturn(this, RWSErrors.INVALIDPARAMS, lang, e.ToString());
 			}
 
 			// The reply is built even after a failure, with empty content. GetKey and GetPublish
@@ -139,7 +139,7 @@ namespace CydaRel
 			}
 			catch(Exception e)
 			{
-				res = new RWSReturn(this, 3, lang, e.ToString());
+				res = new RWSReturn(this, RWSErrors.INVALIDPARAMS, lang, e.ToString());
 			}
 
 			rws_env_v1 oenv					= new rws_env_v1();
@@ -171,7 +171,7 @@ namespace CydaRel
 				// The whole parameter package arrives RSA-encrypted. On a decrypt error, res
 				// carries that code and nothing is parsed.
 				res = rws.RSADecrypt(EncParameters, ref sDec);
-				if(res.Code == 0)
+				if(res.Code == RWSErrors.NO)
 				{ // decrypt was OK
 					rws_env_v1 env			= new rws_env_v1();
 					StringReader sr			= new StringReader(sDec);
@@ -203,7 +203,7 @@ namespace CydaRel
 			}
 			catch(Exception e)
 			{
-				res = new RWSReturn(this, 3, e.ToString());
+				res = new RWSReturn(this, RWSErrors.INVALIDPARAMS, e.ToString());
 			}
 
 			rws_env_v1 oenv					= new rws_env_v1();
@@ -223,7 +223,7 @@ namespace CydaRel
 			{ // Enc Part
 				// Result codes 3, 4 and 101 keep the reply in plain text even when the client sent
 				// a session key. 3 is also the code the catch above sets.
-				if ((res.Code != 4) && (res.Code != 101) && (res.Code != 3))
+				if ((res.Code != RWSErrCodes.ERR_PUBKEY) && (res.Code != RWSErrCodes.ERR_GROUP_NEEDENCRYPT) && (res.Code != RWSErrors.INVALIDPARAMS))
 				{ // try to encrypt string
 					string EncResult= "";
 
@@ -340,7 +340,7 @@ namespace CydaRel
 			}
 			catch(Exception e)
 			{
-				logger_res = new RWSReturn(this, 3, e.ToString());
+				logger_res = new RWSReturn(this, RWSErrors.INVALIDPARAMS, e.ToString());
 			}
 
 			rws_env_v1 oenv					= new rws_env_v1();
@@ -991,7 +991,7 @@ namespace CydaRel
 							{ // error in package
 								// An unreadable plain package is reported here with code 401
 								// rather than INVALIDPARAMS.
-								logger_res = new RWSReturn(this, 401, "en");
+								logger_res = new RWSReturn(this, RWSErrCodes.ERR_MESSAGE_BAD, "en");
 							} // error in package
 						} // no parameter package
 
@@ -1165,7 +1165,7 @@ namespace CydaRel
 							{ // error in package
 								// An unreadable plain package is reported with code 401, as in
 								// SendMessage.
-								logger_res = new RWSReturn(this, 401, "en");
+								logger_res = new RWSReturn(this, RWSErrCodes.ERR_MESSAGE_BAD, "en");
 							} // error in package
 						} // no parameter package
 
@@ -1343,7 +1343,7 @@ namespace CydaRel
 							catch(Exception)
 							{ // error in package
 								// An unreadable plain package is reported with code 501 here.
-								logger_res = new RWSReturn(this, 501, "en");
+								logger_res = new RWSReturn(this, RWSErrCodes.ERR_COMMAND_BAD, "en");
 							} // error in package
 						} // no parameter package
 

@@ -1787,7 +1787,7 @@ namespace CydaRel
 				bool bOnError = false;
 
 				RWSReturn result = _IsUseLog(groupRow, ObjectType, Object, ref bOnlyErrors, ref logExpired, ref bOnError);
-				if (result.Code != 0)
+				if (result.Code != ErrorWrapper.OK_CODE)
 				{
 					return result;
 				}

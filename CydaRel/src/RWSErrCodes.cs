@@ -125,79 +125,77 @@ namespace CydaRel
         /// <returns>Error code decsription</returns>
         static public string GetDefaultInfoString(int Code)
         {
-            // The cases match on literal numbers rather than on the constants above, so changing a
-            // constant's value leaves its text attached to the old number. Each new constant also
-            // needs its own case here, or it falls through to the generic text. Each text ends
-            // with the constant's name in parentheses, which is what tells apart codes whose
-            // wording is alike.
+            // Each new constant needs its own case here, or it falls through to the generic text.
+            // Each text ends with the constant's name in parentheses, which is what tells apart
+            // codes whose wording is alike.
             switch (Code)
             {
                 // Code 0 is the only one whose text carries no constant name, because it reports
                 // success rather than an error.
-                case 0:
+                case ERR_OK:
                     return "OK";
-                case 1:
+                case ERR_UNKNOWN:
                     return "Unknown error (ERR_UNKNOWN)";
-                case 2:
+                case ERR_INTERNAL:
                     return "Internal error (ERR_INTERNAL)";
-                case 3:
+                case ERR_CALL_METHOD:
                     return "Error of function calling (ERR_CALL_METHOD)";
-                case 4:
+                case ERR_PUBKEY:
                     return "Error of public key (ERR_PUBKEY)";
-                case 5:
+                case ERR_NETEXCEPTION:
                     return ".Net Exception (ERR_NETEXCEPTION)";
-                case 6:
+                case ERR_OUTOFRANGE:
                     return "Out of range (ERR_OUTOFRANGE)";
-                case 7:
+                case ERR_OBJECT_UNKNOWN:
                     return "Unknown pointer to object (ERR_OBJECT_UNKNOWN)";
-                case 8:
+                case ERR_ACCESS_NOANONYMOUS:
                     return "Object is not accessible for anonymous users (ERR_ACCESS_NOANONYMOUS)";
                 // Trial expiry sits at 70, apart from both the general codes 0–8 and the group
                 // codes from 100, so it cannot be mistaken for either range.
-                case 70:
+                case ERR_TRIAL_EXPIRED:
                     return "Trial period expired (ERR_TRIAL_EXPIRED)";
-                case 100:
+                case ERR_GROUP_UNKNOWN:
                     return "Unknown group (ERR_GROUP_UNKNOWN)";
-                case 101:
+                case ERR_GROUP_NEEDENCRYPT:
                     return "Need encrypt (ERR_GROUP_NEEDENCRYPT)";
-                case 102:
+                case ERR_CRYPTERROR:
                     return "Crypto error (ERR_CRYPTERROR)";
                 // The message-in-group codes 120 and 121 belong to the group range 100–199,
                 // separate from the standalone message codes at 400.
-                case 120:
+                case ERR_GROUP_MESSAGE_ALWAYS_EXIST:
                     return "Message always exist (ERR_GROUP_MESSAGE_ALWAYS_EXIST)";
-                case 121:
+                case ERR_GROUP_MESSAGE_UNKNOWN:
                     return "Unknown message (ERR_GROUP_MESSAGE_UNKNOWN)";
                 // The text for 200 mentions a group as well as a user, so callers may see it for
                 // either kind of target, even though the constant's own summary speaks only of a
                 // user.
-                case 200:
+                case ERR_USER_UNKNOWN:
                     return "Unknown user or group (ERR_USER_UNKNOWN)";
-                case 201:
+                case ERR_USER_ALWAYS_LOGIN:
                     return "User always call LogIn (ERR_USER_ALWAYS_LOGIN)";
-                case 202:
+                case ERR_USER_NEWPASSWORD:
                     return "Error in new user password (ERR_USER_NEWPASSWORD)";
-                case 203:
+                case ERR_USER_NOT_LOGIN:
                     return "User no logged (ERR_USER_NOT_LOGIN)";
-                case 204:
+                case ERR_USER_ALWAYS_EXIST:
                     return "User exist (ERR_USER_ALWAYS_EXIST)";
-                case 300:
+                case ERR_SESSION_UNKNOWN:
                     return "Unknown session error (ERR_SESSION_UNKNOWN)";
                 // This has the same wording as 121. Only the name in parentheses shows whether the
                 // error concerns a message inside a group or the message itself.
-                case 400:
+                case ERR_MESSAGE_UNKNOWN:
                     return "Unknown message (ERR_MESSAGE_UNKNOWN)";
-                case 401:
+                case ERR_MESSAGE_BAD:
                     return "Bad message body (ERR_MESSAGE_BAD)";
-                case 500:
+                case ERR_COMMAND_UNKNOWN:
                     return "Unknown command (ERR_COMMAND_UNKNOWN)";
-                case 501:
+                case ERR_COMMAND_BAD:
                     return "Bad command body (ERR_COMMAND_BAD)";
-                case 600:
+                case ERR_PROPERTY_UNKNOWN:
                     return "Unknown property (ERR_PROPERTY_UNKNOWN)";
-                case 601:
+                case ERR_PROPERTY_BAD:
                     return "Bad property body (ERR_PROPERTY_BAD)";
-                case 602:
+                case ERR_PROPERTY_ACCESS:
                     return "Reject access to the property (ERR_PROPERTY_ACCESS)";
             }
             // Any code outside the listed set, including negative values and values the service
