@@ -60,9 +60,9 @@ namespace CydaRel
             this.eng_js.RevokeCache();
             this.eng_js.Name = "JScript";
             this.eng_js.SetOption("HostName", "J.NET Script Host");
-            Microsoft.Vsa.IVsaCodeItem item2 = this.eng_js.Items.CreateItem(this.entryPointName, Microsoft.Vsa.VsaItemType.Code, Microsoft.Vsa.VsaItemFlag.None) as Microsoft.Vsa.IVsaCodeItem;
+            Microsoft.Vsa.IVsaCodeItem jsItem = this.eng_js.Items.CreateItem(this.entryPointName, Microsoft.Vsa.VsaItemType.Code, Microsoft.Vsa.VsaItemFlag.None) as Microsoft.Vsa.IVsaCodeItem;
             this.ParseScriptJS(this.eng_js, this.source);
-            return item2;
+            return jsItem;
         }
 
         /// <summary>
@@ -73,9 +73,9 @@ namespace CydaRel
         /// </summary>
         private string GetEntryPoint(CodeCompileUnit unit)
         {
-            foreach (CodeNamespace namespace2 in unit.Namespaces)
+            foreach (CodeNamespace codeNamespace in unit.Namespaces)
             {
-                foreach (CodeTypeDeclaration declaration in namespace2.Types)
+                foreach (CodeTypeDeclaration declaration in codeNamespace.Types)
                 {
                     if (declaration.IsClass)
                     {
@@ -86,7 +86,7 @@ namespace CydaRel
                                 CodeMemberMethod method = member as CodeMemberMethod;
                                 if ((method.Attributes & MemberAttributes.ScopeMask) == MemberAttributes.Static)
                                 {
-                                    return (namespace2.Name + "." + declaration.Name);
+                                    return (codeNamespace.Name + "." + declaration.Name);
                                 }
                             }
                         }
@@ -104,35 +104,35 @@ namespace CydaRel
         /// </summary>
         private void ParseScriptJS(Microsoft.JScript.Vsa.VsaEngine eng, string source)
         {
-            StringCollection strings = new StringCollection();
+            StringCollection referenceNames = new StringCollection();
             // Existing reference names are lowercased so that a listed reference is skipped when
             // its name matches one case-insensitively.
             foreach (Microsoft.Vsa.IVsaItem item in this.eng_js.Items)
             {
                 if (item.ItemType == Microsoft.Vsa.VsaItemType.Reference)
                 {
-                    strings.Add(item.Name.ToLower());
+                    referenceNames.Add(item.Name.ToLower());
                 }
             }
             XmlDocument document = new XmlDocument();
             // External resources referenced by the document are not fetched.
             document.XmlResolver = null;
             document.LoadXml(source);
-            XmlNodeList elementsByTagName = document.GetElementsByTagName("references");
-            XmlNodeList list2 = document.GetElementsByTagName("script");
-            foreach (XmlNode node in elementsByTagName[0].ChildNodes)
+            XmlNodeList references = document.GetElementsByTagName("references");
+            XmlNodeList scripts = document.GetElementsByTagName("script");
+            foreach (XmlNode node in references[0].ChildNodes)
             {
-                string str = node.Attributes["name"].Value;
-                string str2 = node.Attributes["assembly"].Value;
+                string refName = node.Attributes["name"].Value;
+                string assemblyName = node.Attributes["assembly"].Value;
                 // A failure creating a single reference is ignored, and the loop continues with
                 // the next one.
                 try
                 {
-                    if (!strings.Contains(str.ToLower()))
+                    if (!referenceNames.Contains(refName.ToLower()))
                     {
-                        Microsoft.Vsa.IVsaReferenceItem item1 = this.eng_js.Items.CreateItem(str, Microsoft.Vsa.VsaItemType.Reference, Microsoft.Vsa.VsaItemFlag.None) as Microsoft.Vsa.IVsaReferenceItem;
-                        item1.Name = str;
-                        item1.AssemblyName = str2;
+                        Microsoft.Vsa.IVsaReferenceItem reference = this.eng_js.Items.CreateItem(refName, Microsoft.Vsa.VsaItemType.Reference, Microsoft.Vsa.VsaItemFlag.None) as Microsoft.Vsa.IVsaReferenceItem;
+                        reference.Name = refName;
+                        reference.AssemblyName = assemblyName;
                     }
                 }
                 catch (Exception)
@@ -142,7 +142,7 @@ namespace CydaRel
             Microsoft.Vsa.IVsaCodeItem codeItem = this.eng_js.Items[this.entryPointName] as Microsoft.Vsa.IVsaCodeItem;
             // The first child must be a CDATA section. Any other node makes the cast null, and
             // InnerText then throws.
-            codeItem.SourceText = (list2[0].FirstChild as XmlCDataSection).InnerText;
+            codeItem.SourceText = (scripts[0].FirstChild as XmlCDataSection).InnerText;
             eng.GenerateDebugInfo = false;
         }
 
@@ -151,30 +151,30 @@ namespace CydaRel
         /// </summary>
         private void ParseScriptVB(Microsoft.VisualBasic.Vsa.VsaEngine eng, string source)
         {
-            StringCollection strings = new StringCollection();
+            StringCollection referenceNames = new StringCollection();
             foreach (Microsoft.Vsa.IVsaItem item in this.eng_vb.Items)
             {
                 if (item.ItemType == Microsoft.Vsa.VsaItemType.Reference)
                 {
-                    strings.Add(item.Name.ToLower());
+                    referenceNames.Add(item.Name.ToLower());
                 }
             }
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
             document.LoadXml(source);
-            XmlNodeList elementsByTagName = document.GetElementsByTagName("references");
-            XmlNodeList list2 = document.GetElementsByTagName("script");
-            foreach (XmlNode node in elementsByTagName[0].ChildNodes)
+            XmlNodeList references = document.GetElementsByTagName("references");
+            XmlNodeList scripts = document.GetElementsByTagName("script");
+            foreach (XmlNode node in references[0].ChildNodes)
             {
-                string str = node.Attributes["name"].Value;
-                string str2 = node.Attributes["assembly"].Value;
+                string refName = node.Attributes["name"].Value;
+                string assemblyName = node.Attributes["assembly"].Value;
                 try
                 {
-                    if (!strings.Contains(str.ToLower()))
+                    if (!referenceNames.Contains(refName.ToLower()))
                     {
-                        Microsoft.Vsa.IVsaReferenceItem item1 = this.eng_vb.Items.CreateItem(str, Microsoft.Vsa.VsaItemType.Reference, Microsoft.Vsa.VsaItemFlag.None) as Microsoft.Vsa.IVsaReferenceItem;
-                        item1.Name = str;
-                        item1.AssemblyName = str2;
+                        Microsoft.Vsa.IVsaReferenceItem reference = this.eng_vb.Items.CreateItem(refName, Microsoft.Vsa.VsaItemType.Reference, Microsoft.Vsa.VsaItemFlag.None) as Microsoft.Vsa.IVsaReferenceItem;
+                        reference.Name = refName;
+                        reference.AssemblyName = assemblyName;
                     }
                 }
                 catch (Exception)
@@ -182,7 +182,7 @@ namespace CydaRel
                 }
             }
             Microsoft.Vsa.IVsaCodeItem codeItem = eng.Items[this.entryPointName] as Microsoft.Vsa.IVsaCodeItem;
-            codeItem.SourceText = (list2[0].FirstChild as XmlCDataSection).InnerText;
+            codeItem.SourceText = (scripts[0].FirstChild as XmlCDataSection).InnerText;
             this.eng_vb.GenerateDebugInfo = false;
         }
 
@@ -221,9 +221,9 @@ namespace CydaRel
                         {
                             this.eng_js.Compile();
                             this.eng_js.Run();
-                            Type type2 = this.eng_js.Assembly.GetType(entryPoint, true, true);
-                            type2.GetMethods();
-                            type2.GetMethod(this.entryPointName).Invoke(null, Params);
+                            Type type = this.eng_js.Assembly.GetType(entryPoint, true, true);
+                            type.GetMethods();
+                            type.GetMethod(this.entryPointName).Invoke(null, Params);
                             this.eng_js.Close();
                         }
                     }
