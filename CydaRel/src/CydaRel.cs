@@ -657,11 +657,11 @@ namespace CydaRel
 							content = irow.content.TrimEnd();
 							if (content.Length > 0)
 							{
-								byte[] xx = new byte[0];
-								RWSReturn b64_res = rws.Base64DecodeArray(content, ref xx);
+								byte[] decoded = new byte[0];
+								RWSReturn b64_res = rws.Base64DecodeArray(content, ref decoded);
 					
 								if (b64_res.Code == RWSErrors.NO)
-									PropArray = xx;
+									PropArray = decoded;
 								else
 									logger_res = b64_res;
 							}
@@ -1001,13 +1001,13 @@ namespace CydaRel
 							//Base64 Decoding
 							if (irow.content.Length > 0)
 							{
-								string enc_s = "";
+								string dec_s = "";
 								// content is Base64-decoded in place. If decoding fails, the text
 								// as received is sent on unchanged.
-								RWSReturn b64_res = rws.Base64Decode(irow.content, ref enc_s);
+								RWSReturn b64_res = rws.Base64Decode(irow.content, ref dec_s);
 					
 								if (b64_res.Code == RWSErrors.NO)
-									irow.content = enc_s;
+									irow.content = dec_s;
 							}
 
 							// id receives the message ID from the send. It stays empty on failure

@@ -1085,9 +1085,9 @@ namespace CydaRel
 
 						if (messagesRow.MaxCountOfUser <= iCount)
 						{
-							string string1 = "Select * from msg_" + messagesRow.Name.TrimEnd() + " where UserName = ? order by Received desc";
+							string selectText = "Select * from msg_" + messagesRow.Name.TrimEnd() + " where UserName = ? order by Received desc";
 
-							OleDbDataAdapter dbAdapter = new OleDbDataAdapter(string1, conn);
+							OleDbDataAdapter dbAdapter = new OleDbDataAdapter(selectText, conn);
 							dbAdapter.SelectCommand.Parameters.Add(new OleDbParameter("?", UserSession.UserName));
 							RWSDataSet dataSet = new RWSDataSet();
 							OleDbCommandBuilder builder = new OleDbCommandBuilder(dbAdapter); // use it for update !!!
@@ -1254,9 +1254,9 @@ namespace CydaRel
 					conn.ChangeDatabase(groupRow.Name.TrimEnd());
 
 					// Gettingbefore status message
-					string string1 = "Select * from msg_" + messagesRow.Name.TrimEnd() + " where ID = ? and UserName = ?";
+					string selectText = "Select * from msg_" + messagesRow.Name.TrimEnd() + " where ID = ? and UserName = ?";
 
-					OleDbDataAdapter dbAdapter = new OleDbDataAdapter(string1, conn);
+					OleDbDataAdapter dbAdapter = new OleDbDataAdapter(selectText, conn);
 					dbAdapter.SelectCommand.Parameters.Add(new OleDbParameter("?", MessageID == null ? "" : MessageID));
 					dbAdapter.SelectCommand.Parameters.Add(new OleDbParameter("?", UserSession.UserName));
 					RWSDataSet dataSet = new RWSDataSet();
@@ -1782,17 +1782,17 @@ namespace CydaRel
 
 				RWSGroupsDataSet.GroupsRow groupRow = rows[0];
 
-				bool bOnlyErrors = false;
+				bool bUseLog = false;
 				int logExpired = -1;
 				bool bOnError = false;
 
-				RWSReturn result = _IsUseLog(groupRow, ObjectType, Object, ref bOnlyErrors, ref logExpired, ref bOnError);
+				RWSReturn result = _IsUseLog(groupRow, ObjectType, Object, ref bUseLog, ref logExpired, ref bOnError);
 				if (result.Code != ErrorWrapper.OK_CODE)
 				{
 					return result;
 				}
 
-				if (bOnlyErrors == true)
+				if (bUseLog == true)
 				{
 					if ((!bOnError) || (LogCode != ErrorWrapper.OK_CODE))
 					{
@@ -1846,11 +1846,11 @@ namespace CydaRel
 		/// <param name="GroupRow">Group Row</param>
 		/// <param name="ObjectType">Object Type</param>
 		/// <param name="Object">Check from string values</param>
-		/// <param name="bres">Out - */- True if use log and false if not</param>
+		/// <param name="bUseLog">Out - */- True if use log and false if not</param>
 		/// <param name="expired">Out - * - Log expired in seconds if param set</param>
 		/// <param name="onerror">Out - * - Log on error. Write new log only on Error Messages.</param>
 		/// <returns>Return Object</returns>
-		private RWSReturn _IsUseLog(RWSGroupsDataSet.GroupsRow GroupRow, int ObjectType, string Object, ref bool bres, ref int expired, ref bool onerror)
+		private RWSReturn _IsUseLog(RWSGroupsDataSet.GroupsRow GroupRow, int ObjectType, string Object, ref bool bUseLog, ref int expired, ref bool onerror)
 		{
 			try
 			{
@@ -1894,11 +1894,11 @@ namespace CydaRel
 
 					if (rows.Length == 0)
 					{
-						bres = false;
+						bUseLog = false;
 					}
 					else
 					{
-						bres = true;
+						bUseLog = true;
 						expired = rows[0].Expired;
 						onerror = (rows[0].OnError == 1) ? true : false;
 					}
@@ -1907,7 +1907,7 @@ namespace CydaRel
 				}
 				else
 				{
-					bres = false;
+					bUseLog = false;
 					return new RWSReturn( _service );
 				}
 			}
@@ -1962,10 +1962,10 @@ namespace CydaRel
 		/// <param name="SqlConnString">SQL connection string</param>
 		/// <param name="ObjectArray">Array of Object Name</param>
 		/// <param name="MethodName">Specific Methond name</param>
-		/// <param name="TypeName">Trigger Type</param>
+		/// <param name="TriggerType">Trigger Type</param>
 		/// <returns>null or trigger row</returns>
 		private RWSDataSet.TriggersRow _FindTrigger(string GroupName, string SqlConnString, string[] ObjectArray, 
-													string MethodName, int TypeName)
+													string MethodName, int TriggerType)
 		{
 			RWSDataSet.TriggersDataTable table = this._GetTriggersTable(GroupName, SqlConnString);
 
@@ -1974,7 +1974,7 @@ namespace CydaRel
 				return null;
 			}
 
-			string sFilter = string.Format("Method='{0}' and Type={1}", MethodName, TypeName);
+			string sFilter = string.Format("Method='{0}' and Type={1}", MethodName, TriggerType);
 			RWSDataSet.TriggersRow[] rows = (RWSDataSet.TriggersRow[]) table.Select(sFilter);
 
 			if (rows.Length == 0)
@@ -2388,9 +2388,9 @@ namespace CydaRel
 		{
 			try
 			{
-				object InArray;
-				_crypt.Base64DecodeArray(InString, out InArray);
-				OutAr = (byte[]) InArray;
+				object OutArray;
+				_crypt.Base64DecodeArray(InString, out OutArray);
+				OutAr = (byte[]) OutArray;
 				return new RWSReturn( _service );
 			}
 			catch (System.Exception )
