@@ -102,12 +102,12 @@ namespace CydaRel
 
         protected override XmlSchema GetSchemaSerializable()
         {
-            System.IO.MemoryStream w = new System.IO.MemoryStream();
-            this.WriteXmlSchema(new XmlTextWriter(w, null));
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            this.WriteXmlSchema(new XmlTextWriter(stream, null));
             // The stream must be rewound, or the schema reader starts at the end and reads
             // nothing.
-            w.Position = 0L;
-            return XmlSchema.Read(new XmlTextReader(w), null);
+            stream.Position = 0L;
+            return XmlSchema.Read(new XmlTextReader(stream), null);
         }
 
         /// <summary>
